@@ -1,0 +1,27 @@
+using System;
+
+namespace Aspose.Obfuscator
+{
+    public class Watermark : Attribute
+    {
+        private string smk;
+        public Watermark(string wtr)
+        {
+            smk = wtr;
+        }
+
+        public virtual string a
+        {
+            get
+            {
+                var lino = smk;
+                return lino;
+            }
+            set
+            {
+                value = smk;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,1530 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Globalization;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Text;
+using System.Drawing.Drawing2D;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
+{
+	/// <summary>
+	/// 	Excel File Writer
+	/// </summary>
+	[Serializable()]
+	public sealed partial class Excel : Document
+	{
+		#region Private Constructors and Destructors
+
+		/// <summary>
+		/// 	Constructor
+		/// </summary>
+		internal Excel ()
+		{
+			this.Save.FilterString = "*." + C2.s3;
+			this.LogoPath = C2.r3;
+			this.sheetProperties = new SheetProperties ();
+			this.cellProperties = new CellProperties ();
+			this.objectProperties = new ObjectProperties ();
+			this.cellSize = new F2 ();
+			this.encoding = new ASCIIEncoding ();
+			this.IsCancel = false;
+		}
+
+		#endregion
+
+		#region Private And Protected Enumerations, Constants and Fields
+
+		private ArrayList pageFiles;
+
+		private MemoryStream pageStream;
+
+		private G1 fonts;
+
+		private G1 formats;
+
+		private G1 colors;
+
+		private int currentRow;
+
+		private bool isGroupedShape = false;
+
+		private bool isComplexBrush = false;
+
+		private ArrayList textItems;
+
+		private J2 drawingWriter;
+
+		private Stream outputStream;
+
+		private ASCIIEncoding encoding;
+
+		private SheetProperties sheetProperties;
+
+		private CellProperties cellProperties;
+
+		private ObjectProperties objectProperties;
+
+		private F2 cellSize;
+
+		#endregion
+
+		#region Public And Protected Properties
+
+		/// <summary>
+		/// 	Gets or sets whether the export properties may be changed
+		/// </summary>
+		protected override bool RestrictPropertyChange
+		{
+			get
+			{
+				return base.RestrictPropertyChange;
+			}
+		    set
+			{
+				base.RestrictPropertyChange = value;
+				this.Sheets.PropertiesReadOnly  = value;
+				this.Cells.PropertiesReadOnly = value;
+				this.Objects.PropertiesReadOnly  = value;
+		    }
+		}
+
+		[TypeConverter(typeof(ExpandableObjectConverter))]public SheetProperties Sheets
+		{
+			get
+			{
+				return this.sheetProperties;
+			}
+			set
+			{
+				if (! this.RestrictPropertyChange)
+				{
+					this.sheetProperties = value;
+				}
+			}
+		}
+
+		[TypeConverter(typeof(ExpandableObjectConverter))]public CellProperties Cells
+		{
+			get
+			{
+				return this.cellProperties;
+			}
+			set
+			{
+				if (! this.RestrictPropertyChange)
+				{
+					this.cellProperties = value;
+				}
+			}
+		}
+
+		[TypeConverter(typeof(ExpandableObjectConverter))]public ObjectProperties Objects
+		{
+			get
+			{
+				return this.objectProperties;
+			}
+			set
+			{
+				if (! this.RestrictPropertyChange)
+				{
+					this.objectProperties = value;
+				}
+			}
+		}
+
+		#endregion
+
+		#region Private And Protected Methods
+		private void WriteFontRecord (G2 font)
+		{
+			int fontColorIndex = this.GetColorIndex(this.FindColor(font.FontColor));
+			byte[] fontRecord = new byte[13];
+            
+			fontRecord[0] = 0;
+			if (font.tFont.Italic)
+			{
+				fontRecord[0] = Convert.ToByte(fontRecord[0] + 2);
+			}
+			if (font.tFont.Strikeout)
+			{
+				fontRecord[0] = Convert.ToByte(fontRecord[0] + 4);
+			}
+			fontRecord[1] = 0;
+			fontRecord[2] = Convert.ToByte(fontColorIndex & 0xFF);
+			fontRecord[3] = Convert.ToByte((fontColorIndex >> 8) & 0xFF);
+			fontRecord[4] = 0x90;
+			fontRecord[5] = 0x1;
+			if (font.tFont.Bold)
+			{
+				fontRecord[4] = 0xBC;
+				fontRecord[5] = 0x2;
+			}
+			fontRecord[6] = 0;
+			fontRecord[7] = 0;
+			fontRecord[8] = 0;
+			if (font.tFont.Underline)
+			{
+				fontRecord[8] = 1;
+			}
+			fontRecord[9] = 0;
+			fontRecord[10] = font.tFont.GdiCharSet;
+			fontRecord[11] = 0;
+			string fontName = font.tFont.Name;
+			fontRecord[12] = Convert.ToByte(fontName.Length);
+			this.WriteRecordHeader(49, fontName.Length + 15, null, 0, this.outputStream);
+			ushort fontSizeInPoints = Convert.ToUInt16(20.0f * font.tFont.SizeInPoints);
+			byte[] fontNameBytes = new byte[fontName.Length];
+			this.outputStream.Write(BitConverter.GetBytes(fontSizeInPoints), 0, 2);
+			this.outputStream.Write(fontRecord, 0, fontRecord.Length);
+			this.encoding.GetBytes(fontName, 0, fontName.Length, fontNameBytes, 0);
+			this.outputStream.Write(fontNameBytes, 0, fontNameBytes.Length);
+		}
+
+		private void WriteBofRecord (bool IsWorkBook)
+		{
+			byte[] beginBiffRecord = new byte[8];
+			this.WriteRecordHeader(C2.E3, 8, null, 0, this.outputStream);
+
+			beginBiffRecord[0] = 0;
+			beginBiffRecord[1] = 0;
+			beginBiffRecord[2] = 0x10;
+			if (IsWorkBook)
+			{
+				beginBiffRecord[1] = 5;
+				beginBiffRecord[2] = 5;
+			}
+			beginBiffRecord[3] = 0;
+			beginBiffRecord[4] = 0x6B;
+			beginBiffRecord[5] = 0x12;
+			beginBiffRecord[6] = 0xCC;
+			beginBiffRecord[7] = 0x07;
+			this.outputStream.Write(beginBiffRecord, 0, 8);
+		}
+
+		private int GetFormatIndex (int fontIndex, int formatIndex, A2 textAlignment)
+		{
+			string str = "";
+			switch (textAlignment)
+			{
+				case A2.Left:
+					str = "AlignLeft";
+
+					break;
+				case A2.Right:
+					str = "AlignRight";
+					break;
+				case A2.Center:
+					str = "AlignCenter";
+
+					break;
+			}
+			string str1 = fontIndex.ToString() + " " + formatIndex.ToString() + " " + str;
+			int idx = this.formats.IndexOf(str1);
+			if (idx == -1)
+			{
+				D2 formatDetail = new D2 ();
+				formatDetail.FontIndex = fontIndex;
+				formatDetail.FormatIndex = formatIndex;
+				formatDetail.Alignment = textAlignment;
+				return this.formats.AddObject(str1, formatDetail);
+			}
+			return idx;
+		}
+
+		/// <summary>
+		/// 	Gets a key for Font
+		/// </summary>
+		/// <param name="font">
+		/// 	Font to get install name of
+		/// </param>
+		/// <returns>
+		/// 	Full font name with all the attributes specified
+		/// </returns>
+		private string GetFontKey (string fontName, ushort fontCharSet, int fontSize, Font font, Color fontColor)
+		{
+			string fontDetails = "";
+			fontDetails = fontName + " " + fontCharSet + " " + fontSize + " " + fontColor;
+            
+			if (font.Bold)
+			{
+				fontDetails += " Bold";
+			}
+			if (font.Italic)
+			{
+				fontDetails += " Italic";
+			}
+			if (font.Underline)
+			{
+				fontDetails = fontDetails + " " + "UnderLine";
+			}
+			if (font.Strikeout)
+			{
+				fontDetails += " " + "StrikeOut";
+			}
+			return fontDetails;
+		}
+
+		private int GetColorIndex (Color color)
+		{
+			return this.colors.IndexOf(color.ToString()) + 8;
+		}
+
+		private double ToColumn (float X)
+		{
+			return X / this.cellSize.Width;
+		}
+
+		private double ToRow (float Y)
+		{
+			return Y / this.cellSize.Height;
+		}
+
+		private void AddColor (Color color)
+		{
+			string colorName = color.ToString();
+			if (this.colors.IndexOf(colorName) == - 1)
+			{
+				this.colors.AddObject(colorName, color);
+			}
+		}
+
+		private void AddFont (Font font, Color color)
+		{
+			string fd = this.GetFontKey(font.Name, font.GdiCharSet, Convert.ToInt32(font.Size), font, color);
+			if (this.fonts.IndexOf(fd) == - 1)
+			{
+				G2 fontDetail = new G2 ("Arial", 10);
+				fontDetail.tFont = font;
+				fontDetail.FontColor = color.ToString();
+				this.fonts.AddObject(fd, fontDetail);
+			}
+		}
+
+		/// <summary>
+		/// 	If a font with such attributes is availible then it returns the index else it returns -1  
+		/// </summary>
+		/// <param name="fontName">
+		/// 	Font Name in case
+		/// </param>
+		/// <param name="fontCharSet">
+		/// 	Font Character Set in case
+		/// </param>
+		/// <param name="fontSize">
+		/// 	Font Size in case
+		/// </param>
+		/// <param name="font">
+		/// 	The Font to look for
+		/// </param>
+		/// <param name="fontColor">
+		/// 	Color of the font
+		/// </param>
+		private int GetFontIndex (string fontName, ushort fontCharSet, int fontSize, Font font, Color fontColor)
+		{
+			string fd = this.GetFontKey(fontName, fontCharSet, fontSize, font, fontColor);
+			if (this.fonts.IndexOf(fd) != - 1)
+			{
+				return this.fonts.IndexOf(fd);
+			}
+			else
+			{
+				return - 1;
+			}
+		}
+
+		private Color FindColor (string textColor)
+		{
+			int colorIndex = this.colors.IndexOf(textColor);
+			if (colorIndex != - 1)
+			{
+				return (Color)this.colors[colorIndex];
+			}
+			else
+			{
+				return Color.Black;
+			}
+		}
+
+		private void WriteCell (int row, int column, byte[] Attrib, string data, B2 cellType)
+		{
+			ushort[] position = new ushort[2];
+			byte[] strByte = null;
+			string str = null;
+			int datasize = 0;
+			double dblData = 0;
+			
+			try
+			{
+				position[0] = Convert.ToUInt16(row);
+				position[1] = Convert.ToUInt16(column);
+			}
+			catch
+			{
+				this.F1(C2.y3);
+				position[0] = UInt16.MaxValue;
+				this.IsCancel = true;
+			}
+			string str1 = data;
+			str1 = str1.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
+			switch (cellType)
+			{
+				case B2.Float:
+				case B2.Integer:
+					this.WriteRecordHeader(C2.i3, C2.d3, null, 0, this.pageStream);
+                    
+					dblData = Convert.ToDouble(str1);
+					datasize = 8;
+					break;
+				default:
+					str = data;
+					strByte = new byte[str.Length];
+					this.WriteRecordHeader(C2.j3, data.Length + C2.R3, null, 0, this.pageStream);
+					break;
+			}
+			this.pageStream.Write(BitConverter.GetBytes(position[0]), 0, 2);
+			this.pageStream.Write(BitConverter.GetBytes(position[1]), 0, 2);
+			this.pageStream.Write(Attrib, 0, Attrib.Length);
+			if (str != null)
+			{
+				int strLength = str.Length;
+				this.pageStream.Write(BitConverter.GetBytes(strLength), 0, 2);
+				this.encoding.GetBytes(str, 0, str.Length, strByte, 0);
+				this.pageStream.Write(strByte, 0, strByte.Length);
+			}
+			else
+			{
+				this.pageStream.Write(BitConverter.GetBytes(dblData), 0, datasize);
+			}
+		}
+
+		private void InsertText (E2 textDetails, ref ArrayList aTextList)
+		{
+			int i;
+			E2 txtDtails = new E2();
+			i = aTextList.Count - 1;
+			for(;i >= 0; i--) {
+				txtDtails = (E2)(aTextList[i]);
+                
+				if (((textDetails.Top > txtDtails.Top)) || (textDetails.Top == txtDtails.Top && textDetails.Left >= txtDtails.Left)) {
+					break;
+				}
+			}
+			if (i == aTextList.Count)
+			{
+				aTextList.Add(textDetails);
+			}
+			else
+			{
+				aTextList.Insert(i + 1, textDetails);
+			}
+		}
+
+		private void WritePalette ()
+		{
+			ushort colorCount = Convert.ToUInt16(this.colors.Count);
+			this.WriteRecordHeader(C2.e3, colorCount * 4 + 2, null, 0, this.outputStream);
+			this.outputStream.Write(BitConverter.GetBytes(colorCount), 0, 2);
+			for (int i = 0; i <= this.colors.Count - 1; i++)
+			{
+				Color colordetail = (Color)this.colors[i];
+				byte[] colorPaletteInfo = new byte[4];
+				colorPaletteInfo[0] = colordetail.R;
+				colorPaletteInfo[1] = colordetail.G;
+				colorPaletteInfo[2] = colordetail.B;
+				colorPaletteInfo[3] = colordetail.A;
+				this.outputStream.Write(colorPaletteInfo, 0, colorPaletteInfo.Length);
+			}
+		}
+
+		private void WriteSheetRecord (string sheetName, int sheetStartPos)
+		{
+			string str = sheetName;
+			byte[] sheetsData = new byte[7];
+			sheetsData[0] = Convert.ToByte(sheetStartPos & 0xFF);
+			sheetsData[1] = Convert.ToByte((sheetStartPos >> 8) & 0xFF);
+			sheetsData[2] = Convert.ToByte((sheetStartPos >> 16) & 0xFF);
+			sheetsData[3] = Convert.ToByte((sheetStartPos >> 24) & 0xFF);
+			sheetsData[4] = 0;
+			sheetsData[5] = 0;
+			sheetsData[6] = Convert.ToByte(str.Length);
+			this.WriteRecordHeader(C2.f3, str.Length + 7, null, 0, this.outputStream);
+			this.outputStream.Write(sheetsData, 0, sheetsData.Length);
+			this.H1(this.outputStream, str);
+		}
+
+		private void WriteFixedRecord ()
+		{
+			byte[] palette = new byte[4];
+			palette[0] = 0;
+			palette[1] = 128;
+			palette[2] = 0;
+			palette[3] = 255;
+			this.WriteRecordHeader(C2.g3, 4, null, 0, this.outputStream);
+			this.outputStream.Write(palette, 0, palette.Length);
+		}
+
+		private void WriteSheetSettings ()
+		{
+			byte[] refMode = new byte[10];
+			refMode[0] = 182;
+			refMode[1] = 6;
+			refMode[2] = 0;
+			refMode[3] = 0;
+			refMode[4] = 0;
+			refMode[5] = 0;
+			refMode[6] = 0;
+			refMode[7] = 0;
+			refMode[8] = 0;
+			refMode[9] = 0;
+			this.WriteRecordHeader(C2.l3, 10, null, 0, this.outputStream);
+			this.outputStream.Write(refMode, 0, refMode.Length);
+		}
+
+		private void WriteRecordHeader (int recType, int recSize, ushort[] Buf, int dataSize, Stream aStream)
+		{
+			ushort[] recordData = new ushort[2];
+			recordData[0] = Convert.ToUInt16(recType);
+			recordData[1] = Convert.ToUInt16(recSize);
+			aStream.Write(BitConverter.GetBytes(recordData[0]), 0, 2);
+			aStream.Write(BitConverter.GetBytes(recordData[1]), 0, 2);
+			if (dataSize != 0)
+			{
+				for (int x = 0; x <= Buf.Length - 1; x++)
+				{
+					aStream.Write(BitConverter.GetBytes(Buf[x]), 0, 2);
+				}
+			}
+		}
+
+		private bool IsNumeric (string textval)
+		{
+			try
+			{
+				Convert.ToDouble(textval);
+				return true;
+			}
+			catch (FormatException ex)
+			{
+				return false;
+			}
+		}
+
+		private void AddText (string aText, float posX, float posY, float width, Font font, Color color)
+		{
+			string goodFloat = aText;
+			E2 textDetails = new E2();
+			textDetails.Text = aText;
+			textDetails.Width = width;
+			textDetails.Font = font;
+			textDetails.TextColor = color.ToString();
+			textDetails.Alignment = A2.Left;
+			textDetails.Left = posX;
+			textDetails.Top = posY;
+			textDetails.CellType = B2.Text;
+			if (! this.Cells.AllTextInGeneralFormat)
+			{
+				string str5 = aText; 
+				string str4 = null; 
+				string str1 = null; 
+			    str5 = str5.Trim();
+				if (NumberFormatInfo.CurrentInfo.NumberGroupSeparator != NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)
+				{
+					goodFloat = str5.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
+				}
+                
+				if (goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol, 0, goodFloat.Length) == 0)
+				{
+					str4 = goodFloat.Substring(1, goodFloat.Length - 1);
+				}
+				else if (goodFloat.Length > 0 && goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol, 0, goodFloat.Length) == goodFloat.Length - 1)
+				{
+					str4 = goodFloat.Substring(0, goodFloat.Length - 1);
+				}
+				else if (goodFloat.Length > 0 && goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.PercentSymbol, 0, goodFloat.Length) == goodFloat.Length - 1)
+				{
+					str1 = goodFloat.Substring(0, goodFloat.Length - 1);
+				}
+				if (this.IsNumeric(goodFloat))
+				{
+					if (goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, 0, goodFloat.Length) != - 1)
+					{
+						textDetails.CellType = B2.Float;
+					}
+					else
+					{
+						textDetails.CellType = B2.Integer;
+					}
+				}
+				else if (null != str4 & this.IsNumeric(str4))
+				{
+					textDetails.CellType = B2.Currency;
+					textDetails.Text = str4;
+				}
+				else if (null != str1 & this.IsNumeric(str1))
+				{
+					double dPercent = Convert.ToDouble(str1) / 100;
+					str1 = Convert.ToString(dPercent);
+					textDetails.CellType = B2.Percentage;
+					textDetails.Text = str1;
+				}
+				else
+				{
+					textDetails.CellType = B2.Text;
+				}
+			}
+			else
+			{
+				textDetails.CellType = B2.Text;
+			}
+
+			this.InsertText(textDetails, ref this.textItems);
+		}
+
+		private void WriteFormatRecord (bool IsStyleRecord, int aFontIndex,
+		    int aFormatIndex, A2 aTextAlignment)
+		{
+			byte[] byt = new byte[16];
+			byt[0] = Convert.ToByte(aFontIndex & 0xFF);
+			byt[1] = Convert.ToByte((aFontIndex >> 8) & 0xFF);
+			byt[2] = Convert.ToByte(aFormatIndex & 0xFF);
+			byt[3] = Convert.ToByte((aFormatIndex >> 8) & 0xFF);
+			byt[4] = 1;
+			byt[5] = 0;
+			byt[6] = 0x20;
+			if (aTextAlignment == A2.Center)
+			{
+				byt[6] = 0x22;
+			}
+			else if (aTextAlignment == A2.Right)
+			{
+				byt[6] = 0x23;
+			}
+			byt[7] = 0;
+			byt[8] = 0xC0;
+			byt[9] = 0x20;
+			byt[10] = 0;
+			byt[11] = 0;
+			byt[12] = 0;
+			byt[13] = 0;
+			byt[14] = 0;
+			byt[15] = 0;
+			if (IsStyleRecord)
+			{
+				byt[2] = 0;
+				byt[3] = 0;
+				byt[4] = 0xF5;
+				byt[5] = 0xFF;
+				byt[7] = 0xF4;
+			}
+			this.WriteRecordHeader(C2.h3, 16, null, 0, this.outputStream);
+			this.outputStream.Write(byt, 0, byt.Length);
+		}
+
+		/// <summary>
+		/// 	Checks if the Brush Data is represents a series of Solid Colored Brush and
+		/// 	toggles the Status if it is not.
+		/// </summary>
+		private void CheckBrush (Brush brush)
+		{
+			if (!(brush == null) & ! (brush is SolidBrush) & ! (brush is HatchBrush))
+			{
+				this.isComplexBrush = true;
+			}
+		}
+
+		/// <summary>
+		/// 	Swaps Value 2 with Value 1 and Value 1 with value 2.
+		/// </summary>
+		private void Swap (ref float val1, ref float val2)
+		{
+			float val1bak = val2;
+			val2 = val1;
+			val1 = val1bak;
+		}
+
+		private void WriteWorkbook ()
+		{
+			FileStream finalizeFile = null;
+			try
+			{
+				{
+					this.WriteBofRecord(true);
+					this.WriteRecordHeader(J1.DefaultANSICodePage, 4, C2.A3(BitConverter.GetBytes(this.encoding.CodePage)), 2, this.outputStream);
+					this.C4();                    
+					G2 defFont = new G2("Arial", 10);
+					int i;
+					try
+					{
+						for (i = 1; i <= 4; i++)
+						{
+							this.WriteFontRecord(defFont);
+						}
+					}
+					finally
+					{
+						defFont.Dispose();
+					}
+					defFont = new G2("Arial", 10);
+					for (i = 0; i <= this.fonts.Count - 1; i++)
+					{
+						defFont = (G2)this.fonts[i];
+						try
+						{
+							this.WriteFontRecord(defFont);
+						}
+						finally
+						{
+							defFont.Dispose();
+						}
+					}
+					for (i = 0; i <= 14; i++)
+					{
+						this.WriteFormatRecord(true, 0, 0, A2.Left);
+					}
+					this.WriteFormatRecord(false, 0, 0, A2.Left);
+					for (i = 0; i <= this.formats.Count - 1; i++)
+					{
+						D2 esd = (D2)this.formats[i];
+						this.WriteFormatRecord(false, esd.FontIndex, esd.FormatIndex, esd.Alignment);
+					}
+					this.WriteFixedRecord();
+					this.WritePalette();
+					int docCount = 1;
+					if (this.Sheets.OneSheetPerPage)
+					{
+						docCount = this.pageFiles.Count;
+					}
+					int pageCount = Convert.ToInt32(this.outputStream.Length + (C2.I3 + 4) +
+					    (C2.S3 + 4) * docCount);
+					for (i = 0; i <= docCount - 1; i++)
+					{
+						pageCount += ("Sheet" + Convert.ToString(i + 1)).Length;
+					}
+					if (this.Sheets.OneSheetPerPage)
+					{
+						for (i = 0; i <= this.pageFiles.Count - 1; i++)
+						{
+							finalizeFile = new FileStream(this.pageFiles[i].ToString(), FileMode.Open);
+							this.WriteSheetRecord("Sheet" + Convert.ToString(i + 1), pageCount);
+							if (i == 0)
+							{
+								pageCount += Convert.ToInt32(C2.C3 + 4 + (C2.L3 + 4) + 
+                                    (C2.T3 + 4) + finalizeFile.Length + (C2.J3 + 4));
+							}
+							else
+							{
+								pageCount += Convert.ToInt32(C2.C3 + 4 + (C2.L3 + 4) +
+								    finalizeFile.Length + (C2.J3 + 4));
+							}
+							finalizeFile.Close();
+						}
+					}
+					else
+					{
+						this.WriteSheetRecord("Sheet1", pageCount);
+					}
+                   
+					this.WriteRecordHeader(C2.H3, C2.J3, null, 0, this.outputStream);
+					for (i = 0; i <= docCount - 1; i++)
+					{
+						this.WriteBofRecord(false);
+						ushort[] dimensions = new ushort[5];
+						ushort[] sht = dimensions;
+						this.WriteRecordHeader(C2.K3, C2.L3, sht, 10, this.outputStream);
+						if (this.Sheets.OneSheetPerPage)
+						{
+							finalizeFile = new FileStream(this.pageFiles[i].ToString(), FileMode.Open);
+							finalizeFile.Position = 0;
+							this.G1(finalizeFile, this.outputStream);
+							finalizeFile.Close();
+							File.Delete(this.pageFiles[i].ToString());
+						}
+						else
+						{
+							for (int y = 0; y <= this.pageFiles.Count - 1; y++)
+							{
+								finalizeFile = new FileStream(this.pageFiles[y].ToString(), FileMode.Open);
+								this.G1(finalizeFile, this.outputStream);
+								finalizeFile.Close();
+								File.Delete(this.pageFiles[y].ToString());
+							}
+						}
+						if (i == 0)
+						{
+							this.WriteSheetSettings();
+						}
+						this.WriteRecordHeader(C2.H3, C2.J3, null, 0, this.outputStream);
+					}
+					K2 oleData = new K2();
+					try
+					{
+						long dPos = this.outputStream.Position;
+						this.outputStream.Position = 0;
+						byte[] output = new byte[(int)this.outputStream.Length];
+						this.outputStream.Read(output, 0, (int)this.outputStream.Length);
+						this.outputStream.Position = dPos;
+						oleData.bv.Write(output, 0, output.Length);
+						this.outputStream.SetLength(0);
+						this.outputStream.Position = 0;
+						oleData.bu = this.outputStream;
+						oleData.O16();
+					}
+					finally
+					{
+						oleData.A16();
+					}
+				}
+			}
+			catch (Exception exp)
+			{
+				this.F1(exp.Message);
+				this.IsCancel = true;
+			}
+			finally
+			{
+				if (finalizeFile != null)
+				{
+					finalizeFile.Close();
+				}
+			}
+		}
+
+		#endregion
+
+		#region Public Methods
+
+		/// <summary>
+		/// 	Shows Setup Modal
+		/// </summary>
+		protected internal override bool ShowSetupModal ()
+		{
+			H2 p = new H2 ();
+			p.ExportFilter = this;
+			bool bShow = p.ShowDialog() == DialogResult.OK;
+			p.Dispose();
+			return bShow;
+		}
+
+		/// <summary>
+		/// 	Prepares Feature Set for writing Excel File
+		/// </summary>
+		protected internal override void BeginDoc ()
+		{
+			base.BeginDoc();
+			if (this.IsCancel)
+			{
+				return;
+			}
+			this.textItems = new ArrayList();
+			this.pageFiles = new ArrayList();
+			this.fonts = new G1();
+			this.formats = new G1();
+			this.colors = new G1();
+			this.drawingWriter = new J2();
+			this.currentRow = 0;
+		}
+
+		/// <summary>
+		/// 	Prepares Environment for writing new Page in Excel
+		/// </summary>
+		protected internal override void BeginPage ()
+		{
+			base.BeginPage();
+			if (this.IsCancel)
+			{
+				return;
+			}
+			this.ReportFileNames.Add(SaveProperties.C17(this.Save.FileName,
+			    this.PageCount(), this.CurrentPageNumber));
+
+			if (this.Sheets.SeparateFilePerPage || (this.CurrentPageNumber == 1))
+			{
+				try
+				{
+					if (! this.IsRealTimeSave || this.Sheets.SeparateFilePerPage)
+					{
+						this.outputStream = new FileStream(this.ReportFileNames[this.CurrentPageNumber - 1].ToString(),
+						    FileMode.Create, FileAccess.ReadWrite);
+					}
+					else
+					{
+						this.outputStream = this.SaveToStream;
+						this.outputStream.Position = 0;
+					}
+				}
+				catch (Exception ex)
+				{
+					this.F1(A1.M0);
+					this.IsCancel = true;
+				}
+			}
+			this.pageStream = new MemoryStream();
+		}
+
+		/// <summary>
+		/// 	Finalizes Operations on Page and Closes Page
+		/// </summary>
+		protected internal override void EndPage ()
+		{
+			if (this.IsCancel)
+			{
+				return;
+			}
+			try
+			{
+				byte[] attributes = new byte[2];
+				E2 textDetail;
+				byte fontIndex = 0;
+				int formatIndex = 0;
+				int numberFormat = 0;
+				double cell = 0;
+				double lastcell = 0;
+				double lastRow = 0;
+				double cellPosY = 0;
+				double lastX = 0;
+				double tempcellPos = 0;
+				double fontSize = 0;
+				ArrayList usedCells = new ArrayList(); 
+				attributes[0] = 0;
+				int p;
+				for (p = 0; p <= this.textItems.Count - 1; p++)
+				{
+					textDetail = (E2)this.textItems[p];
+					switch (textDetail.CellType)
+					{
+						case B2.Text:
+							numberFormat = 0;
+							break;
+						case B2.Float:
+							numberFormat = 1;
+							break;
+						case B2.Integer:
+							numberFormat = 2;
+							break;
+						case B2.Currency:
+							numberFormat = 7;
+							break;
+						case B2.Percentage:
+							numberFormat = 10;
+							break;
+					}
+					if (p == 0)
+					{
+						lastX = - 1;
+						lastcell = textDetail.Top;
+						fontSize = textDetail.Font.SizeInPoints;
+					}
+					cellPosY = textDetail.Top;
+					fontIndex = (byte)(this.GetFontIndex(textDetail.Font.Name, textDetail.Font.GdiCharSet,
+					    (int)(textDetail.Font.SizeInPoints), textDetail.Font,
+					    this.FindColor(textDetail.TextColor)) + 5);
+					formatIndex = Convert.ToByte(this.GetFormatIndex(fontIndex, numberFormat, A2.Left) + 16);
+					attributes[0] = (byte)(formatIndex & 0xFF);
+					attributes[1] = (byte)((formatIndex >> 8) & 0xFF);
+					
+					if ((lastcell != cellPosY) && (cellPosY - lastcell > fontSize))
+					{
+						switch (this.Objects.LineSpacing)
+						{
+							case TextSpacing.Proportional:
+								tempcellPos = Math.Round(this.ToRow(textDetail.Top), 0);
+								if (tempcellPos > this.currentRow)
+								{
+									this.currentRow = (int)tempcellPos;
+								}
+								else
+								{
+									this.currentRow++;
+								}
+								break;
+							default:
+							    this.currentRow = this.currentRow + (int)C2.o3[(int)this.Objects.LineSpacing] + 1;
+								break;
+						}
+						usedCells.Clear();
+						cell = Convert.ToInt32(Math.Round(this.ToColumn(textDetail.Left), 0));
+					}
+					tempcellPos = Math.Round(this.ToColumn(textDetail.Left), 0);
+					if (tempcellPos != lastX)
+					{
+						if ((usedCells.IndexOf(tempcellPos.ToString()) == - 1))
+						{
+							cell = tempcellPos;
+						}
+						else
+						{
+							cell = 1;
+						}
+					}
+					else
+					{
+						if (this.currentRow == lastRow)
+						{
+							cell++;
+						}
+					}
+					if (textDetail.Text != null)
+					{
+						this.WriteCell(this.currentRow, (int)cell, attributes, textDetail.Text, textDetail.CellType);
+					}
+					usedCells.Add(cell.ToString());
+					lastcell = cellPosY;
+					lastX = cell;
+					lastRow = this.currentRow;
+					fontSize = textDetail.Font.SizeInPoints;
+				}
+				base.EndPage();
+				this.textItems.Clear();
+				this.pageStream.Position = 0;
+				this.pageStream.Position = 0;
+				string dd = System.IO.Path.GetTempFileName();
+				this.pageFiles.Add(dd);
+				FileStream pageFile = new FileStream(dd, FileMode.Create);
+				pageFile.Write(this.pageStream.ToArray(), 0, this.pageStream.ToArray().Length);
+				pageFile.Close();
+                pageFile = null;
+				if (this.Sheets.SeparateFilePerPage)
+				{
+					this.WriteWorkbook();                    
+					this.outputStream.Close();
+					this.outputStream = null;
+					if (this.SaveToStream != null)
+					{
+						this.SaveToStream.Close();
+					}
+					this.SaveToStream = null;
+					this.pageFiles.Clear();
+					this.fonts.Clear();
+					this.colors.Clear();
+					this.formats.Clear();
+				}
+				else
+				{
+					if (this.Sheets.OneSheetPerPage)
+					{
+						this.currentRow = 1;
+					}
+					else
+					{
+						tempcellPos = this.ToRow(this.CurrentPageNumber * this.PageProperties.PageHeight);
+						if (tempcellPos > this.currentRow)
+						{
+							this.currentRow = (int)tempcellPos;
+						}
+						else
+						{
+							this.currentRow = this.currentRow + 2;
+						}
+					}
+				}
+				this.textItems.Clear();
+				this.pageStream.Close();
+				this.pageStream = null;
+				usedCells = null;
+				attributes = null;
+			}
+			catch (Exception ex)
+			{
+				this.F1(ex.Message);
+				this.IsCancel = true;
+			}
+		}
+
+		/// <summary>
+		/// 	Finalizes the exported Excel File and saves and closes it.
+		/// </summary>
+		protected internal override void EndDoc ()
+		{
+			try
+			{
+				if (this.outputStream == null)
+				{
+					return;
+				}
+				if (! this.Sheets.SeparateFilePerPage)
+				{
+					this.WriteWorkbook();
+					if (! this.IsRealTimeSave)
+					{
+						this.outputStream.Close();
+					}
+				}
+				this.textItems = null;
+				this.pageFiles = null;
+				this.fonts = null;
+				this.colors = null;
+				this.formats = null;
+				this.drawingWriter = null;
+				base.EndDoc();
+			}
+			catch (Exception ex)
+			{
+				this.F1(ex.Message);
+				this.IsCancel = true;
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Arc on the Excel
+		/// </summary>
+		protected internal override void DrawArc (Pen pen, float x, float y, float width,
+		    float height, float startAngle, float sweepAngle)
+		{
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawArcAsImage(pen, x, y, width, height, startAngle, sweepAngle);
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Bezier Curve to the Excel
+		/// </summary>
+		protected internal override void DrawBezier (Pen pen, float x1, float y1, float x2, float y2,
+		    float x3, float y3, float x4, float y4)
+		{
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawBezierAsImage(pen, x1, y1, x2, y2, x3, y3, x4, y4);
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Bezier Curve on Exported Excel File.
+		/// </summary>
+		protected internal override void DrawBeziers (Pen pen, PointF[] points)
+		{
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawBeziersAsImage(pen, points);
+			}
+			this.isGroupedShape = false;
+		}
+
+		/// <summary>
+		/// 	Draws Closed Curve on Excel File from given set of poitns
+		/// </summary>
+		protected internal override void DrawClosedCurve (Pen pen, PointF[] points,
+		    float tension, FillMode fillmode)
+		{
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawClosedCurveAsImage(pen, null, points, fillmode, tension);
+			}
+			this.isGroupedShape = false;
+		}
+
+		/// <summary>
+		/// 	Draws Curve on the Excel Page
+		/// </summary>
+		protected internal override void DrawCurve (Pen pen, PointF[] points, float offset,
+		    float numberOfSegments, float tension)
+		{
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawCurveAsImage(pen, points, (int)offset, (int)numberOfSegments, tension);
+			}
+			this.isGroupedShape = false;
+		}
+
+		/// <summary>
+		/// 	Draws Ellipse on the Excel Page
+		/// </summary>
+		protected internal override void DrawEllipse (Pen pen, float x, float y, float width, float height)
+		{
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawEllipseAsImage(pen, null, x, y, width, height);
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Line on Excel Page
+		/// </summary>
+		protected internal override void DrawLine (Pen pen, float x1, float y1, float x2, float y2)
+		{
+			if (this.Objects.IncludeLines)
+			{
+				float w = Math.Abs(x2 - x1);
+				float h = Math.Abs(y2 - y1);
+				Color dColor = Color.Black;
+				if (pen.PenType == PenType.SolidColor)
+				{
+					dColor = E2.GetColor(new SolidBrush(pen.Color));
+				}
+				else
+				{
+					dColor = E2.GetColor(pen.Brush);
+				}
+				this.AddColor(dColor);
+				byte direction = 0;
+				if ((y1 < y2) && (x1 < x2))
+				{
+					direction = 0;
+				}
+				else if ((y1 < y2) && (x1 > x2))
+				{
+					direction = 1;
+				}
+				else if ((y1 > y2) && (x1 > x2))
+				{
+					direction = 2;
+				}
+				else if ((y1 > y2) && (x1 < x2))
+				{
+					direction = 3;
+				}
+				this.drawingWriter.F15(ref this.pageStream, pen, this.GetColorIndex(dColor), this.ToColumn(x1), this.ToRow(y1), this.ToColumn(x1 + w), this.ToRow(y1 + h), direction);
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Array of Lines on Excel page
+		/// </summary>
+		protected internal override void DrawLines (Pen pen, PointF[] points)
+		{
+			if (this.Objects.IncludeLines)
+			{
+				this.isGroupedShape = true;
+				if (this.Objects.IncludeShapes)
+				{
+					this.DrawLinesAsImage(pen, points);
+				}
+				this.isGroupedShape = false;
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Rectangle on Excel Page
+		/// </summary>
+		protected internal override void DrawRectangle (Pen pen, float x, float y, float width, float height)
+		{
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawRectangleAsImage(pen, null, x, y, width, height);
+			}
+		}
+
+		/// <summary>
+		/// 	Draws Array of Rectangle on Excel Page
+		/// </summary>
+		protected internal override void DrawRectangles (Pen pen, RectangleF[] rects)
+		{
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawRectanglesAsImage(pen, null, rects);
+			}
+			this.isGroupedShape = false;
+		}
+
+		/// <summary>
+		/// 	Draws Text on Excel Choosing Right Font and Positioning for Only Text Cells
+		/// </summary>
+		protected internal override void DrawString (string s, Font font, Brush brush,
+		    float x, float y, StringFormat format)
+		{
+			if (! (s.Trim().Length == 0 | format.FormatFlags == StringFormatFlags.DirectionVertical))
+			{
+				String str = s;
+				SizeF szText = new SizeF (0f, 0f);
+				int i = str.IndexOf('\n');
+				while (i > 0)
+				{
+					s = str.Substring(0, i);
+					str = str.Substring(i + 1, str.Length - i - 1);
+					Form cont = new Form();
+					Graphics gfx = Graphics.FromHwnd(cont.Handle);
+					szText = gfx.MeasureString(s, font);
+					Color dColor = E2.GetColor(brush);
+					this.AddFont(font, dColor);
+					this.AddColor(dColor);
+					this.AddText(s, x, y, 0f, font, dColor);
+					y += szText.Height;
+					i = str.IndexOf('\n');
+				}
+				if (i == -1)
+				{
+					s = str;
+					Color textColor = E2.GetColor(brush);
+					this.AddFont(font, textColor);
+					this.AddColor(textColor);
+					this.AddText(s, x, y, 0f, font, textColor);
+					return;
+				}
+			}
+			else
+			{
+				MemoryStream ms = new MemoryStream();
+				Metafile metafile = new Metafile(ms, this.hDC);
+				Graphics graphics = Graphics.FromImage(metafile);
+				graphics.DrawString(s, font, brush, x, y, format);
+				graphics.Dispose();
+				this.DrawImage(metafile, x, y, metafile.Width, metafile.Height);
+				metafile.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// 	Draws String Within Speficied Boundaries
+		/// 	This Method Wraps the Text into Lines and then Calls DrawString for each Line
+		/// </summary>
+		protected internal override void DrawString (string s, Font font, Brush brush,
+		    RectangleF layoutRectangle, StringFormat format)
+		{
+			PointF ptRect = layoutRectangle.Location;
+			double distanceAllowed = layoutRectangle.Width;
+			double ctlHeight = layoutRectangle.Height;
+			string str = s;
+			int lineCount = 0;
+			SizeF szLine;
+			Form cont = new Form();
+			Graphics graphics = Graphics.FromHwnd(cont.Handle);
+			SizeF szText = graphics.MeasureString(s, font);
+			string strcache = "";
+			int j = 1;
+			int lastpos = 0;
+			int lastSpacePos = 0;
+			double c2 = this.GetOffset("s", font);
+
+			if ((szText.Width > distanceAllowed) || (str.IndexOf('\n') > 0))
+			{
+				while (j <= str.Length)
+				{
+					strcache = str.Substring(0, j);
+					lastpos = (int)graphics.MeasureString(strcache, font).Width;
+					if (lastpos > (distanceAllowed - c2))
+					{
+						lastSpacePos = strcache.LastIndexOf(" ");
+						if (lastSpacePos > 0)
+						{
+							strcache = strcache.Substring(0, lastSpacePos);
+							str = str.Substring(lastSpacePos + 1, str.Length - (lastSpacePos + 1));
+						}
+						else
+						{
+							strcache = str.Substring(0, j - 1);
+							str = str.Substring(j - 1, str.Length - j + 1);
+						}
+						szLine = graphics.MeasureString(strcache, font);
+
+						this.DrawString(strcache, font, brush, ptRect.X, ptRect.Y + lineCount * szLine.Height, format);
+						lineCount++;
+						j = 0;
+					}
+					else
+					{
+						if (strcache[j - 1] == '\n')
+						{
+							str = str.Substring(j, str.Length - j);
+							strcache = strcache.Trim('\n');
+							szLine = graphics.MeasureString(strcache, font);
+							this.DrawString(strcache, font, brush, ptRect.X, ptRect.Y + lineCount * szLine.Height, format);
+							lineCount++;
+							j = 0;
+						}
+					}
+					j++;
+				}
+			}
+			szLine = graphics.MeasureString(str, font);
+			if (lineCount * szLine.Height < ctlHeight)
+			{
+				this.DrawString(str, font, brush, ptRect.X, ptRect.Y + lineCount * szLine.Height, format);
+			}
+			graphics.Dispose();
+			cont.Dispose();
+		}
+
+		protected internal override void DrawHyperlink(String s, string href, Font font, Brush brush, float x, float y, StringFormat format)
+		{
+			DrawString(s, font, brush, x, y, format);
+		}
+
+		protected internal override void DrawHyperlink(String s, string href, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+		{
+			DrawString(s, font, brush, layoutRectangle, format);
+		}
+
+		/// <summary>
+		/// 	Draws Pie on Excel Page
+		/// </summary>
+		protected internal override void DrawPie (Pen pen, float x, float y, float width, float height,
+		    float startAngle, float sweepAngle)
+		{
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawPieAsImage(pen, null, x, y, width, height, startAngle, sweepAngle);
+			}
+			this.isGroupedShape = false;
+		}
+
+		/// <summary>
+		/// 	Draws Polygon on Excel Page from given set of points
+		/// </summary>
+		protected internal override void DrawPolygon (Pen pen, PointF[] points)
+		{
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawPolygonAsImage(pen, null, points, FillMode.Alternate);
+			}
+		}		
+
+        /// <summary>
+        /// Draws The Specified Image As Image Object in Excel Page
+        /// </summary>
+        protected internal override void DrawImage(Image image, float x, float y,
+            float width, float height) {
+          if (this.Objects.IncludeImages) {
+            if (image is Metafile) {
+              MemoryStream ms = new MemoryStream();
+              Metafile metafile = new Metafile(ms, this.hDC);
+              Graphics graphics = Graphics.FromImage(metafile);
+              graphics.DrawImage(image, 0, 0, width, height);
+              graphics.Dispose();
+              ms.Close();
+              this.DrawImage(metafile, x, y);
+              metafile.Dispose();
+            } else {
+              int imgW = (int)(width);
+              int imgH = (int)(height);
+              Bitmap bmp = new Bitmap(imgW, imgH, image.PixelFormat);
+              Graphics graphics = Graphics.FromImage(bmp);
+
+              // Re-added white background
+              graphics.Clear(Color.White);
+
+              graphics.DrawImage(image, 0, 0, width, height);
+              graphics.Dispose();
+              this.DrawImage(bmp, x, y);
+              bmp.Dispose();
+            }
+          }
+        }
+
+		/// <summary>
+		/// 	Draws Image on Excel File
+		/// </summary>
+		protected internal override void DrawImage (Image image, float x, float y)
+		{
+			if (this.isComplexBrush | image is Bitmap)
+			{
+				this.Objects.ImageEncodeFormat = ExcelImageFormat.BMP;
+			}
+			if (this.Objects.IncludeImages || this.Objects.IncludeShapes)
+			{
+				try
+				{
+					if (this.Sheets.AllPagesInOne)
+					{
+						y += (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight;
+					}
+					this.drawingWriter.E15(image, ref this.pageStream, this.Objects.ImageEncodeFormat,
+                         this.ToColumn(x), this.ToRow(y), this.ToColumn(image.Width), this.ToRow(image.Height),
+                         this.isGroupedShape);
+					this.Objects.ImageEncodeFormat = ExcelImageFormat.AsIs;
+				}
+				catch (Exception ex)
+				{
+					this.F1(ex.Message);
+					this.IsCancel = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// 	Draws FillClosedCurve on Excel File
+		/// </summary>
+		protected internal override void FillClosedCurve (Brush brush, PointF[] points,
+		    FillMode fillmode, float tension)
+		{
+			this.CheckBrush(brush);
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawClosedCurveAsImage(null, brush, points, fillmode, tension);
+			}
+			this.isGroupedShape = false;
+			this.isComplexBrush = false;
+		}
+
+		/// <summary>
+		/// 	Draws FillEllipse on Excel
+		/// </summary>
+		protected internal override void FillEllipse (Brush brush, float x, float y, float width, float height)
+		{
+			this.CheckBrush(brush);
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawEllipseAsImage(null, brush, x, y, width, height);
+			}
+			this.isComplexBrush = false;
+		}
+
+		/// <summary>
+		/// 	Draws FillPie on  Excel File
+		/// </summary>
+		protected internal override void FillPie (Brush brush, float x, float y, float width, float height,
+		    float startAngle, float sweepAngle)
+		{
+			this.CheckBrush(brush);
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawPieAsImage(null, brush, x, y, width, height, startAngle, sweepAngle);
+			}
+			this.isGroupedShape = false;
+			this.isComplexBrush = false;
+		}
+
+		/// <summary>
+		/// 	Draws FillPolygon on Excel File
+		/// </summary>
+		protected internal override void FillPolygon (Brush brush, PointF[] points, FillMode fillMode)
+		{
+			this.CheckBrush(brush);
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawPolygonAsImage(null, brush, points, fillMode);
+			}
+			this.isComplexBrush = false;
+		}
+
+		/// <summary>
+		/// 	Draws FillRectangle on Excel File
+		/// </summary>
+		protected internal override void FillRectangle (Brush brush, float x, float y, float width, float height)
+		{
+			this.CheckBrush(brush);
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawRectangleAsImage(null, brush, x, y, width, height);
+			}
+			this.isComplexBrush = false;
+		}
+
+		/// <summary>
+		/// 	Draws FillRectangles on Excel File
+		/// </summary>
+		protected internal override void FillRectangles (Brush brush, RectangleF[] rects)
+		{
+			this.CheckBrush(brush);
+			this.isGroupedShape = true;
+			if (this.Objects.IncludeShapes)
+			{
+				this.DrawRectanglesAsImage(null, brush, rects);
+			}
+			this.isGroupedShape = false;
+			this.isComplexBrush = false;
+		}
+
+        #endregion
+    }
+}

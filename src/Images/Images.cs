@@ -1,0 +1,324 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace JalnoTra.DigitalDocumentCreation.Images
+{
+	/// <summary>
+	/// Export filter that renders each page to an image file.
+	/// </summary>
+	[Serializable]
+	public sealed class Images:Main
+	{	
+		internal Images(int imageType)
+		{
+			switch(imageType)
+			{
+				case 5://exportBMP:
+					imageFormat=ImageFormat.Bmp;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strBMPDialogFilter;
+					break;
+				case 6://exportEMF:
+					imageFormat=ImageFormat.Emf;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strEMFDialogFilter;
+					break;
+				case 7://exportEXIF:
+					imageFormat=ImageFormat.Exif;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strEXIFDialogFilter;
+					break;
+				case 8://exportGIF:
+					imageFormat=ImageFormat.Gif;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strGIFDialogFilter;
+					break;
+				case 9://exportJPEG:
+					imageFormat=ImageFormat.Jpeg;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGDialogFilter;
+					break;
+				case 10://exportPNG:
+					imageFormat=ImageFormat.Png;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strPNGDialogFilter;
+					break;
+				case 11://exportTIFF:
+					imageFormat=ImageFormat.Tiff;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strTIFFDialogFilter;
+					break;
+				case 12://exportWMF:
+					imageFormat=ImageFormat.Wmf;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strWMFDialogFilter;
+					break;
+			}
+			Save.DefaultExtension="*."+imageFormat.ToString().ToLower();
+			objImageAttributes=new ImageProperties();
+		}
+		
+		[TypeConverterAttribute(typeof(ExpandableObjectConverter)),RefreshPropertiesAttribute(RefreshProperties.All)]
+		public ImageProperties ImageAttributes
+		{
+			get
+			{
+				return objImageAttributes;
+			}
+			set
+			{
+				if(!RestrictPropertyChange)
+				{
+					objImageAttributes=value;
+				}
+			}
+		}
+
+		private void SetupGraphics()
+		{
+			if (blnError) return;
+			objGraphics.PixelOffsetMode=ImageAttributes.PixelOffsetModes;
+			objGraphics.SmoothingMode = ImageAttributes.SmoothingModes;	
+			objGraphics.TextContrast=ImageAttributes.TextContrast;
+			objGraphics.ResetTransform();	
+			objGraphics.ScaleTransform(ImageAttributes.ScaleX,ImageAttributes.ScaleY,MatrixOrder.Append);		
+		}
+
+		private void EvaluatePageSize()
+		{	
+			if(ImageAttributes.ScaleX>1 | ImageAttributes.ScaleY>1)
+			{
+				PageProperties.PageWidth=(int)((float)PageProperties.PageWidth*ImageAttributes.ScaleX);		
+				PageProperties.PageHeight=(int)((float)PageProperties.PageHeight*ImageAttributes.ScaleY);		
+			}
+		}
+
+		protected internal override bool ShowSetupModal()
+		{
+			JalnoTra.DigitalDocumentCreation.Images.B4 objExportImageSetup=new JalnoTra.DigitalDocumentCreation.Images.B4();
+			objExportImageSetup.ExportFilter=this;
+			if(imageFormat==ImageFormat.Jpeg)
+			{				
+				objExportImageSetup.SaveDialogFilter=strDialogFilter+"|*."+JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGShortExt+";*."+JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGShortExt2;
+			}
+			else
+			{
+				objExportImageSetup.SaveDialogFilter=strDialogFilter+"|*."+imageFormat.ToString().ToLower();
+			}
+			objExportImageSetup.DialogText=imageFormat.ToString().ToUpper();
+			bool blnResult=false;
+			if(objExportImageSetup.ShowDialog()==DialogResult.OK)
+			{
+				blnResult=true;
+			}
+			objExportImageSetup.Dispose();
+			return blnResult;
+		}
+		
+		/// <summary>
+		/// Condition to check and/or restrict any property value to get changed
+		/// </summary>
+		protected override bool RestrictPropertyChange
+		{
+			get
+			{
+				// only child class can access this property
+				return base.RestrictPropertyChange;
+			}
+			set
+			{
+				// only child class can set this property
+				base.RestrictPropertyChange=value;
+				objImageAttributes.blnRestrictPropertyChange=value;
+			}
+		}
+
+		// ivoked before the stream document execution starts.
+		protected internal override void BeginDoc()
+		{
+			base.BeginDoc();
+		}
+
+		// this method is invoked on every new page only
+		// It has multi level exception handling code to ensure graceful exit from any wrong parameter passing.
+		protected internal override void BeginPage()
+		{
+			base.BeginPage();
+			if (blnError) return;
+			ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.ParseFile_General(Save.FileName,GetTotalPages(),TotalPageProcessed));					
+			try
+			{
+				IntPtr hdc=JalnoTra.DigitalDocumentCreation.RunTimeDllImports.GetDC(System.IntPtr.Zero);
+				objStream=new MemoryStream();
+				EvaluatePageSize();
+				System.Drawing.Rectangle bounds = new System.Drawing.Rectangle (0,0,PageProperties.PageWidth,PageProperties.PageHeight);					
+				objMetaFile = new Metafile (objStream,hdc,bounds,MetafileFrameUnit.Pixel);
+				JalnoTra.DigitalDocumentCreation.RunTimeDllImports.ReleaseDC(System.IntPtr.Zero,hdc);
+				objGraphics=Graphics.FromImage(objMetaFile);			
+				objGraphics.Clear(Color.White);
+				SetupGraphics();
+			}
+			catch(Exception strExc)
+			{				
+				RaiseError(strExc.Message);
+				blnError=true;				
+			}
+		}
+
+		// this method is invoked after the every page is processed
+		// The disposing and clean up of the temp resources done in this method
+		protected internal override void EndPage()
+		{
+			if (blnError) return;
+			try
+			{
+				objGraphics.Dispose();
+				objMetaFile.Save(ReportFileNames[TotalPageProcessed-1],imageFormat);
+				objMetaFile.Dispose();
+				objStream.Close();
+			}
+			catch(Exception strExc)
+			{				
+				RaiseError(strExc.Message);
+				blnError=true;				
+			}
+			base.EndPage();
+		}
+
+		// this method is invoked when the document execution has been completed
+		protected internal override void EndDoc()
+		{
+			if (blnError) return;
+			base.EndDoc();
+		}
+		
+		#region "Export Implementation"
+
+		protected internal override void DrawArc(Pen pen, float x, float y, float width,float height, float startAngle, float sweepAngle)
+		{
+			objGraphics.DrawArc(pen,x,y,width,height,startAngle,sweepAngle);
+		}
+
+		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		{
+			objGraphics.DrawBezier(pen,x1,y1,x2,y2,x3,y3,x4,y4);		
+		}
+
+		protected internal override void DrawBeziers(Pen pen, PointF[] points)
+		{
+			objGraphics.DrawBeziers(pen,points);		
+		}
+
+		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
+		{
+			objGraphics.DrawClosedCurve(pen,points,tension,fillmode);
+		}
+
+		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
+		{
+			objGraphics.DrawCurve(pen,points,(int)offset,(int)numberOfSegments,tension);		
+		}
+
+		protected internal override void DrawEllipse(Pen pen, float x, float y, float width,float height)
+		{
+			objGraphics.DrawEllipse(pen,x,y,width,height);		
+		}
+
+		protected internal override void DrawLine(Pen pen,float x1,float y1,float x2,float y2)
+		{
+			objGraphics.DrawLine(pen,x1,y1,x2,y2);		
+		}
+
+		protected internal override void DrawLines(Pen pen, PointF[] points)
+		{
+			objGraphics.DrawLines(pen,points);		
+		}
+
+		protected internal override void DrawRectangle(Pen pen,float x,float y,float width,float height)
+		{
+			objGraphics.DrawRectangle(pen,x,y,width,height);		
+		}
+
+		protected internal override void DrawRectangles(Pen pen,RectangleF[] rects)
+		{
+			objGraphics.DrawRectangles(pen,rects);		
+		}
+
+		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
+		{
+			objGraphics.DrawString(s,font,brush,x,y,format);
+		}
+
+		protected internal override void DrawString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+		{
+			objGraphics.DrawString(s,font,brush,layoutRectangle,format);
+		}
+
+		protected internal override void DrawPie(Pen pen,float x,float y,float width,float height,float startAngle, float sweepAngle)
+		{
+			objGraphics.DrawPie(pen,x,y,width,height,startAngle,sweepAngle);		
+		}
+
+		protected internal override void DrawPolygon(Pen pen, PointF[] points)
+		{
+			objGraphics.DrawPolygon(pen,points);
+		}
+		
+		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
+		{
+			objGraphics.DrawImage(image,x,y,width,height);
+		}
+
+		protected internal override void DrawImage(Image image, float x, float y)
+		{
+			objGraphics.DrawImage(image,x,y);
+		}
+
+		protected internal override void FillClosedCurve(Brush brush, PointF[] points, System.Drawing.Drawing2D.FillMode fillmode, float tension)
+		{
+			objGraphics.FillClosedCurve(brush,points,fillmode,tension);
+		}
+
+		protected internal override void FillEllipse(Brush brush, float x, float y, float width, float height)
+		{
+			objGraphics.FillEllipse(brush,x,y,width,height);
+		}
+
+		protected internal override void FillPie(Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			objGraphics.FillPie(brush,x,y,width,height,startAngle,sweepAngle);
+		}
+
+		protected internal override void FillPolygon(Brush brush, PointF[] points, System.Drawing.Drawing2D.FillMode fillMode)
+		{
+			objGraphics.FillPolygon(brush,points,fillMode);
+		}
+
+		protected internal override void FillRectangle(Brush brush,float x, float y, float width, float height)
+		{
+			objGraphics.FillRectangle(brush,x,y, width, height);
+		}
+
+		protected internal override void FillRectangles(Brush brush, RectangleF[] rects)
+		{
+			objGraphics.FillRectangles(brush,rects);
+		}
+
+		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, float x,float y, StringFormat format)
+		{
+			DrawString(s,font,brush,x,y,format);			
+		}
+
+		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush,	RectangleF layoutRectangle, StringFormat format)
+		{
+			DrawString(s,font,brush,layoutRectangle,format);				
+		}
+		#endregion
+
+		#region "Variables and fields"
+		private Metafile objMetaFile;
+		private Graphics objGraphics;
+		private Form frmForTest;		
+		private MemoryStream objStream;
+		private ImageFormat imageFormat;
+		private JalnoTra.DigitalDocumentCreation.Images.ImageProperties objImageAttributes;
+		#endregion
+	}
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Drawing;
+using System.Text;
+
+namespace JalnoTra.DigitalDocumentCreation.PDFDocument
+{
+	internal partial class C5 
+	{
+		private int fontIndex;
+		private int fontObjectNumber;
+		private int fontDescriptorObjectNumber;
+		
+		private int flags;
+		private int ascent;
+		private int descent;
+		private int capHeight;
+		private int avgWidth;
+		private int maxWidth;
+		private int stemV;
+		private int italicAngle;
+		private int reservedMetric;
+		private int strikeoutSize;
+		private int strikeoutPosition;
+		private int underscoreSize;
+		private int underscorePosition;
+
+		private int[] charWidths;
+		private Rectangle fontBBox;
+
+		internal C5(int index)
+		{
+			charWidths = new int[224];
+			fontIndex = index;
+		}
+
+		private void MeasureCharWidths(Font font)
+		{
+			IntPtr hdc;
+			Graphics hGraph;
+			int c;
+			char ch;
+			hdc = T1.GetDC(IntPtr.Zero);
+			hGraph = Graphics.FromHdc(hdc);
+			for( c=0; c<224; c++)
+			{
+				ch = Convert.ToChar(c+32); 
+				charWidths[c] = (int)A1.B0(hGraph.MeasureString(ch.ToString(), font).Width);
+			}
+			hGraph.Dispose();
+			hGraph = null;
+			T1.ReleaseDC(IntPtr.Zero, hdc);
+		}
+		
+		internal static C5 K2(Font font, int index, int fontObjectNumber, int fontDescriptorObjectNumber)
+		{
+			C5 c = new C5(index);
+			c.fontObjectNumber = fontObjectNumber;
+			c.fontDescriptorObjectNumber = fontDescriptorObjectNumber;
+			c.J2(font);
+			return c;
+		}
+
+
+		internal string L2(string baseFont)
+		{
+			string s;
+			int c;
+			string s1;
+			s="";
+			for(c=0; c<224; c++)
+			{
+				s = s + charWidths[c].ToString() + " ";
+			}
+			s = s.Trim();
+			s1 = "/Type /Font" + A1.j + "/Subtype /TrueType" + A1.j + "/Name /F" + fontIndex.ToString() + A1.j + "/BaseFont /" + baseFont + A1.j + "/Encoding /WinAnsiEncoding" + A1.j + "/FirstChar 32" + A1.j + "/LastChar 255" + A1.j + "/Widths [" + s + "]" + A1.j + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
+			return s1;
+
+		}
+
+		internal string M2(string baseFont)
+		{
+			string s;
+			s = "/Type /FontDescriptor" + A1.j + "/FontName /" + baseFont + A1.j + "/Flags " + flags.ToString() + A1.j
+				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + A1.j
+				+ "/Ascent " + ascent.ToString() + A1.j + "/Descent " + descent.ToString() + A1.j + "/CapHeight " + capHeight.ToString() + A1.j
+				+ "/AvgWidth " + avgWidth.ToString() + A1.j + "/MaxWidth " + maxWidth.ToString() + A1.j + "/StemV " + stemV.ToString() + A1.j + "/ItalicAngle " + italicAngle.ToString();
+			return s;
+		}
+
+
+		internal int FontIndex
+		{
+			get
+			{
+				return fontIndex;
+			}
+		}
+
+		internal int FontObjectNumber
+		{
+			get
+			{
+				return fontObjectNumber;
+			}
+		}
+
+		internal int FontDescriptorObjectNumber
+		{
+			get
+			{
+				return fontDescriptorObjectNumber;
+			}
+		}
+
+		internal int StrikeoutSize
+		{
+			get
+			{
+				return strikeoutSize;
+			}
+		}
+
+		internal int StrikeoutPosition
+		{
+			get
+			{
+				return strikeoutPosition;
+			}
+		}
+
+		internal int UnderscoreSize
+		{
+			get
+			{
+				return underscoreSize;
+			}
+		}
+
+		internal int UnderscorePosition
+		{
+			get
+			{
+				return underscorePosition;
+			}
+		}
+
+	}
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Specialized;
+
+namespace JalnoTra.DigitalDocumentCreation.PDFDocument
+{
+	/// <summary>
+	/// Embed or not embed copyright protected fonts
+	/// </summary>
+	[Serializable()]
+	public sealed class PDFFontEmbedding
+	{
+		private bool embedAllUsedFonts;
+		private bool alwaysEmbedFonts;
+		private bool neverEmbedFonts;
+		private StringCollection availableFontList;
+		private StringCollection alwaysEmbedFontList;
+		private StringCollection neverEmbedFontList;
+		internal bool id;
+
+		/// <summary>
+		/// True - Embed all copyright protected fonts. 
+		/// </summary>
+		public bool EmbedAllUsedFonts
+		{
+			get
+			{
+				return embedAllUsedFonts;
+			}
+			set
+			{	
+				if (!id)
+				{
+					embedAllUsedFonts = value;
+				}
+			}
+		}
+		internal bool AlwaysEmbedFonts
+		{
+			get
+			{
+				return alwaysEmbedFonts;
+			}
+			set
+			{
+				if (!id)
+				{
+					alwaysEmbedFonts = value;
+				}
+			}
+		}
+		internal bool NeverEmbedFonts
+		{
+			get
+			{
+				return neverEmbedFonts;
+			}
+			set
+			{
+				if (!id)
+				{
+					neverEmbedFonts = value;
+				}
+			}
+		}
+		/// <summary>
+		/// List of all fonts installed on the system
+		/// </summary>
+		internal StringCollection AvailableFontList
+		{
+			get
+			{
+				return availableFontList;
+			}
+			set
+			{
+				if (!id)
+				{
+					availableFontList = value;
+				}
+			}
+		}
+		/// <summary>
+		/// Font names in this list will always be embedded
+		/// </summary>
+		internal StringCollection AlwaysEmbedFontList
+		{
+			get
+			{
+				return alwaysEmbedFontList;
+			}
+			set
+			{
+				if (!id)
+				{
+					alwaysEmbedFontList = value;
+				}
+			}
+		}
+		/// <summary>
+		/// Font names in this list will never be embedded
+		/// </summary>
+		internal StringCollection NeverEmbedFontList
+		{
+			get
+			{
+				return neverEmbedFontList;
+			}
+			set
+			{
+				if (!id)
+				{
+					neverEmbedFontList = value;
+				}
+			}
+		}
+
+		internal PDFFontEmbedding()
+		{
+			id=false;
+			availableFontList = new StringCollection();
+			alwaysEmbedFontList = new StringCollection();
+			neverEmbedFontList = new StringCollection();
+			embedAllUsedFonts = false;
+			alwaysEmbedFonts = false;
+			neverEmbedFonts = false;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using System.Collections;
+
+internal class SharedTable
+{
+	internal static Hashtable Items;
+}

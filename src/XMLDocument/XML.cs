@@ -1,0 +1,942 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace JalnoTra.DigitalDocumentCreation.XMLDocument
+{
+	public sealed class XML : Main
+	{
+		private XmlDocument XmlDoc;
+		private XmlNode Root;
+		private XMLProperties _XMLSettings;
+
+		[TypeConverter(typeof(ExpandableObjectConverter))]
+		public XMLProperties XMLSettings
+		{
+			get
+			{
+				return this._XMLSettings;
+			}
+			set
+			{
+				this._XMLSettings = value;
+			}
+		}
+
+		internal XML()
+		{
+			this.Save.FileNameFilter = "*.xml";
+			base.DocName = "XML Document (*.xml)";
+			this._XMLSettings = new XMLProperties();
+		}
+
+		protected override bool RestrictPropertyChange
+		{
+			get
+			{
+				return base.RestrictPropertyChange;
+			}
+			set
+			{
+				base.RestrictPropertyChange = value;
+				this._XMLSettings.MediaryLock = value;
+			}
+		}
+
+		protected internal override void BeginDoc()
+		{
+			base.BeginDoc();
+			if (this.DisablingImageSupport)
+			{
+				return;
+			}
+			if (this.XMLSettings.AllPagesInSingleFile)
+			{
+				this.InitializeXmlDoc();
+			}
+		}
+
+		protected internal override void BeginPage()
+		{
+			base.BeginPage();
+			base.ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.Combine(this.Save.FileName, this.Info(), this.PageNo));
+			if (this.DisablingImageSupport)
+			{
+				return;
+			}
+			if (!this.XMLSettings.AllPagesInSingleFile)
+			{
+				this.InitializeXmlDoc();
+			}
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "BeginPage", "");
+			this.Root.AppendChild(xmlNode);
+			XmlElement xmlElement = this.XmlDoc.CreateElement("PageNo");
+			xmlElement.InnerText = this.PageNo.ToString();
+			xmlNode.AppendChild(xmlElement);
+		}
+
+		protected internal override void EndPage()
+		{
+			if (this.DisablingImageSupport)
+			{
+				return;
+			}
+			base.EndPage();
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "EndPage", "");
+			this.Root.AppendChild(xmlNode);
+			XmlElement xmlElement = this.XmlDoc.CreateElement("EndOfPage");
+			xmlElement.InnerText = "EndOfPage: " + this.PageNo.ToString();
+			xmlNode.AppendChild(xmlElement);
+			if (!this.XMLSettings.AllPagesInSingleFile)
+			{
+				this.MakeXmlDoc();
+			}
+		}
+
+		protected internal override void EndDoc()
+		{
+			if (this.DisablingImageSupport)
+			{
+				return;
+			}
+			if (this.XMLSettings.AllPagesInSingleFile)
+			{
+				this.MakeXmlDoc();
+				this.XmlDoc = null;
+				this.Root = null;
+			}
+			base.EndDoc();
+		}
+
+		private void InitializeXmlDoc()
+		{
+			this.XmlDoc = new XmlDocument();
+			XmlNode newChild = this.XmlDoc.CreateNode(XmlNodeType.XmlDeclaration, "", "");
+			this.XmlDoc.AppendChild(newChild);
+			this.Root = this.XmlDoc.CreateNode(XmlNodeType.Element, this.XMLSettings.RootCaption, "");
+			this.XmlDoc.AppendChild(this.Root);
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "BeginDoc", "");
+			this.Root.AppendChild(xmlNode);
+			XmlElement xmlElement = this.XmlDoc.CreateElement("DocumentBegins");
+			xmlNode.AppendChild(xmlElement);
+		}
+
+		private void MakeXmlDoc()
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "EndDoc", "");
+			this.Root.AppendChild(xmlNode);
+			XmlElement xmlElement = this.XmlDoc.CreateElement("DocumentEnds");
+			xmlNode.AppendChild(xmlElement);
+			if (this.XMLSettings.AllPagesInSingleFile)
+			{
+				this.XmlDoc.Save(base.ReportFileNames[0]);
+				return;
+			}
+			this.XmlDoc.Save(base.ReportFileNames[this.PageNo - 1]);
+		}
+
+		private void WritePen(ref XmlNode MediaryNode, Pen pen)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			MediaryNode.AppendChild(xmlNode);
+			if (pen.PenType == PenType.SolidColor)
+			{
+				this.WriteBrush(ref xmlNode, new SolidBrush(pen.Color));
+			}
+			else if ((pen.PenType == PenType.LinearGradient) | (pen.PenType == PenType.HatchFill) | (pen.PenType == PenType.PathGradient) | (pen.PenType == PenType.TextureFill))
+			{
+                this.WriteBrush(ref xmlNode, pen.Brush);
+			}
+			xmlNode = null;
+            XmlElement xmlElement = this.XmlDoc.CreateElement("Alignment");
+            xmlElement.InnerText = ((int)pen.Alignment).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "color", "");
+			MediaryNode.AppendChild(xmlNode);
+			if (pen.PenType == PenType.SolidColor)
+			{
+				this.WriteColorNode(ref xmlNode, pen.Color);
+			}
+			else if ((pen.PenType == PenType.LinearGradient) | (pen.PenType == PenType.HatchFill) | (pen.PenType == PenType.PathGradient) | (pen.PenType == PenType.TextureFill))
+			{
+				this.WriteColorNode(ref xmlNode, Color.Black);
+			}
+			xmlNode = null;
+			xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "CompoundArray", "");
+			MediaryNode.AppendChild(xmlNode);
+			this.WriteCompoundArray(ref xmlNode, pen.CompoundArray);
+			xmlNode = null;
+			xmlElement = this.XmlDoc.CreateElement("DashCap");
+            xmlElement.InnerText = ((int)pen.DashCap).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("DashOffset");
+			xmlElement.InnerText = pen.DashOffset.ToString();
+			MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("DashStyle");
+            xmlElement.InnerText = ((int)pen.DashStyle).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("EndCap");
+            xmlElement.InnerText = ((int)pen.EndCap).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("LineJoin");
+            xmlElement.InnerText = ((int)pen.LineJoin).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("MiterLimit");
+			xmlElement.InnerText = pen.MiterLimit.ToString();
+			MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("StartCap");
+            xmlElement.InnerText = ((int)pen.StartCap).ToString();
+            MediaryNode.AppendChild(xmlElement);
+			this.WriteMatrix(ref MediaryNode, pen.Transform);
+			xmlElement = this.XmlDoc.CreateElement("Width");
+			xmlElement.InnerText = pen.Width.ToString();
+			MediaryNode.AppendChild(xmlElement);
+		}
+
+		private void WriteBrush(ref XmlNode MediaryNode, Brush brush)
+		{
+			XmlNode xmlNode;
+			XmlNode xmlNode2;
+			if (brush is SolidBrush)
+			{
+				xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "SolidBrush", "");
+				MediaryNode.AppendChild(xmlNode);
+				xmlNode2 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
+				xmlNode.AppendChild(xmlNode2);
+				this.WriteColorNode(ref xmlNode2, ((SolidBrush)brush).Color);
+				return;
+			}
+			XmlNode xmlNode3;
+			XmlNode xmlNode4;
+			XmlElement xmlElement;
+			if (brush is HatchBrush)
+			{
+				xmlNode2 = this.XmlDoc.CreateNode(XmlNodeType.Element, "HatchBrush", "");
+				MediaryNode.AppendChild(xmlNode2);
+				xmlNode3 = this.XmlDoc.CreateNode(XmlNodeType.Element, "BackgroundColor", "");
+				xmlNode2.AppendChild(xmlNode3);
+				this.WriteColorNode(ref xmlNode3, ((HatchBrush)brush).BackgroundColor);
+				xmlNode4 = this.XmlDoc.CreateNode(XmlNodeType.Element, "ForegroundColor", "");
+				xmlNode2.AppendChild(xmlNode4);
+				this.WriteColorNode(ref xmlNode4, ((HatchBrush)brush).ForegroundColor);
+				xmlElement = this.XmlDoc.CreateElement("HatchStyle");
+                xmlElement.InnerText = ((int)((HatchBrush)brush).HatchStyle).ToString();
+                xmlNode2.AppendChild(xmlElement);
+				return;
+			}
+			XmlNode xmlNode5;
+			XmlNode xmlNode6;
+			XmlElement xmlElement2;
+			XmlNode xmlNode7;
+			int num;
+			XmlNode xmlNode8;
+			XmlNode xmlNode9;
+			if (brush is LinearGradientBrush)
+			{
+				xmlNode5 = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearGradientBrush", "");
+				MediaryNode.AppendChild(xmlNode5);
+				xmlNode6 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Rectangle", "");
+				xmlNode5.AppendChild(xmlNode6);
+				xmlElement2 = this.XmlDoc.CreateElement("X");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.X.ToString();
+				xmlNode6.AppendChild(xmlElement2);
+				xmlElement2 = this.XmlDoc.CreateElement("Y");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Y.ToString();
+				xmlNode6.AppendChild(xmlElement2);
+				xmlElement2 = this.XmlDoc.CreateElement("Width");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Width.ToString();
+				xmlNode6.AppendChild(xmlElement2);
+				xmlElement2 = this.XmlDoc.CreateElement("Height");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Height.ToString();
+				xmlNode6.AppendChild(xmlElement2);
+				xmlElement2 = this.XmlDoc.CreateElement("GammaCorrection");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).GammaCorrection.ToString();
+				xmlNode5.AppendChild(xmlElement2);
+				xmlNode7 = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearColors", "");
+				xmlNode5.AppendChild(xmlNode7);
+				for (num = 0; num <= 1; num++)
+				{
+					xmlNode8 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
+					xmlNode7.AppendChild(xmlNode8);
+					this.WriteColorNode(ref xmlNode8, ((LinearGradientBrush)brush).LinearColors[num]);
+				}
+				xmlNode9 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				xmlNode5.AppendChild(xmlNode9);
+				this.WriteMatrix(ref xmlNode9, ((LinearGradientBrush)brush).Transform);
+				xmlElement2 = this.XmlDoc.CreateElement("WrapMode");
+				xmlElement2.InnerText = ((LinearGradientBrush)brush).WrapMode.ToString();
+				xmlNode5.AppendChild(xmlElement2);
+				return;
+			}
+			XmlNode xmlNode10;
+			XmlNode xmlNode11;
+			XmlElement xmlElement3;
+			XmlElement xmlElement4;
+			XmlNode xmlNode12;
+			XmlNode xmlNode13;
+			int num2;
+			XmlNode xmlNode14;
+			XmlNode transformNode;
+			XmlElement xmlElement5;
+			if (brush is PathGradientBrush)
+			{
+				xmlNode10 = this.XmlDoc.CreateNode(XmlNodeType.Element, "PathGradientBrush", "");
+				MediaryNode.AppendChild(xmlNode10);
+				xmlNode11 = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterColor", "");
+				xmlNode10.AppendChild(xmlNode11);
+				this.WriteColorNode(ref xmlNode11, ((PathGradientBrush)brush).CenterColor);
+				xmlNode12 = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterPoint", "");
+				xmlNode10.AppendChild(xmlNode12);
+				xmlElement3 = this.XmlDoc.CreateElement("X");
+				xmlElement3.InnerText = ((PathGradientBrush)brush).CenterPoint.X.ToString();
+				xmlNode12.AppendChild(xmlElement3);
+				xmlElement4 = this.XmlDoc.CreateElement("Y");
+				xmlElement4.InnerText = ((PathGradientBrush)brush).CenterPoint.Y.ToString();
+				xmlNode12.AppendChild(xmlElement4);
+				xmlNode13 = this.XmlDoc.CreateNode(XmlNodeType.Element, "FocusScales", "");
+				xmlNode10.AppendChild(xmlNode13);
+				xmlElement3 = this.XmlDoc.CreateElement("X");
+				xmlElement3.InnerText = ((PathGradientBrush)brush).FocusScales.X.ToString();
+				xmlNode13.AppendChild(xmlElement3);
+				xmlElement4 = this.XmlDoc.CreateElement("Y");
+				xmlElement4.InnerText = ((PathGradientBrush)brush).FocusScales.Y.ToString();
+				xmlNode13.AppendChild(xmlElement4);
+				xmlNode14 = this.XmlDoc.CreateNode(XmlNodeType.Element, "SurroundColors", "");
+				xmlNode10.AppendChild(xmlNode14);
+				for (num2 = 0; num2 <= ((PathGradientBrush)brush).SurroundColors.Length - 1; num2++)
+				{
+					this.WriteColorNode(ref xmlNode14, ((PathGradientBrush)brush).SurroundColors[num2]);
+				}
+				transformNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				xmlNode10.AppendChild(transformNode);
+				this.WriteMatrix(ref transformNode, ((PathGradientBrush)brush).Transform);
+				xmlElement5 = this.XmlDoc.CreateElement("WrapMode");
+				xmlElement5.InnerText = ((PathGradientBrush)brush).WrapMode.ToString();
+				xmlNode10.AppendChild(xmlElement5);
+				return;
+			}
+			XmlNode xmlNode15;
+			XmlElement xmlElement6;
+			if (brush is TextureBrush)
+			{
+				XmlNode xmlNode16 = null;
+				xmlNode15 = this.XmlDoc.CreateNode(XmlNodeType.Element, "TextureBrush", "");
+				MediaryNode.AppendChild(xmlNode15);
+				this.WriteImage(ref xmlNode15, ((TextureBrush)brush).Image);
+				xmlNode16 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				xmlNode15.AppendChild(xmlNode16);
+				this.WriteMatrix(ref xmlNode16, ((TextureBrush)brush).Transform);
+				xmlElement6 = this.XmlDoc.CreateElement("WrapMode");
+				xmlElement6.InnerText = ((TextureBrush)brush).WrapMode.ToString();
+				xmlNode15.AppendChild(xmlElement6);
+			}
+		}
+
+		private void WriteFont(ref XmlNode MediaryNode, Font font)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "FontData", "");
+			MediaryNode.AppendChild(xmlNode);
+			MemoryStream memoryStream = new MemoryStream();
+			new BinaryFormatter().Serialize(memoryStream, font);
+			string text = Convert.ToBase64String(memoryStream.ToArray(), 0, (int)memoryStream.Length);
+			XmlCDataSection xmlCDataSection = this.XmlDoc.CreateCDataSection(text);
+			xmlNode.AppendChild(xmlCDataSection);
+			memoryStream.Close();
+		}
+
+		private void WritePoints(ref XmlNode MediaryNode, PointF[] points)
+		{
+			for (int num = 0; num <= points.Length - 1; num++)
+			{
+				XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Point", "");
+				MediaryNode.AppendChild(xmlNode);
+				XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+				xmlElement.InnerText = points[num].X.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlElement = this.XmlDoc.CreateElement("Y");
+				xmlElement.InnerText = points[num].Y.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlNode = null;
+			}
+		}
+
+		private void WriteRectangles(ref XmlNode MediaryNode, RectangleF[] rects)
+		{
+			for (int num = 0; num <= rects.Length - 1; num++)
+			{
+				XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Point", "");
+				MediaryNode.AppendChild(xmlNode);
+				XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+				xmlElement.InnerText = rects[num].X.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlElement = this.XmlDoc.CreateElement("Y");
+				xmlElement.InnerText = rects[num].Y.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlElement = this.XmlDoc.CreateElement("Width");
+				xmlElement.InnerText = rects[num].Width.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlElement = this.XmlDoc.CreateElement("Height");
+				xmlElement.InnerText = rects[num].Height.ToString();
+				xmlNode.AppendChild(xmlElement);
+				xmlNode = null;
+			}
+		}
+
+        private void WriteTextString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+        {
+            XmlNode xmlNode = XmlDoc.CreateNode(XmlNodeType.Element, "DrawString", "");
+            Root.AppendChild(xmlNode);
+            XmlElement xmlElement = XmlDoc.CreateElement("Text");
+            xmlElement.InnerText = s;
+            xmlNode.AppendChild(xmlElement);
+            XmlNode MediaryNode = XmlDoc.CreateNode(XmlNodeType.Element, "Font", "");
+            xmlNode.AppendChild(MediaryNode);
+            WriteFont(ref MediaryNode, font);
+            MediaryNode = null;
+            MediaryNode = XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+            xmlNode.AppendChild(MediaryNode);
+            WriteBrush(ref MediaryNode, brush);
+            MediaryNode = null;
+            MediaryNode = XmlDoc.CreateNode(XmlNodeType.Element, "LayoutRectangle", "");
+            xmlNode.AppendChild(MediaryNode);
+            xmlElement = XmlDoc.CreateElement("X");
+            xmlElement.InnerText = layoutRectangle.X.ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("Y");
+            xmlElement.InnerText = layoutRectangle.Y.ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("Width");
+            xmlElement.InnerText = layoutRectangle.Width.ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("Height");
+            xmlElement.InnerText = layoutRectangle.Height.ToString();
+            MediaryNode.AppendChild(xmlElement);
+            MediaryNode = null;
+            MediaryNode = XmlDoc.CreateNode(XmlNodeType.Element, "StringFormat", "");
+            xmlNode.AppendChild(MediaryNode);
+            xmlElement = XmlDoc.CreateElement("Alignment");
+            xmlElement.InnerText = ((int)format.Alignment).ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("LineAlignment");
+            xmlElement.InnerText = ((int)format.LineAlignment).ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("FormatFlags");
+            xmlElement.InnerText = ((int)format.FormatFlags).ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("Trimming");
+            xmlElement.InnerText = ((int)format.Trimming).ToString();
+            MediaryNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("HotkeyPrefix");
+            xmlElement.InnerText = ((int)format.HotkeyPrefix).ToString();
+            MediaryNode.AppendChild(xmlElement);
+            MediaryNode = null;
+        }
+
+		private void WriteImage(ref XmlNode imageNode, Image ImgSrc)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Image", "");
+			imageNode.AppendChild(xmlNode);
+			MemoryStream memoryStream = new MemoryStream();
+			ImgSrc.Save(memoryStream, ImageFormat.Png);
+			string text = Convert.ToBase64String(memoryStream.ToArray(), 0, (int)memoryStream.Length);
+			XmlCDataSection xmlCDataSection = this.XmlDoc.CreateCDataSection(text);
+			xmlNode.AppendChild(xmlCDataSection);
+		}
+
+		private void WriteColorNode(ref XmlNode MediaryNode, Color color)
+		{
+			XmlElement xmlElement = this.XmlDoc.CreateElement("A");
+			xmlElement.InnerText = color.A.ToString();
+			MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("R");
+			xmlElement.InnerText = color.R.ToString();
+			MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("G");
+			xmlElement.InnerText = color.G.ToString();
+			MediaryNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("B");
+			xmlElement.InnerText = color.B.ToString();
+			MediaryNode.AppendChild(xmlElement);
+		}
+
+		private void WriteCompoundArray(ref XmlNode MediaryNode, float[] numbers)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Array", "");
+			MediaryNode.AppendChild(xmlNode);
+			for (int num = 0; num <= numbers.Length - 1; num++)
+			{
+				XmlElement xmlElement = this.XmlDoc.CreateElement("value");
+				xmlElement.InnerText = numbers[num].ToString();
+				xmlNode.AppendChild(xmlElement);
+			}
+			xmlNode = null;
+		}
+
+        private void WriteMatrix(ref XmlNode MediaryNode, Matrix matrix)
+        {
+            XmlNode xmlNode = XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+            MediaryNode.AppendChild(xmlNode);
+            XmlElement xmlElement = XmlDoc.CreateElement("m11");
+            xmlElement.InnerText = matrix.Elements[0].ToString();
+            xmlNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("m12");
+            xmlElement.InnerText = matrix.Elements[1].ToString();
+            xmlNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("m21");
+            xmlElement.InnerText = matrix.Elements[2].ToString();
+            xmlNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("m22");
+            xmlElement.InnerText = matrix.Elements[3].ToString();
+            xmlNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("dx");
+            xmlElement.InnerText = matrix.Elements[4].ToString();
+            xmlNode.AppendChild(xmlElement);
+            xmlElement = XmlDoc.CreateElement("dy");
+            xmlElement.InnerText = matrix.Elements[5].ToString();
+            xmlNode.AppendChild(xmlElement);
+        }
+
+		private void WriteDrawClosedCurveString(Pen pen, Brush brush, PointF[] points, float tension, FillMode fillmode)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawClosedCurve", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Points", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePoints(ref MediaryNode, points);
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("Tension");
+			xmlElement.InnerText = tension.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("FillMode");
+            xmlElement.InnerText = ((int)fillmode).ToString();
+            xmlNode.AppendChild(xmlElement);
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			MediaryNode = null;
+			xmlNode = null;
+		}
+
+		private void WriteDrawEllipseString(Pen pen, Brush brush, float x, float y, float width, float height)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawEllipse", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+			xmlElement.InnerText = x.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y");
+			xmlElement.InnerText = y.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Width");
+			xmlElement.InnerText = width.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Height");
+			xmlElement.InnerText = height.ToString();
+			xmlNode.AppendChild(xmlElement);
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			xmlNode = null;
+		}
+
+		private void WriteDrawPieString(Pen pen, Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawPie", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+			xmlElement.InnerText = x.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y");
+			xmlElement.InnerText = y.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Width");
+			xmlElement.InnerText = width.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Height");
+			xmlElement.InnerText = height.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("StartAngle");
+			xmlElement.InnerText = startAngle.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("SweepAngle");
+			xmlElement.InnerText = sweepAngle.ToString();
+			xmlNode.AppendChild(xmlElement);
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			xmlNode = null;
+		}
+
+		private void WriteDrawPolygonString(Pen pen, Brush brush, PointF[] points)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawPolygon", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Points", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePoints(ref MediaryNode, points);
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			MediaryNode = null;
+			xmlNode = null;
+		}
+
+		private void WriteDrawRectangleString(Pen pen, Brush brush, float x, float y, float width, float height)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawRectangle", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+			xmlElement.InnerText = x.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y");
+			xmlElement.InnerText = y.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Width");
+			xmlElement.InnerText = width.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Height");
+			xmlElement.InnerText = height.ToString();
+			xmlNode.AppendChild(xmlElement);
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			xmlNode = null;
+		}
+
+		private void WriteDrawRectanglesString(Pen pen, Brush brush, RectangleF[] rects)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawRectangles", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (pen != null)
+			{
+				this.WritePen(ref MediaryNode, pen);
+			}
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Rectangles", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WriteRectangles(ref MediaryNode, rects);
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Brush", "");
+			xmlNode.AppendChild(MediaryNode);
+			if (brush != null)
+			{
+				this.WriteBrush(ref MediaryNode, brush);
+			}
+			MediaryNode = null;
+			xmlNode = null;
+		}
+
+		protected internal override bool ShowSetupModal()
+		{
+			ExportSetupForm setupForm = new ExportSetupForm();
+			setupForm.ExportFilter = this;
+			setupForm.SaveDialogFilter = this.DocName + "|*.xml";
+			bool result = setupForm.ShowDialog() == DialogResult.OK;
+			setupForm.Dispose();
+			return result;
+		}
+
+		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawBezier", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X1");
+			xmlElement.InnerText = x1.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y1");
+			xmlElement.InnerText = y1.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("X2");
+			xmlElement.InnerText = x2.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y2");
+			xmlElement.InnerText = y2.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("X3");
+			xmlElement.InnerText = x3.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y3");
+			xmlElement.InnerText = y3.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("X4");
+			xmlElement.InnerText = x4.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y4");
+			xmlElement.InnerText = y4.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlNode = null;
+		}
+
+		protected internal override void DrawBeziers(Pen pen, PointF[] points)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawBeziers", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Points", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePoints(ref MediaryNode, points);
+			MediaryNode = null;
+		}
+
+		protected internal override void DrawArc(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawArc", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+			xmlElement.InnerText = x.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y");
+			xmlElement.InnerText = y.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Width");
+			xmlElement.InnerText = width.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Height");
+			xmlElement.InnerText = height.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("StartAngle");
+			xmlElement.InnerText = startAngle.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("SweepAngle");
+			xmlElement.InnerText = sweepAngle.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlNode = null;
+		}
+
+		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
+		{
+			this.WriteDrawClosedCurveString(pen, null, points, tension, fillmode);
+		}
+
+		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawCurve", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Points", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePoints(ref MediaryNode, points);
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("Offset");
+			xmlElement.InnerText = offset.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("NoOfSegments");
+			xmlElement.InnerText = numberOfSegments.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Tension");
+			xmlElement.InnerText = tension.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlNode = null;
+		}
+
+		protected internal override void DrawEllipse(Pen pen, float x, float y, float width, float height)
+		{
+			this.WriteDrawEllipseString(pen, null, x, y, width, height);
+		}
+
+		protected internal override void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawLine", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X1");
+			xmlElement.InnerText = x1.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y1");
+			xmlElement.InnerText = y1.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("X2");
+			xmlElement.InnerText = x2.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y2");
+			xmlElement.InnerText = y2.ToString();
+			xmlNode.AppendChild(xmlElement);
+		}
+
+		protected internal override void DrawLines(Pen pen, PointF[] points)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawLines", "");
+			this.Root.AppendChild(xmlNode);
+			XmlNode MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Pen", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePen(ref MediaryNode, pen);
+			MediaryNode = null;
+			MediaryNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Points", "");
+			xmlNode.AppendChild(MediaryNode);
+			this.WritePoints(ref MediaryNode, points);
+			MediaryNode = null;
+		}
+
+		protected internal override void DrawRectangle(Pen pen, float x, float y, float width, float height)
+		{
+			this.WriteDrawRectangleString(pen, null, x, y, width, height);
+		}
+
+		protected internal override void DrawRectangles(Pen pen, RectangleF[] rects)
+		{
+			this.WriteDrawRectanglesString(pen, null, rects);
+		}
+
+		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
+		{
+			RectangleF rectangleF = new RectangleF(x, y, 0f, 0f);
+			this.WriteTextString(s, font, brush, rectangleF, format);
+		}
+
+		protected internal override void DrawString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+		{
+			this.WriteTextString(s, font, brush, layoutRectangle, format);
+		}
+
+		protected internal override void DrawPie(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			this.WriteDrawPieString(pen, null, x, y, width, height, startAngle, sweepAngle);
+		}
+
+		protected internal override void DrawPolygon(Pen pen, PointF[] points)
+		{
+			this.WriteDrawPolygonString(pen, null, points);
+		}
+
+		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
+		{
+			Form form = new Form();
+			MemoryStream stream = new MemoryStream();
+			Metafile image2 = new Metafile(stream, form.CreateGraphics().GetHdc());
+			Graphics graphics = Graphics.FromImage(image2);
+			graphics.DrawImage(image, x, y, width, height);
+			graphics.Dispose();
+			graphics = null;
+			form = null;
+			this.DrawImage(image2, x, y);
+		}
+
+		protected internal override void DrawImage(Image image, float x, float y)
+		{
+			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "DrawImage", "");
+			this.Root.AppendChild(xmlNode);
+			this.WriteImage(ref xmlNode, image);
+			XmlElement xmlElement = this.XmlDoc.CreateElement("X");
+			xmlElement.InnerText = x.ToString();
+			xmlNode.AppendChild(xmlElement);
+			xmlElement = this.XmlDoc.CreateElement("Y");
+			xmlElement.InnerText = y.ToString();
+			xmlNode.AppendChild(xmlElement);
+		}
+
+		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, float x, float y, StringFormat format)
+		{
+			this.DrawString(s, font, brush, x, y, format);
+		}
+
+		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+		{
+			this.DrawString(s, font, brush, layoutRectangle, format);
+		}
+
+		protected internal override void FillClosedCurve(Brush brush, PointF[] points, FillMode fillmode, float tension)
+		{
+			this.WriteDrawClosedCurveString(null, brush, points, tension, fillmode);
+		}
+
+		protected internal override void FillEllipse(Brush brush, float x, float y, float width, float height)
+		{
+			this.WriteDrawEllipseString(null, brush, x, y, width, height);
+		}
+
+		protected internal override void FillPie(Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			this.WriteDrawPieString(null, brush, x, y, width, height, startAngle, sweepAngle);
+		}
+
+		protected internal override void FillPolygon(Brush brush, PointF[] points, FillMode fillMode)
+		{
+			this.WriteDrawPolygonString(null, brush, points);
+		}
+
+		protected internal override void FillRectangle(Brush brush, float x, float y, float width, float height)
+		{
+			this.WriteDrawRectangleString(null, brush, x, y, width, height);
+		}
+
+		protected internal override void FillRectangles(Brush brush, RectangleF[] rects)
+		{
+			this.WriteDrawRectanglesString(null, brush, rects);
+		}
+	}
+}
