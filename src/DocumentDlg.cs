@@ -357,17 +357,17 @@ namespace JalnoTra.DigitalDocumentCreation
 
         protected override void btnOk_Click(object sender, EventArgs e)
         {
-            ((Document)Interface).DocumentInfo.Title = edTitle.Text;
-            ((Document)Interface).DocumentInfo.Subject = edSubject.Text;
-            ((Document)Interface).DocumentInfo.Author = edAuthor.Text;
-            ((Document)Interface).DocumentInfo.Keywords = edKeywords.Text;
+            ((Document)ExportFilter).DocumentInfo.Title = edTitle.Text;
+            ((Document)ExportFilter).DocumentInfo.Subject = edSubject.Text;
+            ((Document)ExportFilter).DocumentInfo.Author = edAuthor.Text;
+            ((Document)ExportFilter).DocumentInfo.Keywords = edKeywords.Text;
 
          
-            ((Document)Interface).DocumentInfo.IncludeHyperLink = this.chkIncludeHyperlink.Checked;
+            ((Document)ExportFilter).DocumentInfo.IncludeHyperLink = this.chkIncludeHyperlink.Checked;
 
-            ((Document)Interface).Image.IncludeImages = this.ChkIncludeImages.Checked;
-            ((Document)Interface).Image.IncludeShapes = this.chkIncludeShapes.Checked;
-            ((Document)Interface).Image.ImageFormat = (ExportImageFormat) cbExportImageFormat.SelectedIndex;
+            ((Document)ExportFilter).Image.IncludeImages = this.ChkIncludeImages.Checked;
+            ((Document)ExportFilter).Image.IncludeShapes = this.chkIncludeShapes.Checked;
+            ((Document)ExportFilter).Image.ImageFormat = (ExportImageFormat) cbExportImageFormat.SelectedIndex;
 
             base.btnOk_Click(sender, e);
         }

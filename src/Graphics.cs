@@ -624,6 +624,9 @@ namespace JalnoTra.DigitalDocumentCreation
 		/// </summary>
 		public void BeginDoc()
 		{
+			ActiveObject.ResetExport();
+			ActiveObject.Owner = this;
+
 			//To check whether the function calls are made in correct order 
 			checkMarkers("BeginDoc");
 
@@ -741,6 +744,9 @@ namespace JalnoTra.DigitalDocumentCreation
 					frmProgress.Dispose();
 					frmProgress = null ;
 				}
+				ActiveObject.ResetExport();
+				iPageNumber = 0 ;
+				blnBeginPage = false ;
 		}
 		}
 		/// <summary>

@@ -11,6 +11,8 @@ using System.Windows.Forms;
 
 namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 {
+	using Graphics = System.Drawing.Graphics;
+
 	/// <summary>
 	/// 	Excel File Writer
 	/// </summary>
@@ -24,14 +26,14 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		internal Excel ()
 		{
-			this.Save.FilterString = "*." + C2.s3;
-			this.LogoPath = C2.r3;
+			this.Save.FileNameFilter = "*." + StringResources.STR_DefaultExtension;
+			this.strDialogFilter = StringResources.STR_FileFormat;
 			this.sheetProperties = new SheetProperties ();
 			this.cellProperties = new CellProperties ();
 			this.objectProperties = new ObjectProperties ();
 			this.cellSize = new F2 ();
 			this.encoding = new ASCIIEncoding ();
-			this.IsCancel = false;
+			this.IsExportCanceled = false;
 		}
 
 		#endregion
@@ -42,11 +44,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private MemoryStream pageStream;
 
-		private G1 fonts;
+		private FormatCollection fonts;
 
-		private G1 formats;
+		private FormatCollection formats;
 
-		private G1 colors;
+		private FormatCollection colors;
 
 		private int currentRow;
 
@@ -86,7 +88,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		    set
 			{
 				base.RestrictPropertyChange = value;
-				this.Sheets.PropertiesReadOnly  = value;
+				this.Sheets.IsReadOnly  = value;
 				this.Cells.PropertiesReadOnly = value;
 				this.Objects.PropertiesReadOnly  = value;
 		    }
@@ -349,7 +351,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 		}
 
-		private void WriteCell (int row, int column, byte[] Attrib, string data, B2 cellType)
+		private void WriteCell (int row, int column, byte[] Attrib, string data, CellValueType cellType)
 		{
 			ushort[] position = new ushort[2];
 			byte[] strByte = null;
@@ -364,16 +366,16 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			catch
 			{
-				this.F1(C2.y3);
+				this.RaiseError(C2.y3);
 				position[0] = UInt16.MaxValue;
-				this.IsCancel = true;
+				this.IsExportCanceled = true;
 			}
 			string str1 = data;
 			str1 = str1.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
 			switch (cellType)
 			{
-				case B2.Float:
-				case B2.Integer:
+				case CellValueType.Double:
+				case CellValueType.Integer:
 					this.WriteRecordHeader(C2.i3, C2.d3, null, 0, this.pageStream);
                     
 					dblData = Convert.ToDouble(str1);
@@ -524,7 +526,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			textDetails.Alignment = A2.Left;
 			textDetails.Left = posX;
 			textDetails.Top = posY;
-			textDetails.CellType = B2.Text;
+			textDetails.CellType = CellValueType.String;
 			if (! this.Cells.AllTextInGeneralFormat)
 			{
 				string str5 = aText; 
@@ -552,33 +554,33 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					if (goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, 0, goodFloat.Length) != - 1)
 					{
-						textDetails.CellType = B2.Float;
+						textDetails.CellType = CellValueType.Double;
 					}
 					else
 					{
-						textDetails.CellType = B2.Integer;
+						textDetails.CellType = CellValueType.Integer;
 					}
 				}
 				else if (null != str4 & this.IsNumeric(str4))
 				{
-					textDetails.CellType = B2.Currency;
+					textDetails.CellType = CellValueType.Currency;
 					textDetails.Text = str4;
 				}
 				else if (null != str1 & this.IsNumeric(str1))
 				{
 					double dPercent = Convert.ToDouble(str1) / 100;
 					str1 = Convert.ToString(dPercent);
-					textDetails.CellType = B2.Percentage;
+					textDetails.CellType = CellValueType.Percentage;
 					textDetails.Text = str1;
 				}
 				else
 				{
-					textDetails.CellType = B2.Text;
+					textDetails.CellType = CellValueType.String;
 				}
 			}
 			else
 			{
-				textDetails.CellType = B2.Text;
+				textDetails.CellType = CellValueType.String;
 			}
 
 			this.InsertText(textDetails, ref this.textItems);
@@ -781,8 +783,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			catch (Exception exp)
 			{
-				this.F1(exp.Message);
-				this.IsCancel = true;
+				this.RaiseError(exp.Message);
+				this.IsExportCanceled = true;
 			}
 			finally
 			{
@@ -802,7 +804,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		protected internal override bool ShowSetupModal ()
 		{
-			H2 p = new H2 ();
+			EXCELDlg p = new EXCELDlg ();
 			p.ExportFilter = this;
 			bool bShow = p.ShowDialog() == DialogResult.OK;
 			p.Dispose();
@@ -815,15 +817,15 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		protected internal override void BeginDoc ()
 		{
 			base.BeginDoc();
-			if (this.IsCancel)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
 			this.textItems = new ArrayList();
 			this.pageFiles = new ArrayList();
-			this.fonts = new G1();
-			this.formats = new G1();
-			this.colors = new G1();
+			this.fonts = new FormatCollection();
+			this.formats = new FormatCollection();
+			this.colors = new FormatCollection();
 			this.drawingWriter = new J2();
 			this.currentRow = 0;
 		}
@@ -834,32 +836,32 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		protected internal override void BeginPage ()
 		{
 			base.BeginPage();
-			if (this.IsCancel)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
-			this.ReportFileNames.Add(SaveProperties.C17(this.Save.FileName,
-			    this.PageCount(), this.CurrentPageNumber));
+			this.ReportFileNames.Add(SaveProperties.Combine(this.Save.FileName,
+			    this.PageCount, this.CurrentPageNumber));
 
 			if (this.Sheets.SeparateFilePerPage || (this.CurrentPageNumber == 1))
 			{
 				try
 				{
-					if (! this.IsRealTimeSave || this.Sheets.SeparateFilePerPage)
+					if (! this.ExportToStream || this.Sheets.SeparateFilePerPage)
 					{
 						this.outputStream = new FileStream(this.ReportFileNames[this.CurrentPageNumber - 1].ToString(),
 						    FileMode.Create, FileAccess.ReadWrite);
 					}
 					else
 					{
-						this.outputStream = this.SaveToStream;
+						this.outputStream = this.UserStrm;
 						this.outputStream.Position = 0;
 					}
 				}
 				catch (Exception ex)
 				{
-					this.F1(A1.M0);
-					this.IsCancel = true;
+					this.RaiseError(A1.M0);
+					this.IsExportCanceled = true;
 				}
 			}
 			this.pageStream = new MemoryStream();
@@ -870,7 +872,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		protected internal override void EndPage ()
 		{
-			if (this.IsCancel)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
@@ -896,19 +898,19 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					textDetail = (E2)this.textItems[p];
 					switch (textDetail.CellType)
 					{
-						case B2.Text:
+						case CellValueType.String:
 							numberFormat = 0;
 							break;
-						case B2.Float:
+						case CellValueType.Double:
 							numberFormat = 1;
 							break;
-						case B2.Integer:
+						case CellValueType.Integer:
 							numberFormat = 2;
 							break;
-						case B2.Currency:
+						case CellValueType.Currency:
 							numberFormat = 7;
 							break;
-						case B2.Percentage:
+						case CellValueType.Percentage:
 							numberFormat = 10;
 							break;
 					}
@@ -930,7 +932,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					{
 						switch (this.Objects.LineSpacing)
 						{
-							case TextSpacing.Proportional:
+							case TextSpacing.Actual:
 								tempcellPos = Math.Round(this.ToRow(textDetail.Top), 0);
 								if (tempcellPos > this.currentRow)
 								{
@@ -992,11 +994,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					this.WriteWorkbook();                    
 					this.outputStream.Close();
 					this.outputStream = null;
-					if (this.SaveToStream != null)
+					if (this.UserStrm != null)
 					{
-						this.SaveToStream.Close();
+						this.UserStrm.Close();
 					}
-					this.SaveToStream = null;
+					this.UserStrm = null;
 					this.pageFiles.Clear();
 					this.fonts.Clear();
 					this.colors.Clear();
@@ -1029,8 +1031,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			catch (Exception ex)
 			{
-				this.F1(ex.Message);
-				this.IsCancel = true;
+				this.RaiseError(ex.Message);
+				this.IsExportCanceled = true;
 			}
 		}
 
@@ -1048,7 +1050,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				if (! this.Sheets.SeparateFilePerPage)
 				{
 					this.WriteWorkbook();
-					if (! this.IsRealTimeSave)
+					if (! this.ExportToStream)
 					{
 						this.outputStream.Close();
 					}
@@ -1063,8 +1065,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			catch (Exception ex)
 			{
-				this.F1(ex.Message);
-				this.IsCancel = true;
+				this.RaiseError(ex.Message);
+				this.IsExportCanceled = true;
 			}
 		}
 
@@ -1433,8 +1435,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				}
 				catch (Exception ex)
 				{
-					this.F1(ex.Message);
-					this.IsCancel = true;
+					this.RaiseError(ex.Message);
+					this.IsExportCanceled = true;
 				}
 			}
 		}

@@ -52,7 +52,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// <summary>
 		/// Windows metafile image.
 		/// </summary>
-		WMF
+		WMF,
+		/// <summary>
+		/// As the image is: a bitmap as BMP, a metafile as WMF.
+		/// </summary>
+		AsIs
 	}
 	/// <summary>
 	/// Cell value type enumeration.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
-	partial class HTMLDlg : DigitalDocumentCreation.ExportFilterDlg
+	partial class HTMLDlg : DocumentDlg
 	{
 		#region Visual Components
 
@@ -116,6 +116,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		public HTMLDlg()
 		{
 			InitializeComponent();
+			this.Text = A3.strDialogText;
+			cbNavigatorType.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorType)));
+			cbNavigatorOrientation.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorOrientation)));
+			cbNavigatorPosition.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorPosition)));
 		}
 
 		#region Dispose
@@ -1330,7 +1334,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		private void btnCSSFile_Click(object sender, System.EventArgs e)
 		{
-			fileDialog.Filter = HTMLFilterStrings.CSSFilterStr;
+			fileDialog.Filter = A3.strCSSFileDialogFilter;
 			fileDialog.CheckFileExists = false;
 			if( fileDialog.ShowDialog() == DialogResult.OK )
 			{
@@ -1346,7 +1350,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		private void btnJavaScriptFile_Click(object sender, System.EventArgs e)
 		{
-			fileDialog.Filter = HTMLFilterStrings.JSFilterStr;
+			fileDialog.Filter = A3.strJavaScriptFileDialogFilter;
 			fileDialog.CheckFileExists = false;
 			if( fileDialog.ShowDialog() == DialogResult.OK )
 			{

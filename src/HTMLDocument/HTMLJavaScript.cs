@@ -60,7 +60,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			{
 				strTag+=	">"+A1.nl+
 					"<!--"+A1.nl+
-					navigator.CreateNavigationScript()+A1.nl+
+					navigator.CreateHTMLNavigatorScript()+A1.nl+
 					"-->";
 			}
 			strTag+=A1.nl+"</SCRIPT>";
@@ -71,7 +71,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		{			
 			if(navigator.NavigatorType==JalnoTra.DigitalDocumentCreation.HTMLDocument.HTMLPageNavigation.HTMLNavigatorType.FixedToScreen & !allPagesInSingleFile & bSaveScriptsInJavaScriptFile & navigator.ShowNavigator & totalpages>1)
 			{
-				string strNavigatorScript=navigator.CreateNavigationScript();				
+				string strNavigatorScript=navigator.CreateHTMLNavigatorScript();				
 				FileStream fileStreamJS=new FileStream(strJavaScriptFileCreateName,FileMode.Create,FileAccess.ReadWrite);
 				try
 				{

@@ -7,6 +7,8 @@ using JalnoTra.DigitalDocumentCreation;
 
 namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
+	using Graphics = System.Drawing.Graphics;
+
 	/// <summary>
 	/// Page Navigator or "Floating Panel" Settings 
 	/// used to change page via (First, Previous, Next, Last) links. 
@@ -539,10 +541,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			imageSourcePrevious = "";
 			imageSourceNext ="";
 			imageSourceLast ="";
-			navigatorTextFirst = HTMLDocumentSupport.textFirst;
-			navigatorTextPrevious = HTMLDocumentSupport.textPrevious;
-			navigatorTextNext = HTMLDocumentSupport.textNext;
-			navigatorTextLast = HTMLDocumentSupport.textLast;
+			navigatorTextFirst = A3.strCSSNavigatorFirst;
+			navigatorTextPrevious = A3.strCSSNavigatorPrevious;
+			navigatorTextNext = A3.strCSSNavigatorSelectPage;
+			navigatorTextLast = A3.strCSSNavigatorNext;
 			orientationNavigator = HTMLNavigatorOrientation.Horizontal;
 			positionNavigator = HTMLNavigatorPosition.BottomRight;
 			typeNavigator = HTMLNavigatorType.FixedToScreen;
@@ -857,49 +859,49 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 				navigatorHTML = 
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>",
 						hrefPersFirst,
-						HTMLDocumentSupport.imageAltFirst,
-						HTMLDocumentSupport.HTMLTextFilter (navigatorTextFirst)) + 
+						A3.strNavigatorFirstImageText,
+						A3.ConvertUTFEncoding (navigatorTextFirst)) + 
 					line + 
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersPrev,
-						HTMLDocumentSupport.imageAltPrevious,
-						HTMLDocumentSupport.HTMLTextFilter (navigatorTextPrevious)) + 
+						A3.strNavigatorPrevImageText,
+						A3.ConvertUTFEncoding (navigatorTextPrevious)) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersNext,
-						HTMLDocumentSupport.imageAltNext,
-						HTMLDocumentSupport.HTMLTextFilter (navigatorTextNext)) + 
+						A3.strNavigatorNextImageText,
+						A3.ConvertUTFEncoding (navigatorTextNext)) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersLast,
-						HTMLDocumentSupport.imageAltLast,
-						HTMLDocumentSupport.HTMLTextFilter (navigatorTextLast));
+						A3.strNavigatorLastImageText,
+						A3.ConvertUTFEncoding (navigatorTextLast));
 			}
 			else 
 			{
 				navigatorHTML = string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersFirst,
-						HTMLDocumentSupport.imageAltFirst,
+						A3.strNavigatorFirstImageText,
 						this.imageWebFirst,
-						HTMLDocumentSupport.imageAltFirst) + 
+						A3.strNavigatorFirstImageText) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersPrev,
-						HTMLDocumentSupport.imageAltPrevious,
+						A3.strNavigatorPrevImageText,
 						this.imageWebPrevious,
-						HTMLDocumentSupport.imageAltPrevious) + 
+						A3.strNavigatorPrevImageText) + 
 					line +
 						string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersNext,
-						HTMLDocumentSupport.imageAltNext,
+						A3.strNavigatorNextImageText,
 						this.imageWebNext,
-						HTMLDocumentSupport.imageAltNext) + 
+						A3.strNavigatorNextImageText) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersLast,
-						HTMLDocumentSupport.imageAltLast,
+						A3.strNavigatorLastImageText,
 						this.imageWebLast,
-						HTMLDocumentSupport.imageAltLast);
+						A3.strNavigatorLastImageText);
 			}
 			
 			return navigatorHTML;

@@ -316,7 +316,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					cssFileEncodedName = this.cssFileEncodedName.Replace ("/", "\\");
 					//use the .css extension
 					cssFileEncodedName = System.IO.Path.ChangeExtension (cssFileEncodedName, ".css");
-					cssFileCreateName = HTMLDocumentSupport.GetBackSlashesAtStart (cssFileEncodedName, Path.GetFullPath(fileName));
+					cssFileCreateName = A3.GetDirectory (cssFileEncodedName, Path.GetFullPath(fileName));
 					cssFileCreateName += System.IO.Path.GetFileName (cssFileEncodedName);
 					cssFileCreateName = this.cssFileCreateName.Replace ("/", "\\");		
 					//use forward slashes for the encoded (URL) name

@@ -8,6 +8,8 @@ using System.IO;
 
 namespace JalnoTra.DigitalDocumentCreation.Images
 {
+	using Graphics = System.Drawing.Graphics;
+
 	/// <summary>
 	/// Export filter that renders each page to an image file.
 	/// </summary>
@@ -51,7 +53,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strWMFDialogFilter;
 					break;
 			}
-			Save.DefaultExtension="*."+imageFormat.ToString().ToLower();
+			Save.FileNameFilter="*."+imageFormat.ToString().ToLower();
 			objImageAttributes=new ImageProperties();
 		}
 		
@@ -73,7 +75,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 
 		private void SetupGraphics()
 		{
-			if (blnError) return;
+			if (IsExportCanceled) return;
 			objGraphics.PixelOffsetMode=ImageAttributes.PixelOffsetModes;
 			objGraphics.SmoothingMode = ImageAttributes.SmoothingModes;	
 			objGraphics.TextContrast=ImageAttributes.TextContrast;
@@ -141,8 +143,8 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		protected internal override void BeginPage()
 		{
 			base.BeginPage();
-			if (blnError) return;
-			ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.ParseFile_General(Save.FileName,GetTotalPages(),TotalPageProcessed));					
+			if (IsExportCanceled) return;
+			ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.Combine(Save.FileName,PageCount,CurrentPageNumber));					
 			try
 			{
 				IntPtr hdc=JalnoTra.DigitalDocumentCreation.RunTimeDllImports.GetDC(System.IntPtr.Zero);
@@ -158,7 +160,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			catch(Exception strExc)
 			{				
 				RaiseError(strExc.Message);
-				blnError=true;				
+				IsExportCanceled=true;				
 			}
 		}
 
@@ -166,18 +168,18 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		// The disposing and clean up of the temp resources done in this method
 		protected internal override void EndPage()
 		{
-			if (blnError) return;
+			if (IsExportCanceled) return;
 			try
 			{
 				objGraphics.Dispose();
-				objMetaFile.Save(ReportFileNames[TotalPageProcessed-1],imageFormat);
+				objMetaFile.Save(ReportFileNames[CurrentPageNumber-1],imageFormat);
 				objMetaFile.Dispose();
 				objStream.Close();
 			}
 			catch(Exception strExc)
 			{				
 				RaiseError(strExc.Message);
-				blnError=true;				
+				IsExportCanceled=true;				
 			}
 			base.EndPage();
 		}
@@ -185,7 +187,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		// this method is invoked when the document execution has been completed
 		protected internal override void EndDoc()
 		{
-			if (blnError) return;
+			if (IsExportCanceled) return;
 			base.EndDoc();
 		}
 		

@@ -74,7 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			ie =  "pdf";
 			ig = "Adobe Acrobat Document (*.pdf)";
-			ih = A1.l + " - PDF";
+			ih = A1.strProductName + " - PDF";
 			D0 = "Compression";
 			E0 = "Font Embedding";
 			F0 = "Document Security";

@@ -4,6 +4,8 @@ using System.Text;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
+	using Graphics = System.Drawing.Graphics;
+
 	internal partial class C5 
 	{
 		private int fontIndex;
@@ -72,7 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				s = s + charWidths[c].ToString() + " ";
 			}
 			s = s.Trim();
-			s1 = "/Type /Font" + A1.j + "/Subtype /TrueType" + A1.j + "/Name /F" + fontIndex.ToString() + A1.j + "/BaseFont /" + baseFont + A1.j + "/Encoding /WinAnsiEncoding" + A1.j + "/FirstChar 32" + A1.j + "/LastChar 255" + A1.j + "/Widths [" + s + "]" + A1.j + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
+			s1 = "/Type /Font" + A1.nl + "/Subtype /TrueType" + A1.nl + "/Name /F" + fontIndex.ToString() + A1.nl + "/BaseFont /" + baseFont + A1.nl + "/Encoding /WinAnsiEncoding" + A1.nl + "/FirstChar 32" + A1.nl + "/LastChar 255" + A1.nl + "/Widths [" + s + "]" + A1.nl + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
 			return s1;
 
 		}
@@ -80,10 +82,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		internal string M2(string baseFont)
 		{
 			string s;
-			s = "/Type /FontDescriptor" + A1.j + "/FontName /" + baseFont + A1.j + "/Flags " + flags.ToString() + A1.j
-				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + A1.j
-				+ "/Ascent " + ascent.ToString() + A1.j + "/Descent " + descent.ToString() + A1.j + "/CapHeight " + capHeight.ToString() + A1.j
-				+ "/AvgWidth " + avgWidth.ToString() + A1.j + "/MaxWidth " + maxWidth.ToString() + A1.j + "/StemV " + stemV.ToString() + A1.j + "/ItalicAngle " + italicAngle.ToString();
+			s = "/Type /FontDescriptor" + A1.nl + "/FontName /" + baseFont + A1.nl + "/Flags " + flags.ToString() + A1.nl
+				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + A1.nl
+				+ "/Ascent " + ascent.ToString() + A1.nl + "/Descent " + descent.ToString() + A1.nl + "/CapHeight " + capHeight.ToString() + A1.nl
+				+ "/AvgWidth " + avgWidth.ToString() + A1.nl + "/MaxWidth " + maxWidth.ToString() + A1.nl + "/StemV " + stemV.ToString() + A1.nl + "/ItalicAngle " + italicAngle.ToString();
 			return s;
 		}
 

@@ -166,10 +166,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
   
 		public string GetPDFFontObject(int fontNumber, string baseFont)
 		{
-			string pDF = "/Type /Font" + A1.j + "/Subtype /TrueType" + A1.j + "/Name /F" + fontNumber.ToString() + A1.j + "/BaseFont /" + baseFont + A1.j + "/Encoding /WinAnsiEncoding" + A1.j + "/FirstChar 32" + A1.j + "/LastChar 255" + A1.j + "/Widths [" + GetFontWidths() + "]" + A1.j;
+			string pDF = "/Type /Font" + A1.nl + "/Subtype /TrueType" + A1.nl + "/Name /F" + fontNumber.ToString() + A1.nl + "/BaseFont /" + baseFont + A1.nl + "/Encoding /WinAnsiEncoding" + A1.nl + "/FirstChar 32" + A1.nl + "/LastChar 255" + A1.nl + "/Widths [" + GetFontWidths() + "]" + A1.nl;
 			if (!isCharsetAnsi)
 			{
-			pDF = "/Type /Font" + A1.j + "/Subtype /Type0" + A1.j + "/Name /F" + fontNumber.ToString() + A1.j + "/BaseFont /ABCDEF+" + baseFont + A1.j + "/Encoding /Identity-H" + A1.j;
+			pDF = "/Type /Font" + A1.nl + "/Subtype /Type0" + A1.nl + "/Name /F" + fontNumber.ToString() + A1.nl + "/BaseFont /ABCDEF+" + baseFont + A1.nl + "/Encoding /Identity-H" + A1.nl;
 			}
 			return pDF;
 		}
@@ -182,7 +182,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				fontName = "ABCDEF+";
 			}
-			return string.Concat("/Type /FontDescriptor", A1.j, "/FontName /", fontName, baseFont, A1.j, "/Flags ", attributesPDFFontDescriptor.Flags, A1.j, string.Format("/FontBBox [{0} {1} {2} {3}]", new object[] { attributesPDFFontDescriptor.FontBBox.Left, attributesPDFFontDescriptor.FontBBox.Height, attributesPDFFontDescriptor.FontBBox.Width, attributesPDFFontDescriptor.FontBBox.Top }), A1.j, "/Ascent ", attributesPDFFontDescriptor.Ascent.ToString("0.0000"), A1.j, "/Descent ", attributesPDFFontDescriptor.Descent.ToString("0.0000"), A1.j, "/CapHeight ", attributesPDFFontDescriptor.CapHeight.ToString("0.0000"), A1.j, "/AvgWidth ", attributesPDFFontDescriptor.AvgWidth.ToString("0.0000"), A1.j, "/MaxWidth ", attributesPDFFontDescriptor.MaxWidth.ToString("0.0000"), A1.j, "/StemV ", attributesPDFFontDescriptor.StemV.ToString(), A1.j, "/ItalicAngle ", attributesPDFFontDescriptor.ItalicAngle.ToString("0.0000"), A1.j);
+			return string.Concat("/Type /FontDescriptor", A1.nl, "/FontName /", fontName, baseFont, A1.nl, "/Flags ", attributesPDFFontDescriptor.Flags, A1.nl, string.Format("/FontBBox [{0} {1} {2} {3}]", new object[] { attributesPDFFontDescriptor.FontBBox.Left, attributesPDFFontDescriptor.FontBBox.Height, attributesPDFFontDescriptor.FontBBox.Width, attributesPDFFontDescriptor.FontBBox.Top }), A1.nl, "/Ascent ", attributesPDFFontDescriptor.Ascent.ToString("0.0000"), A1.nl, "/Descent ", attributesPDFFontDescriptor.Descent.ToString("0.0000"), A1.nl, "/CapHeight ", attributesPDFFontDescriptor.CapHeight.ToString("0.0000"), A1.nl, "/AvgWidth ", attributesPDFFontDescriptor.AvgWidth.ToString("0.0000"), A1.nl, "/MaxWidth ", attributesPDFFontDescriptor.MaxWidth.ToString("0.0000"), A1.nl, "/StemV ", attributesPDFFontDescriptor.StemV.ToString(), A1.nl, "/ItalicAngle ", attributesPDFFontDescriptor.ItalicAngle.ToString("0.0000"), A1.nl);
 		}
   
 		private string GetCidRanges(int rangStart, int length)
@@ -191,7 +191,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			string str1 = "";
 			for (int i = 1; i <= length; i++)
 			{
-				str1 = str1 + " <" + Convert.ToString(num, 16) + "> <" + Convert.ToString(num + 255, 16) + "> " + Convert.ToString(num, 10) + A1.j;
+				str1 = str1 + " <" + Convert.ToString(num, 16) + "> <" + Convert.ToString(num + 255, 16) + "> " + Convert.ToString(num, 10) + A1.nl;
 				num = num + 255 + 1;
 			}
 			return str1;
@@ -200,19 +200,19 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		public string GetPDFToUnicode()
 		{
 			string str = "";
-			string pDF = str + "%!PS-Adobe-3.0 Resource-CMap" + A1.j + "%%DocumentNeededResources: ProcSet (CIDInit)" + A1.j + "%%IncludeResource: ProcSet (CIDInit)" + A1.j + "%%BeginResource: CMap (Identity-H)" + A1.j + "%%Title: (Identity-H Adobe Identity 0)" + A1.j + "%%Version: 10.001" + A1.j + "%%Copyright: -----------------------------------------------------------" + A1.j + "%%Copyright: Copyright 1990-2000 Adobe Systems Incorporated." + A1.j + "%%Copyright: All Rights Reserved." + A1.j + "%%Copyright:" + A1.j + "%%Copyright: Patents Pending" + A1.j + "%%Copyright:" + A1.j + "%%Copyright: NOTICE: All information contained herein is the property" + A1.j + "%%Copyright: of Adobe Systems Incorporated." + A1.j + "%%Copyright:" + A1.j + "%%Copyright: PostScript and Display PostScript are trademarks of" + A1.j + "%%Copyright: Adobe Systems Incorporated which may be registered in" + A1.j + "%%Copyright: certain jurisdictions." + A1.j + "%%Copyright: -----------------------------------------------------------" + A1.j + "%%EndComments" + A1.j + A1.j + "/CIDInit /ProcSet findresource begin" + A1.j + A1.j + "12 dict begin" + A1.j + A1.j + "begincmap" + A1.j + A1.j + "/CIDSystemInfo 3 dict dup begin" + A1.j + " /Registry (Adobe) def" + A1.j + " /Ordering (Identity) def" + A1.j + " /Supplement 0 def" + A1.j + "end def" + A1.j + A1.j + "/CMapName /Identity-H def" + A1.j + "/CMapVersion 10.001 def" + A1.j + "/CMapType 1 def" + A1.j + A1.j + "/XUID [1 10 25404 9999] def" + A1.j + A1.j + "/WMode 0 def" + A1.j + A1.j + "1 begincodespacerange" + A1.j + " <0000> <FFFF>" + A1.j + "endcodespacerange" + A1.j + A1.j + "100 begincidrange" + A1.j + "";
+			string pDF = str + "%!PS-Adobe-3.0 Resource-CMap" + A1.nl + "%%DocumentNeededResources: ProcSet (CIDInit)" + A1.nl + "%%IncludeResource: ProcSet (CIDInit)" + A1.nl + "%%BeginResource: CMap (Identity-H)" + A1.nl + "%%Title: (Identity-H Adobe Identity 0)" + A1.nl + "%%Version: 10.001" + A1.nl + "%%Copyright: -----------------------------------------------------------" + A1.nl + "%%Copyright: Copyright 1990-2000 Adobe Systems Incorporated." + A1.nl + "%%Copyright: All Rights Reserved." + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: Patents Pending" + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: NOTICE: All information contained herein is the property" + A1.nl + "%%Copyright: of Adobe Systems Incorporated." + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: PostScript and Display PostScript are trademarks of" + A1.nl + "%%Copyright: Adobe Systems Incorporated which may be registered in" + A1.nl + "%%Copyright: certain jurisdictions." + A1.nl + "%%Copyright: -----------------------------------------------------------" + A1.nl + "%%EndComments" + A1.nl + A1.nl + "/CIDInit /ProcSet findresource begin" + A1.nl + A1.nl + "12 dict begin" + A1.nl + A1.nl + "begincmap" + A1.nl + A1.nl + "/CIDSystemInfo 3 dict dup begin" + A1.nl + " /Registry (Adobe) def" + A1.nl + " /Ordering (Identity) def" + A1.nl + " /Supplement 0 def" + A1.nl + "end def" + A1.nl + A1.nl + "/CMapName /Identity-H def" + A1.nl + "/CMapVersion 10.001 def" + A1.nl + "/CMapType 1 def" + A1.nl + A1.nl + "/XUID [1 10 25404 9999] def" + A1.nl + A1.nl + "/WMode 0 def" + A1.nl + A1.nl + "1 begincodespacerange" + A1.nl + " <0000> <FFFF>" + A1.nl + "endcodespacerange" + A1.nl + A1.nl + "100 begincidrange" + A1.nl + "";
 			pDF = pDF + GetCidRanges(0, 100);
-			pDF = pDF + "endcidrange" + A1.j + A1.j + "100 begincidrange" + A1.j + "";
+			pDF = pDF + "endcidrange" + A1.nl + A1.nl + "100 begincidrange" + A1.nl + "";
 			pDF = pDF + GetCidRanges(25600, 100);
-			pDF = string.Concat(pDF, "endcidrange", A1.j, A1.j, "56 begincidrange", A1.j, "");
+			pDF = string.Concat(pDF, "endcidrange", A1.nl, A1.nl, "56 begincidrange", A1.nl, "");
 			pDF = pDF + GetCidRanges(51200, 56);
-			pDF = pDF + "endcidrange" + A1.j + "endcmap" + A1.j + "CMapName currentdict /CMap defineresource pop" + A1.j + "end" + A1.j + "end" + A1.j + A1.j + "%%EndResource" + A1.j + "%%EOF" + A1.j;
+			pDF = pDF + "endcidrange" + A1.nl + "endcmap" + A1.nl + "CMapName currentdict /CMap defineresource pop" + A1.nl + "end" + A1.nl + "end" + A1.nl + A1.nl + "%%EndResource" + A1.nl + "%%EOF" + A1.nl;
 			return pDF;
 		}
   
 		public string GetPDFDescendentFont(string baseFont)
 		{
-			string pDF = "/Type /Font" + A1.j + "/Subtype /CIDFontType2" + A1.j + "/BaseFont /ABCDEF+" + baseFont + A1.j + "/CIDSystemInfo <<" + A1.j + "/Registry (Adobe)" + A1.j + "/Ordering (Identity)" + A1.j + "/Supplement 0" + A1.j + ">>" + A1.j + "/CIDToGIDMap /Identity" + A1.j + "/W [" + GetFontWidths() + "]" + A1.j + "/DW 1000" + A1.j;
+			string pDF = "/Type /Font" + A1.nl + "/Subtype /CIDFontType2" + A1.nl + "/BaseFont /ABCDEF+" + baseFont + A1.nl + "/CIDSystemInfo <<" + A1.nl + "/Registry (Adobe)" + A1.nl + "/Ordering (Identity)" + A1.nl + "/Supplement 0" + A1.nl + ">>" + A1.nl + "/CIDToGIDMap /Identity" + A1.nl + "/W [" + GetFontWidths() + "]" + A1.nl + "/DW 1000" + A1.nl;
 			return pDF;
 		}
 	

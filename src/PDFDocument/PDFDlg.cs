@@ -8,7 +8,7 @@ using System.Drawing.Text;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
-	internal class PDFDlg : Dlg
+	internal class PDFDlg : DocumentDlg
 	{
 		#region Member variables
 
@@ -927,11 +927,11 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		protected override void AddCategory()
 		{
 			base.AddCategory();
-			lbCategory.Items.Add(PDFStrings.TabCompression);
-			lbCategory.Items.Add(PDFStrings.TabFontEmbedding);
-			lbCategory.Items.Add(PDFStrings.TabDocumentSecurity);
-			lbCategory.Items.Add(PDFStrings.TabViewerPreferences);
-			lbCategory.Items.Add(PDFStrings.TabSlideShow);
+			lbCategory.Items.Add(A5.D0);
+			lbCategory.Items.Add(A5.E0);
+			lbCategory.Items.Add(A5.F0);
+			lbCategory.Items.Add(A5.G0);
+			lbCategory.Items.Add(A5.H0);
 		}
 
 		protected override void LoadFromFilter()
@@ -1027,14 +1027,14 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
             if (txtConfirmUserPassword.Enabled == true)
             {
-                this.ExportFilter.ShowMessage(PDFStrings.ConfirmPassword);
+                this.ExportFilter.ShowMessage(A5.O0);
                 txtConfirmUserPassword.Focus();
                 return;
             }
 
             if (txtConfirmMasterPassword.Enabled == true)
             {
-                this.ExportFilter.ShowMessage(PDFStrings.ConfirmPassword);
+                this.ExportFilter.ShowMessage(A5.O0);
                 txtConfirmMasterPassword.Focus();
                 return;
             }
@@ -1118,7 +1118,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
         {
             if (txtConfirmUserPassword.Text != txtUserPassword.Text)
             {
-                this.ExportFilter.ShowMessage(PDFStrings.ConfirmPassword);
+                this.ExportFilter.ShowMessage(A5.O0);
                 txtConfirmUserPassword.Text = "";
                 txtUserPassword.Text = "";
                 txtUserPassword.Focus();
@@ -1132,7 +1132,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
         {
             if (txtConfirmMasterPassword.Text != txtMasterPassword.Text)
             {
-                this.ExportFilter.ShowMessage(PDFStrings.ConfirmPassword);
+                this.ExportFilter.ShowMessage(A5.O0);
                 txtConfirmMasterPassword.Text = "";
                 txtMasterPassword.Text = "";
                 txtMasterPassword.Focus();

@@ -64,7 +64,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			mEncryptDocument = false;
 			mUserPassword = "";
 			mMasterPassword = "";
-			mEncryptionLevel = PDFEncryptionLevel.RC4_40;
+			mEncryptionLevel = PDFEncryptionLevel.el40bit;
 			mPermissions = new PDFPermissions();
 		}
 
@@ -127,12 +127,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 			switch (mEncryptionLevel)
 			{
-				case PDFEncryptionLevel.RC4_40:
+				case PDFEncryptionLevel.el40bit:
 					res += "/V 1" + Common.Utils.CRLF;
 					res += "/R 2" + Common.Utils.CRLF;
 					break;
 
-				case PDFEncryptionLevel.RC4_128:
+				case PDFEncryptionLevel.el128bit:
 					res += "/V 2" + Common.Utils.CRLF;
 					res += "/Length 128" + Common.Utils.CRLF;
 					res += "/R 3" + Common.Utils.CRLF;

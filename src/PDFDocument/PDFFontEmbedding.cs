@@ -82,7 +82,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// <summary>
 		/// Font names in this list will always be embedded
 		/// </summary>
-		internal StringCollection AlwaysEmbedFontList
+		internal StringCollection AlwaysEmbedFontsList
 		{
 			get
 			{
@@ -99,7 +99,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// <summary>
 		/// Font names in this list will never be embedded
 		/// </summary>
-		internal StringCollection NeverEmbedFontList
+		internal StringCollection NeverEmbedFontsList
 		{
 			get
 			{

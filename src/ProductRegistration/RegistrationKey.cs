@@ -14,10 +14,10 @@ namespace JalnoTra.DigitalDocumentCreation.ProductRegistration
 										 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 
 										 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};
 
-		private byte[]		keyBytes;
-		private byte[]		reservedBytes;
-		private byte[]		productBytes;
-		private byte[]		serialBytes;
+		private byte[]		keyBytes = new byte[32];
+		private byte[]		reservedBytes = new byte[30];
+		private byte[]		productBytes = new byte[30];
+		private byte[]		serialBytes = new byte[30];
 
 		internal string UserKey
 		{
@@ -93,19 +93,19 @@ namespace JalnoTra.DigitalDocumentCreation.ProductRegistration
 			FillPadded(serialNumber.ToUpper(), this.serialBytes);
 			FillPadded(randomPart.ToUpper(), hash);
 
-			F1 md5 = new F1();
+			MD5 md5 = new MD5();
 			md5.Update(this.productBytes, this.productBytes.Length);
 			md5.Update(this.serialBytes, this.serialBytes.Length);
 			byte[] tmp = md5.ComputeHash();
 
 			for (int i=1;i<=50;i++)
 			{
-				md5 = new F1();
+				md5 = new MD5();
 				md5.Update(tmp, tmp.Length);
 				tmp = md5.ComputeHash();
 			}
 
-			E1 arc4 = new E1();
+			RC4 arc4 = new RC4();
 			arc4.Init(tmp,tmp.Length);
 			arc4.Crypt(hash,this.keyBytes, hash.Length);
 		}

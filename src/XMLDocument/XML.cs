@@ -10,6 +10,8 @@ using System.Xml;
 
 namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 {
+	using Graphics = System.Drawing.Graphics;
+
 	public sealed class XML : Main
 	{
 		private XmlDocument XmlDoc;
@@ -32,7 +34,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 		internal XML()
 		{
 			this.Save.FileNameFilter = "*.xml";
-			base.DocName = "XML Document (*.xml)";
+			base.strDialogFilter = "XML Document (*.xml)";
 			this._XMLSettings = new XMLProperties();
 		}
 
@@ -45,14 +47,14 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			set
 			{
 				base.RestrictPropertyChange = value;
-				this._XMLSettings.MediaryLock = value;
+				this._XMLSettings.isLocked = value;
 			}
 		}
 
 		protected internal override void BeginDoc()
 		{
 			base.BeginDoc();
-			if (this.DisablingImageSupport)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
@@ -65,8 +67,11 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 		protected internal override void BeginPage()
 		{
 			base.BeginPage();
-			base.ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.Combine(this.Save.FileName, this.Info(), this.PageNo));
-			if (this.DisablingImageSupport)
+			if (!this.XMLSettings.AllPagesInSingleFile || this.CurrentPageNumber == 1)
+			{
+				base.ReportFileNames.Add(JalnoTra.DigitalDocumentCreation.SaveProperties.Combine(this.Save.FileName, this.PageCount, this.CurrentPageNumber));
+			}
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
@@ -77,13 +82,13 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "BeginPage", "");
 			this.Root.AppendChild(xmlNode);
 			XmlElement xmlElement = this.XmlDoc.CreateElement("PageNo");
-			xmlElement.InnerText = this.PageNo.ToString();
+			xmlElement.InnerText = this.CurrentPageNumber.ToString();
 			xmlNode.AppendChild(xmlElement);
 		}
 
 		protected internal override void EndPage()
 		{
-			if (this.DisablingImageSupport)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
@@ -91,7 +96,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "EndPage", "");
 			this.Root.AppendChild(xmlNode);
 			XmlElement xmlElement = this.XmlDoc.CreateElement("EndOfPage");
-			xmlElement.InnerText = "EndOfPage: " + this.PageNo.ToString();
+			xmlElement.InnerText = "EndOfPage: " + this.CurrentPageNumber.ToString();
 			xmlNode.AppendChild(xmlElement);
 			if (!this.XMLSettings.AllPagesInSingleFile)
 			{
@@ -101,7 +106,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		protected internal override void EndDoc()
 		{
-			if (this.DisablingImageSupport)
+			if (this.IsExportCanceled)
 			{
 				return;
 			}
@@ -138,7 +143,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 				this.XmlDoc.Save(base.ReportFileNames[0]);
 				return;
 			}
-			this.XmlDoc.Save(base.ReportFileNames[this.PageNo - 1]);
+			this.XmlDoc.Save(base.ReportFileNames[this.CurrentPageNumber - 1]);
 		}
 
 		private void WritePen(ref XmlNode MediaryNode, Pen pen)
@@ -686,9 +691,9 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		protected internal override bool ShowSetupModal()
 		{
-			ExportSetupForm setupForm = new ExportSetupForm();
+			XMLDlg setupForm = new XMLDlg();
 			setupForm.ExportFilter = this;
-			setupForm.SaveDialogFilter = this.DocName + "|*.xml";
+			setupForm.SaveDialogFilter = this.strDialogFilter + "|*.xml";
 			bool result = setupForm.ShowDialog() == DialogResult.OK;
 			setupForm.Dispose();
 			return result;

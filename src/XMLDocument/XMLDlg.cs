@@ -1,16 +1,15 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using BF;
 
 namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 {
-	internal sealed class XMLDlg : B1
+	internal sealed class XMLDlg : MainDlg
 	{
 		internal XMLDlg()
 		{
 			InitializeComponent();
-			this.Text = A1.l + " - XML";
+			this.Text = A1.strProductName + " - XML";
 		}
 		#region UI Components
 		private System.Windows.Forms.TabPage tpXML;
@@ -73,7 +72,6 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			// btnOk
 			// 
 			this.btnOk.Visible = true;
-			this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
 			// 
 			// btnCancel
 			// 

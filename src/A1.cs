@@ -1,0 +1,24 @@
+using System;
+
+namespace JalnoTra.DigitalDocumentCreation
+{
+	/// <summary>
+	/// Texts and conversions shared by the formats
+	/// </summary>
+	internal class A1
+	{
+		internal static readonly string strProductName = "JalnoTra Digital Document Creation";
+		internal static readonly string g = "\r";
+		internal static readonly string h = "\n";
+		internal static readonly string nl = g + h;
+		internal static readonly string M0 = "The output file could not be created.";
+
+		/// <summary>
+		/// Pixels (96 per inch) to points
+		/// </summary>
+		internal static float B0(float pixels)
+		{
+			return pixels * 72f / 96f;
+		}
+	}
+}

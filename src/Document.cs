@@ -1,0 +1,225 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+namespace JalnoTra.DigitalDocumentCreation
+{
+	/// <summary>
+	/// Base of the page document formats: document properties, image options and shapes drawn as images
+	/// </summary>
+	[Serializable]
+	public abstract class Document : Main
+	{
+		private DocumentProperties documentInfo;
+		private ImageSettings image;
+		[NonSerialized]
+		private IntPtr referenceDC;
+
+		protected Document()
+		{
+			this.documentInfo = new DocumentProperties();
+			this.image = new ImageSettings();
+		}
+
+		/// <summary>
+		/// Title, subject, author and keywords of the document
+		/// </summary>
+		[TypeConverter(typeof(ExpandableObjectConverter))]
+		public DocumentProperties DocumentInfo
+		{
+			get { return this.documentInfo; }
+		}
+
+		/// <summary>
+		/// Which images and shapes are exported, and in which format
+		/// </summary>
+		[TypeConverter(typeof(ExpandableObjectConverter))]
+		public ImageSettings Image
+		{
+			get { return this.image; }
+		}
+
+		/// <summary>
+		/// Reference device context of the screen
+		/// </summary>
+		internal IntPtr hDC
+		{
+			get
+			{
+				if (this.referenceDC == IntPtr.Zero)
+				{
+					this.referenceDC = RunTimeDllImports.GetDC(IntPtr.Zero);
+				}
+				return this.referenceDC;
+			}
+		}
+
+		protected internal override void EndDoc()
+		{
+			if (this.referenceDC != IntPtr.Zero)
+			{
+				RunTimeDllImports.ReleaseDC(IntPtr.Zero, this.referenceDC);
+				this.referenceDC = IntPtr.Zero;
+			}
+			base.EndDoc();
+		}
+
+		/// <summary>
+		/// Width of a string in the font, kept as a margin when text is wrapped
+		/// </summary>
+		internal double GetOffset(string s, Font font)
+		{
+			using (Bitmap bitmap = new Bitmap(1, 1))
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				return graphics.MeasureString(s, font).Width;
+			}
+		}
+
+		#region Shapes as images
+
+		/// <summary>
+		/// Fills and strokes the path into a bitmap of its bounds and hands it to DrawImage
+		/// </summary>
+		private void DrawPathAsImage(Pen pen, Brush brush, GraphicsPath path)
+		{
+			RectangleF bounds = path.GetBounds();
+			float margin = pen == null ? 1f : pen.Width / 2f + 1f;
+			bounds.Inflate(margin, margin);
+			int width = Math.Max(1, (int)Math.Ceiling(bounds.Width));
+			int height = Math.Max(1, (int)Math.Ceiling(bounds.Height));
+			using (Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format32bppArgb))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					graphics.SmoothingMode = SmoothingMode.AntiAlias;
+					graphics.TranslateTransform(-bounds.X, -bounds.Y);
+					if (brush != null)
+					{
+						graphics.FillPath(brush, path);
+					}
+					if (pen != null)
+					{
+						graphics.DrawPath(pen, path);
+					}
+				}
+				this.DrawImage(bitmap, bounds.X, bounds.Y);
+			}
+			path.Dispose();
+		}
+
+		internal void DrawArcAsImage(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddArc(x, y, width, height, startAngle, sweepAngle);
+			this.DrawPathAsImage(pen, null, path);
+		}
+
+		internal void DrawBezierAsImage(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddBezier(x1, y1, x2, y2, x3, y3, x4, y4);
+			this.DrawPathAsImage(pen, null, path);
+		}
+
+		internal void DrawBeziersAsImage(Pen pen, PointF[] points)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddBeziers(points);
+			this.DrawPathAsImage(pen, null, path);
+		}
+
+		internal void DrawClosedCurveAsImage(Pen pen, Brush brush, PointF[] points, FillMode fillmode, float tension)
+		{
+			GraphicsPath path = new GraphicsPath(fillmode);
+			path.AddClosedCurve(points, tension);
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		internal void DrawCurveAsImage(Pen pen, PointF[] points, int offset, int numberOfSegments, float tension)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddCurve(points, offset, numberOfSegments, tension);
+			this.DrawPathAsImage(pen, null, path);
+		}
+
+		internal void DrawEllipseAsImage(Pen pen, Brush brush, float x, float y, float width, float height)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddEllipse(x, y, width, height);
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		internal void DrawLinesAsImage(Pen pen, PointF[] points)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddLines(points);
+			this.DrawPathAsImage(pen, null, path);
+		}
+
+		internal void DrawPieAsImage(Pen pen, Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddPie(x, y, width, height, startAngle, sweepAngle);
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		internal void DrawPolygonAsImage(Pen pen, Brush brush, PointF[] points, FillMode fillmode)
+		{
+			GraphicsPath path = new GraphicsPath(fillmode);
+			path.AddPolygon(points);
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		internal void DrawRectangleAsImage(Pen pen, Brush brush, float x, float y, float width, float height)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddRectangle(new RectangleF(x, y, width, height));
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		internal void DrawRectanglesAsImage(Pen pen, Brush brush, RectangleF[] rects)
+		{
+			GraphicsPath path = new GraphicsPath();
+			path.AddRectangles(rects);
+			this.DrawPathAsImage(pen, brush, path);
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Which images and shapes a document exports, and the format of the images
+	/// </summary>
+	[Serializable]
+	public sealed class ImageSettings
+	{
+		private bool includeImages = true;
+		private bool includeShapes = true;
+		private ExportImageFormat imageFormat = ExportImageFormat.JPEG;
+
+		internal ImageSettings()
+		{
+		}
+
+		public bool IncludeImages
+		{
+			get { return this.includeImages; }
+			set { this.includeImages = value; }
+		}
+
+		public bool IncludeShapes
+		{
+			get { return this.includeShapes; }
+			set { this.includeShapes = value; }
+		}
+
+		public ExportImageFormat ImageFormat
+		{
+			get { return this.imageFormat; }
+			set { this.imageFormat = value; }
+		}
+	}
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
+{
+	/// <summary>
+	/// Horizontal alignment of a cell
+	/// </summary>
+	internal enum A2
+	{
+		Left,
+		Right,
+		Center
+	}
+
+	/// <summary>
+	/// A font of the workbook and its colour
+	/// </summary>
+	internal sealed class G2 : IDisposable
+	{
+		private Font ownFont;
+		internal Font tFont;
+		internal string FontColor;
+
+		internal G2(string name, int size)
+		{
+			this.ownFont = new Font(name, size);
+			this.tFont = this.ownFont;
+		}
+
+		/// <summary>
+		/// Disposes the font this object made, never a font it was given
+		/// </summary>
+		public void Dispose()
+		{
+			this.ownFont.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// A cell format (XF) of the workbook
+	/// </summary>
+	internal sealed class D2
+	{
+		internal int FontIndex;
+		internal int FormatIndex;
+		internal A2 Alignment;
+	}
+
+	/// <summary>
+	/// A text drawn on a page, waiting for its cell
+	/// </summary>
+	internal sealed class E2
+	{
+		internal string Text;
+		internal float Width;
+		internal Font Font;
+		internal string TextColor;
+		internal A2 Alignment;
+		internal float Left;
+		internal float Top;
+		internal CellValueType CellType;
+
+		/// <summary>
+		/// The colour that stands for the brush
+		/// </summary>
+		internal static Color GetColor(Brush brush)
+		{
+			if (brush is SolidBrush)
+			{
+				return ((SolidBrush)brush).Color;
+			}
+			if (brush is HatchBrush)
+			{
+				return ((HatchBrush)brush).ForegroundColor;
+			}
+			if (brush is LinearGradientBrush)
+			{
+				return ((LinearGradientBrush)brush).LinearColors[0];
+			}
+			if (brush is PathGradientBrush)
+			{
+				return ((PathGradientBrush)brush).CenterColor;
+			}
+			return Color.Black;
+		}
+	}
+
+	/// <summary>
+	/// Size in pixels of a cell of the default column width and row height
+	/// </summary>
+	internal sealed class F2
+	{
+		internal float Width = 64f;
+		internal float Height = 17f;
+	}
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Xml;
+using NUnit.Framework;
+
+namespace JalnoTra.DigitalDocumentCreation.Tests
+{
+	[TestFixture]
+	public class CoreTests
+	{
+		internal static string TempFile(string name)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "ddc-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return Path.Combine(dir, name);
+		}
+
+		/// <summary>
+		/// A silent component for the format, its errors collected
+		/// </summary>
+		internal static Graphics Component(DocumentFormats format, List<string> errors)
+		{
+			Graphics g = new Graphics();
+			g.SelectedFormat = format;
+			g.SilentMode = true;
+			g.ShowPropertiesDialog = false;
+			g.ShowProgressDialog = false;
+			g.OnError += delegate(string message) { errors.Add(message); };
+			return g;
+		}
+
+		internal static void DrawPage(Graphics g, string text)
+		{
+			g.BeginPage();
+			g.DrawString(text, new Font("DejaVu Sans", 12), Brushes.Black, 40, 40);
+			g.DrawLine(Pens.Red, 10, 10, 200, 10);
+			g.EndPage();
+		}
+
+		[Test]
+		public void XmlExportWritesBothPagesUnderTheRootCaption()
+		{
+			List<string> errors = new List<string>();
+			Graphics g = Component(DocumentFormats.XML, errors);
+			string file = TempFile("out.xml");
+			g.XMLProperties.Save.FileName = file;
+			g.XMLProperties.XMLSettings.RootCaption = "Report";
+			g.BeginDoc();
+			DrawPage(g, "first page");
+			DrawPage(g, "second page");
+			g.EndDoc();
+
+			CollectionAssert.AreEqual(new string[] {file}, g.GetOutputFileNames());
+			XmlDocument doc = new XmlDocument();
+			doc.Load(file);
+			Assert.AreEqual("Report", doc.DocumentElement.Name);
+			XmlNodeList texts = doc.SelectNodes("/Report/DrawString/Text");
+			Assert.AreEqual(2, texts.Count);
+			Assert.AreEqual("second page", texts[1].InnerText);
+			Assert.AreEqual(2, doc.SelectNodes("/Report/DrawLine").Count);
+			Assert.IsEmpty(errors);
+		}
+
+		[Test]
+		public void SeparateFilesPerPageAreNamedAfterTheFile()
+		{
+			List<string> errors = new List<string>();
+			Graphics g = Component(DocumentFormats.XML, errors);
+			string file = TempFile("doc.xml");
+			g.XMLProperties.Save.FileName = file;
+			g.XMLProperties.XMLSettings.AllPagesInSingleFile = false;
+			g.BeginDoc();
+			DrawPage(g, "one");
+			DrawPage(g, "two");
+			g.EndDoc();
+
+			string second = Path.Combine(Path.GetDirectoryName(file), "doc_2.xml");
+			CollectionAssert.AreEqual(new string[] {file, second}, g.GetOutputFileNames());
+			XmlDocument doc = new XmlDocument();
+			doc.Load(second);
+			Assert.AreEqual("two", doc.SelectSingleNode("//DrawString/Text").InnerText);
+			Assert.AreEqual("2", doc.SelectSingleNode("//BeginPage/PageNo").InnerText);
+		}
+
+		[Test]
+		public void BeginPageBeforeBeginDocIsACallOrderError()
+		{
+			List<string> errors = new List<string>();
+			Graphics g = Component(DocumentFormats.XML, errors);
+			g.XMLProperties.Save.FileName = TempFile("order.xml");
+			g.BeginPage();
+			g.DrawString("never", new Font("DejaVu Sans", 12), Brushes.Black, 0, 0);
+			g.EndPage();
+			g.EndDoc();
+
+			CollectionAssert.Contains(errors, Constants.CallOrderError);
+			Assert.IsFalse(File.Exists(g.XMLProperties.Save.FileName));
+		}
+
+		[Test]
+		public void AbortStopsTheExportAndTheNextOneRuns()
+		{
+			List<string> errors = new List<string>();
+			Graphics g = Component(DocumentFormats.XML, errors);
+			string file = TempFile("aborted.xml");
+			g.XMLProperties.Save.FileName = file;
+			g.BeginDoc();
+			g.BeginPage();
+			g.Abort();
+			g.DrawString("lost", new Font("DejaVu Sans", 12), Brushes.Black, 0, 0);
+			g.EndPage();
+			g.EndDoc();
+			Assert.IsFalse(File.Exists(file));
+
+			g.XMLProperties.XMLSettings.RootCaption = "Again";
+			g.BeginDoc();
+			DrawPage(g, "kept");
+			g.EndDoc();
+			XmlDocument doc = new XmlDocument();
+			doc.Load(file);
+			Assert.AreEqual("kept", doc.SelectSingleNode("/Again/DrawString/Text").InnerText);
+			Assert.IsEmpty(errors);
+		}
+	}
+}
