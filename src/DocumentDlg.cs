@@ -372,6 +372,21 @@ namespace JalnoTra.DigitalDocumentCreation
             base.btnOk_Click(sender, e);
         }
 
+        protected override void LoadFromFilter()
+        {
+            base.LoadFromFilter();
+            if (ExportFilter == null) return;
+            edTitle.Text = ((Document)ExportFilter).DocumentInfo.Title;
+            edSubject.Text = ((Document)ExportFilter).DocumentInfo.Subject;
+            edAuthor.Text = ((Document)ExportFilter).DocumentInfo.Author;
+            edKeywords.Text = ((Document)ExportFilter).DocumentInfo.Keywords;
+            chkIncludeHyperlink.Checked = ((Document)ExportFilter).DocumentInfo.IncludeHyperLink;
+            ChkIncludeImages.Checked = ((Document)ExportFilter).Image.IncludeImages;
+            chkIncludeShapes.Checked = ((Document)ExportFilter).Image.IncludeShapes;
+            cbExportImageFormat.SelectedIndex = (int)((Document)ExportFilter).Image.ImageFormat;
+            ChkIncludeImages_Click(ChkIncludeImages, EventArgs.Empty);
+        }
+
         protected override void AddCategory()
         {
             base.AddCategory ();
