@@ -311,6 +311,9 @@ namespace JalnoTra.DigitalDocumentCreation
 				
 					case DocumentFormats.TIFF:
 						return this.tiff ;
+
+					case DocumentFormats.WMF:
+						return this.wmf ;
 										
 					default:
 						return this.bmp ;
@@ -347,6 +350,10 @@ namespace JalnoTra.DigitalDocumentCreation
 				
 					case DocumentFormats.TIFF:
 						tiff = value ;
+					break;
+
+					case DocumentFormats.WMF:
+						wmf = value ;
 					break;
 										
 				}				
@@ -1669,6 +1676,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		public void DrawHyperlink( string s , string href , Font font , Brush brush , 
 			float x , float y , StringFormat format)
 		{
+			if ( ActiveObject.IsExportCanceled ) return ;
 			ActiveObject.DrawHyperlink( s , href , font , brush , x , y , format);
 		}
 		
@@ -1678,6 +1686,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		public void DrawHyperlink( string s , string href , Font font , Brush brush , 
 			 RectangleF layoutRectangle ,StringFormat  format )
 		{
+			if ( ActiveObject.IsExportCanceled ) return ;
 			ActiveObject.DrawHyperlink( s , href , font , brush , layoutRectangle , format);
 		}
 	

@@ -83,13 +83,15 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			objGraphics.ScaleTransform(ImageAttributes.ScaleX,ImageAttributes.ScaleY,MatrixOrder.Append);		
 		}
 
-		private void EvaluatePageSize()
+		private System.Drawing.Rectangle EvaluatePageSize()
 		{	
+			System.Drawing.Rectangle bounds = new System.Drawing.Rectangle (0,0,PageProperties.PageWidth,PageProperties.PageHeight);
 			if(ImageAttributes.ScaleX>1 | ImageAttributes.ScaleY>1)
 			{
-				PageProperties.PageWidth=(int)((float)PageProperties.PageWidth*ImageAttributes.ScaleX);		
-				PageProperties.PageHeight=(int)((float)PageProperties.PageHeight*ImageAttributes.ScaleY);		
+				bounds.Width=(int)((float)PageProperties.PageWidth*ImageAttributes.ScaleX);		
+				bounds.Height=(int)((float)PageProperties.PageHeight*ImageAttributes.ScaleY);		
 			}
+			return bounds;
 		}
 
 		protected internal override bool ShowSetupModal()
@@ -149,8 +151,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			{
 				IntPtr hdc=JalnoTra.DigitalDocumentCreation.RunTimeDllImports.GetDC(System.IntPtr.Zero);
 				objStream=new MemoryStream();
-				EvaluatePageSize();
-				System.Drawing.Rectangle bounds = new System.Drawing.Rectangle (0,0,PageProperties.PageWidth,PageProperties.PageHeight);					
+				System.Drawing.Rectangle bounds = EvaluatePageSize();
 				objMetaFile = new Metafile (objStream,hdc,bounds,MetafileFrameUnit.Pixel);
 				JalnoTra.DigitalDocumentCreation.RunTimeDllImports.ReleaseDC(System.IntPtr.Zero,hdc);
 				objGraphics=Graphics.FromImage(objMetaFile);			
