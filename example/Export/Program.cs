@@ -22,6 +22,7 @@ namespace Export
 				return 2;
 			}
 			bool dialogs = Array.IndexOf(args, "--dialogs") >= 0;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 			JalnoTra.DigitalDocumentCreation.Graphics g = new JalnoTra.DigitalDocumentCreation.Graphics();
 			g.SelectedFormat = (DocumentFormats)Enum.Parse(typeof(DocumentFormats), args[0], true);
 			g.SilentMode = !dialogs;

@@ -10,7 +10,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		private void C4()
 		{
-			throw new NotImplementedException();
+			// WINDOW1: position and size of the window, tabs shown, first sheet active
+			ushort[] window = {0, 0, 0x3A98, 0x2328, 0x38, 0, 0, 1, 0x258};
+			this.WriteRecordHeader(C2.m3, 18, window, 18, this.outputStream);
 		}
 
 		/// <summary>

@@ -154,7 +154,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			if (font.tFont.Strikeout)
 			{
-				fontRecord[0] = Convert.ToByte(fontRecord[0] + 4);
+				fontRecord[0] = Convert.ToByte(fontRecord[0] + 8);
 			}
 			fontRecord[1] = 0;
 			fontRecord[2] = Convert.ToByte(fontColorIndex & 0xFF);
@@ -297,7 +297,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private void AddFont (Font font, Color color)
 		{
-			string fd = this.GetFontKey(font.Name, font.GdiCharSet, Convert.ToInt32(font.Size), font, color);
+			string fd = this.GetFontKey(font.Name, font.GdiCharSet, (int)font.SizeInPoints, font, color);
 			if (this.fonts.IndexOf(fd) == - 1)
 			{
 				G2 fontDetail = new G2 ("Arial", 10);
@@ -376,6 +376,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			{
 				case CellValueType.Double:
 				case CellValueType.Integer:
+				case CellValueType.Currency:
+				case CellValueType.Percentage:
 					this.WriteRecordHeader(C2.i3, C2.d3, null, 0, this.pageStream);
                     
 					dblData = Convert.ToDouble(str1);
@@ -654,8 +656,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			try
 			{
 				{
+					this.AddColor(Color.Black);
 					this.WriteBofRecord(true);
-					this.WriteRecordHeader(J1.DefaultANSICodePage, 4, C2.A3(BitConverter.GetBytes(this.encoding.CodePage)), 2, this.outputStream);
+					this.WriteRecordHeader(C2.k3, 2, C2.A3(BitConverter.GetBytes((ushort)J1.DefaultANSICodePage)), 2, this.outputStream);
 					this.C4();                    
 					G2 defFont = new G2("Arial", 10);
 					int i;
@@ -840,8 +843,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			{
 				return;
 			}
-			this.ReportFileNames.Add(SaveProperties.Combine(this.Save.FileName,
-			    this.PageCount, this.CurrentPageNumber));
+			if (this.Sheets.SeparateFilePerPage || (this.CurrentPageNumber == 1))
+			{
+				this.ReportFileNames.Add(SaveProperties.Combine(this.Save.FileName,
+				    this.PageCount, this.CurrentPageNumber));
+			}
 
 			if (this.Sheets.SeparateFilePerPage || (this.CurrentPageNumber == 1))
 			{
@@ -902,10 +908,10 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 							numberFormat = 0;
 							break;
 						case CellValueType.Double:
-							numberFormat = 1;
+							numberFormat = 2;
 							break;
 						case CellValueType.Integer:
-							numberFormat = 2;
+							numberFormat = 1;
 							break;
 						case CellValueType.Currency:
 							numberFormat = 7;
@@ -933,7 +939,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						switch (this.Objects.LineSpacing)
 						{
 							case TextSpacing.Actual:
-								tempcellPos = Math.Round(this.ToRow(textDetail.Top), 0);
+								tempcellPos = Math.Round(this.ToRow(textDetail.Top + (this.Sheets.AllPagesInOne ? (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight : 0)), 0);
 								if (tempcellPos > this.currentRow)
 								{
 									this.currentRow = (int)tempcellPos;
@@ -1003,6 +1009,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					this.fonts.Clear();
 					this.colors.Clear();
 					this.formats.Clear();
+					this.currentRow = 0;
 				}
 				else
 				{
@@ -1182,7 +1189,12 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					direction = 3;
 				}
-				this.drawingWriter.F15(ref this.pageStream, pen, this.GetColorIndex(dColor), this.ToColumn(x1), this.ToRow(y1), this.ToColumn(x1 + w), this.ToRow(y1 + h), direction);
+				float top = Math.Min(y1, y2);
+				if (this.Sheets.AllPagesInOne)
+				{
+					top += (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight;
+				}
+				this.drawingWriter.F15(ref this.pageStream, pen, this.GetColorIndex(dColor), this.ToColumn(Math.Min(x1, x2)), this.ToRow(top), this.ToColumn(Math.Min(x1, x2) + w), this.ToRow(top + h), direction);
 			}
 		}
 
