@@ -78,6 +78,30 @@ namespace JalnoTra.DigitalDocumentCreation
 			}
 		}
 
+		/// <summary>
+		/// The colour that stands for the brush
+		/// </summary>
+		internal static Color GetColor(Brush brush)
+		{
+			if (brush is SolidBrush)
+			{
+				return ((SolidBrush)brush).Color;
+			}
+			if (brush is HatchBrush)
+			{
+				return ((HatchBrush)brush).ForegroundColor;
+			}
+			if (brush is LinearGradientBrush)
+			{
+				return ((LinearGradientBrush)brush).LinearColors[0];
+			}
+			if (brush is PathGradientBrush)
+			{
+				return ((PathGradientBrush)brush).CenterColor;
+			}
+			return Color.Black;
+		}
+
 		#region Shapes as images
 
 		/// <summary>

@@ -941,7 +941,7 @@ namespace JalnoTra.DigitalDocumentCreation
 
 			if ( ActiveObject.IsExportCanceled ) return ;
 
-			ActiveObject.DrawCurve(pen , ConvertPointF(points ),0 ,1 ,0.5f );				
+			ActiveObject.DrawCurve(pen , ConvertPointF(points ),0 ,points.Length - 1 ,0.5f );				
 		}
 		/// <summary>
 		///     Draws a cardinal spline through a specified array of points.
@@ -952,7 +952,7 @@ namespace JalnoTra.DigitalDocumentCreation
 
 			if ( ActiveObject.IsExportCanceled ) return ;					
 		
-			ActiveObject.DrawCurve(pen , points , 0 ,1 ,0.5f );					
+			ActiveObject.DrawCurve(pen , points , 0 ,points.Length - 1 ,0.5f );					
 		}
 		/// <summary>
 		///    Draws a cardinal spline through an array, starting at a specified offset and ending at a specified end
@@ -962,7 +962,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			System.Windows.Forms.Application.DoEvents() ;					
 
 			if ( ActiveObject.IsExportCanceled ) return ;					
-			ActiveObject.DrawCurve(pen , ConvertPointF(points) , 0 , 1 , tension);
+			ActiveObject.DrawCurve(pen , ConvertPointF(points) , 0 , points.Length - 1 , tension);
 		}
 		
 		/// <summary>
@@ -974,7 +974,7 @@ namespace JalnoTra.DigitalDocumentCreation
 
 			if ( ActiveObject.IsExportCanceled ) return ;
 
-			ActiveObject.DrawCurve(pen , points , 0 , 1 , tension);
+			ActiveObject.DrawCurve(pen , points , 0 , points.Length - 1 , tension);
 		}
 
 		/// <summary>

@@ -35,12 +35,12 @@ namespace JalnoTra.DigitalDocumentCreation
 			this.btnCancel = new Button();
 
 			this.lbCategory.Location = new Point(8, 8);
-			this.lbCategory.Size = new Size(136, 368);
+			this.lbCategory.Size = new Size(136, 394);
 			this.lbCategory.IntegralHeight = false;
 			this.lbCategory.SelectedIndexChanged += new EventHandler(this.lbCategory_SelectedIndexChanged);
 
-			this.tcExport.Location = new Point(152, 8);
-			this.tcExport.Size = new Size(390, 368);
+			this.tcExport.Location = new Point(148, 8);
+			this.tcExport.Size = new Size(390, 370);
 			this.tcExport.Appearance = TabAppearance.FlatButtons;
 			this.tcExport.ItemSize = new Size(0, 1);
 			this.tcExport.SizeMode = TabSizeMode.Fixed;
@@ -83,7 +83,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			this.MinimizeBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Controls.AddRange(new Control[] {this.lbCategory, this.tcExport, this.btnOk, this.btnCancel});
+			this.Controls.AddRange(new Control[] {this.tcExport, this.btnOk, this.btnCancel, this.lbCategory});
 		}
 
 		/// <summary>

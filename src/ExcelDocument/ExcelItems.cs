@@ -67,23 +67,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		internal static Color GetColor(Brush brush)
 		{
-			if (brush is SolidBrush)
-			{
-				return ((SolidBrush)brush).Color;
-			}
-			if (brush is HatchBrush)
-			{
-				return ((HatchBrush)brush).ForegroundColor;
-			}
-			if (brush is LinearGradientBrush)
-			{
-				return ((LinearGradientBrush)brush).LinearColors[0];
-			}
-			if (brush is PathGradientBrush)
-			{
-				return ((PathGradientBrush)brush).CenterColor;
-			}
-			return Color.Black;
+			return Document.GetColor(brush);
 		}
 	}
 

@@ -6,11 +6,46 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	internal partial class C5
 	{
 		/// <summary>
-		/// Fills the metrics and widths from a 1000-point copy of the font
+		/// Fills the widths and metrics, in 1/1000 em, from a 1000-point copy of the font selected in the screen DC
 		/// </summary>
 		private void J2(Font font)
 		{
-			throw new NotImplementedException();
+			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
+			MeasureCharWidths(font1);
+			IntPtr hdc = T1.GetDC(IntPtr.Zero);
+			IntPtr hFont = T1.SelectObject(hdc, font1.ToHfont());
+			int mapMode = T1.GetMapMode(hdc);
+			try
+			{
+				T1.SetMapMode(hdc, 1);
+				T1.TEXTMETRIC textMetric = default(T1.TEXTMETRIC);
+				T1.GetTextMetrics(hdc, ref textMetric);
+				flags = A5.R0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.X0) == 0)]
+					+ A5.S0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Y0)]
+					+ A5.T0[Convert.ToByte(textMetric.tmCharSet == 2)]
+					+ A5.U0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Z0)]
+					+ A5.V0[Convert.ToByte(textMetric.tmCharSet != 2)]
+					+ A5.W0[Convert.ToByte(textMetric.tmItalic != 0)];
+				ascent = (int)A1.B0(textMetric.tmAscent);
+				descent = -(int)A1.B0(textMetric.tmDescent);
+				capHeight = (int)A1.B0(textMetric.tmAscent - textMetric.tmInternalLeading);
+				avgWidth = (int)A1.B0(textMetric.tmAveCharWidth);
+				maxWidth = (int)A1.B0(textMetric.tmMaxCharWidth);
+				reservedMetric = (int)A1.B0(textMetric.tmExternalLeading);
+				stemV = 50 + (int)Math.Pow(textMetric.tmWeight / 65.0, 2);
+				italicAngle = textMetric.tmItalic != 0 ? -12 : 0;
+				fontBBox = new Rectangle(0, ascent, maxWidth, descent);
+				underscoreSize = strikeoutSize = Math.Max(50, stemV / 2);
+				underscorePosition = descent / 2;
+				strikeoutPosition = capHeight * 2 / 5;
+			}
+			finally
+			{
+				T1.SetMapMode(hdc, mapMode);
+				T1.SelectObject(hdc, hFont);
+				T1.ReleaseDC(IntPtr.Zero, hdc);
+				font1.Dispose();
+			}
 		}
 	}
 }

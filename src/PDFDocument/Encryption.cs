@@ -13,6 +13,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument.Encryption
 		internal PDFPermissions Permissions;
 		internal byte[] OwnerKey;
 		internal byte[] UserKey;
+		internal byte[] FileID;
 
 		internal void MakeFileKey()
 		{

@@ -1,12 +1,22 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using JalnoTra.DigitalDocumentCreation.ZLIB;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
+	/// <summary>
+	/// PDF 1.4 writer: one content stream a page, drawn in pixels (96 per inch) on a flipped page
+	/// </summary>
 	[Serializable]
-	public sealed class PDF : Document
+	public sealed partial class PDF : Document
 	{
 		private PDFCompression compression;
 		private PDFFontEmbedding fontEmbedding;
@@ -14,14 +24,31 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private PDFViewerPreferences viewerPreferences;
 		private PDFSlideShow slideShow;
 
+		[NonSerialized] private Stream output;
+		[NonSerialized] private ArrayList offsets;
+		[NonSerialized] private ArrayList pageObjects;
+		[NonSerialized] private ArrayList fonts;
+		[NonSerialized] private StringBuilder xObjects;
+		[NonSerialized] private StringBuilder content;
+		[NonSerialized] private StringBuilder annotations;
+		[NonSerialized] private System.Drawing.Graphics measure;
+		[NonSerialized] private Bitmap measureBitmap;
+		private int nextObject;
+		private int pageObject;
+		private int imageCount;
+
 		internal PDF()
 		{
+			this.Save.FileNameFilter = "*." + A5.ie;
+			this.strDialogFilter = A5.ig;
 			this.compression = new PDFCompression();
 			this.fontEmbedding = new PDFFontEmbedding();
 			this.documentSecurity = new PDFDocumentSecurity();
 			this.viewerPreferences = new PDFViewerPreferences();
 			this.slideShow = new PDFSlideShow();
 		}
+
+		#region Settings
 
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		public PDFCompression Compression
@@ -73,127 +100,295 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 		protected internal override bool ShowSetupModal()
 		{
-			throw new NotImplementedException();
+			PDFDlg dialog = new PDFDlg();
+			dialog.ExportFilter = this;
+			dialog.SaveDialogFilter = A5.ig + "|*." + A5.ie;
+			dialog.Text = A5.ih;
+			bool result = dialog.ShowDialog() == DialogResult.OK;
+			dialog.Dispose();
+			return result;
 		}
 
-		protected internal override void DrawArc(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		#endregion
+
+		#region Document and pages
+
+		protected internal override void BeginDoc()
 		{
-			throw new NotImplementedException();
+			base.BeginDoc();
+			if (this.IsExportCanceled) return;
+			this.ReportFileNames.Add(this.Save.FileName);
+			try
+			{
+				this.output = this.ExportToStream ? this.UserStrm : new FileStream(this.Save.FileName, FileMode.Create, FileAccess.Write);
+				if (this.ExportToStream)
+				{
+					this.output.SetLength(0);
+				}
+			}
+			catch (Exception exception)
+			{
+				this.RaiseError(A1.M0 + " " + exception.Message);
+				return;
+			}
+			this.offsets = new ArrayList();
+			this.pageObjects = new ArrayList();
+			this.fonts = new ArrayList();
+			this.xObjects = new StringBuilder();
+			this.nextObject = A5.N0 + 1;
+			this.imageCount = 0;
+			this.measureBitmap = new Bitmap(1, 1);
+			this.measure = System.Drawing.Graphics.FromImage(this.measureBitmap);
+			this.documentSecurity.BeginEncrypt();
+			this.Write("%PDF-1.4" + A1.nl + "%\u00E2\u00E3\u00CF\u00D3" + A1.nl);
 		}
 
-		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		protected internal override void BeginPage()
 		{
-			throw new NotImplementedException();
+			base.BeginPage();
+			if (this.IsExportCanceled) return;
+			this.pageObject = this.nextObject++;
+			this.content = new StringBuilder();
+			this.annotations = new StringBuilder();
+			this.content.Append("0.75 0 0 -0.75 0 " + N(A1.B0(this.PageProperties.PageHeight)) + " cm" + A1.nl);
 		}
 
-		protected internal override void DrawBeziers(Pen pen, PointF[] points)
+		protected internal override void EndPage()
 		{
-			throw new NotImplementedException();
+			if (this.IsExportCanceled) return;
+			base.EndPage();
+			int contentObject = this.WriteStream(Latin1(this.content.ToString()), "", true);
+			string page = "<< /Type /Page /Parent " + A5.B0(A5.J0) + " /Resources " + A5.B0(A5.M0) +
+				" /MediaBox [0 0 " + N(A1.B0(this.PageProperties.PageWidth)) + " " + N(A1.B0(this.PageProperties.PageHeight)) + "]" +
+				" /Contents " + A5.B0(contentObject);
+			if (this.slideShow.TransitionEffects != PDFSlideShow.PDFTransitionEffects.None)
+			{
+				page += " /Trans << /Type /Trans /D " + this.slideShow.EffectsDuration + " /S " + A5.f0[(int)this.slideShow.TransitionEffects] + " >>";
+			}
+			if (this.annotations.Length > 0)
+			{
+				page += " /Annots [" + this.annotations + "]";
+			}
+			this.WriteObject(this.pageObject, page + " >>");
+			this.pageObjects.Add(this.pageObject);
+			this.content = null;
 		}
 
-		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
+		protected internal override void EndDoc()
 		{
-			throw new NotImplementedException();
+			if (this.IsExportCanceled) return;
+			StringBuilder fontResources = new StringBuilder();
+			foreach (PDFFont font in this.fonts)
+			{
+				this.WriteFont(font);
+				fontResources.Append(" /F" + font.Index + " " + A5.B0(font.ObjectNumber));
+			}
+			this.WriteObject(A5.M0, "<< /ProcSet " + A5.B0(A5.L0) + " /Font <<" + fontResources + " >> /XObject <<" + this.xObjects + " >> >>");
+			this.WriteObject(A5.L0, "[/PDF /Text /ImageB /ImageC]");
+			StringBuilder kids = new StringBuilder();
+			foreach (int page in this.pageObjects)
+			{
+				kids.Append(A5.B0(page) + " ");
+			}
+			this.WriteObject(A5.J0, "<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + this.pageObjects.Count + " >>");
+			this.WriteObject(A5.K0, "<< /Title " + this.Text(this.DocumentInfo.Title, A5.K0) + " /Author " + this.Text(this.DocumentInfo.Author, A5.K0) +
+				" /Subject " + this.Text(this.DocumentInfo.Subject, A5.K0) + " /Keywords " + this.Text(this.DocumentInfo.Keywords, A5.K0) +
+				" /Creator " + this.Text(A1.strProductName, A5.K0) + " /Producer " + this.Text(A1.strProductName, A5.K0) +
+				" /CreationDate " + this.Text("D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), A5.K0) + " >>");
+			this.WriteObject(A5.I0, "<< /Type /Catalog /Pages " + A5.B0(A5.J0) +
+				" /PageLayout /" + A5.d0[(int)this.viewerPreferences.PageLayout] + " /PageMode /" + A5.e0[(int)this.viewerPreferences.PageMode] +
+				" /ViewerPreferences << /HideToolbar " + A5.P0[Convert.ToByte(this.viewerPreferences.HideToolbar)] +
+				" /HideMenubar " + A5.P0[Convert.ToByte(this.viewerPreferences.HideMenubar)] +
+				" /HideWindowUI " + A5.P0[Convert.ToByte(this.viewerPreferences.HideWindowsUI)] +
+				" /FitWindow " + A5.P0[Convert.ToByte(this.viewerPreferences.FitWindow)] +
+				" /CenterWindow " + A5.P0[Convert.ToByte(this.viewerPreferences.CenterWindow)] + " >> >>");
+			string trailer = "/Size " + this.nextObject + " /Root " + A5.B0(A5.I0) + " /Info " + A5.B0(A5.K0);
+			if (this.documentSecurity.EncryptDocument)
+			{
+				int encryptObject = this.nextObject++;
+				this.SetOffset(encryptObject);
+				this.Write(this.documentSecurity.GetDictionary(encryptObject));
+				string id = Common.Utils.Convert(this.documentSecurity.FileID, 16);
+				trailer = "/Size " + this.nextObject + " /Root " + A5.B0(A5.I0) + " /Info " + A5.B0(A5.K0) +
+					" /Encrypt " + A5.B0(encryptObject) + " /ID [<" + id + "> <" + id + ">]";
+			}
+			this.documentSecurity.EndEncrypt();
+
+			long xref = this.output.Position;
+			StringBuilder table = new StringBuilder("xref" + A1.nl + "0 " + this.nextObject + A1.nl + "0000000000 65535 f" + A1.nl);
+			for (int i = 1; i < this.nextObject; i++)
+			{
+				long offset = i < this.offsets.Count && this.offsets[i] != null ? (long)this.offsets[i] : 0;
+				table.Append(offset.ToString("0000000000") + (offset == 0 ? " 65535 f" : " 00000 n") + A1.nl);
+			}
+			table.Append("trailer" + A1.nl + "<< " + trailer + " >>" + A1.nl + "startxref" + A1.nl + xref + A1.nl + "%%EOF" + A1.nl);
+			this.Write(table.ToString());
+			this.output.Flush();
+			if (!this.ExportToStream)
+			{
+				this.output.Close();
+			}
+			this.output = null;
+			this.measure.Dispose();
+			this.measureBitmap.Dispose();
+			base.EndDoc();
 		}
 
-		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
+		#endregion
+
+		#region Objects
+
+		private static string N(double value)
 		{
-			throw new NotImplementedException();
+			return value.ToString("0.###", CultureInfo.InvariantCulture);
 		}
 
-		protected internal override void DrawEllipse(Pen pen, float x, float y, float width, float height)
+		/// <summary>
+		/// A string whose characters are bytes, as bytes
+		/// </summary>
+		private static byte[] Latin1(string text)
 		{
-			throw new NotImplementedException();
+			byte[] bytes = new byte[text.Length];
+			for (int i = 0; i < text.Length; i++)
+			{
+				bytes[i] = text[i] < 256 ? (byte)text[i] : (byte)'?';
+			}
+			return bytes;
 		}
 
-		protected internal override void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
+		/// <summary>
+		/// Bytes as a string whose characters are bytes
+		/// </summary>
+		private static string Bytes(byte[] bytes)
 		{
-			throw new NotImplementedException();
+			StringBuilder text = new StringBuilder(bytes.Length);
+			foreach (byte b in bytes)
+			{
+				text.Append((char)b);
+			}
+			return text.ToString();
 		}
 
-		protected internal override void DrawLines(Pen pen, PointF[] points)
+		/// <summary>
+		/// A string object: a literal, or hexadecimal when the document is encrypted
+		/// </summary>
+		private string Text(string text, int objectNumber)
 		{
-			throw new NotImplementedException();
+			return this.documentSecurity.Encrypt(text == null ? "" : text, objectNumber, 0);
 		}
 
-		protected internal override void DrawRectangle(Pen pen, float x, float y, float width, float height)
+		private void Write(string text)
 		{
-			throw new NotImplementedException();
+			byte[] bytes = Latin1(text);
+			this.output.Write(bytes, 0, bytes.Length);
 		}
 
-		protected internal override void DrawRectangles(Pen pen, RectangleF[] rects)
+		private void SetOffset(int objectNumber)
 		{
-			throw new NotImplementedException();
+			while (this.offsets.Count <= objectNumber)
+			{
+				this.offsets.Add(null);
+			}
+			this.offsets[objectNumber] = this.output.Position;
 		}
 
-		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
+		private void WriteObject(int objectNumber, string body)
 		{
-			throw new NotImplementedException();
+			this.SetOffset(objectNumber);
+			this.Write(A5.A0(objectNumber) + A1.nl + body + A1.nl + "endobj" + A1.nl);
 		}
 
-		protected internal override void DrawString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
+		/// <summary>
+		/// Writes a stream object, deflated when the document is compressed and the data is not already, then encrypted
+		/// </summary>
+		private int WriteStream(byte[] data, string entries, bool compressible)
 		{
-			throw new NotImplementedException();
+			int objectNumber = this.nextObject++;
+			if (compressible && this.compression.CompressDocument)
+			{
+				data = F8.Deflate(data, A5.b0[(int)this.compression.CompressionLevel]);
+				entries += " /Filter /FlateDecode";
+			}
+			if (this.documentSecurity.EncryptDocument)
+			{
+				MemoryStream source = new MemoryStream(data);
+				MemoryStream encrypted = new MemoryStream();
+				this.documentSecurity.Encrypt(ref source, ref encrypted, objectNumber, 0);
+				data = encrypted.ToArray();
+			}
+			this.SetOffset(objectNumber);
+			this.Write(A5.A0(objectNumber) + A1.nl + "<< /Length " + data.Length + entries + " >>" + A1.nl + "stream" + A1.nl);
+			this.output.Write(data, 0, data.Length);
+			this.Write(A1.nl + "endstream" + A1.nl + "endobj" + A1.nl);
+			return objectNumber;
 		}
 
-		protected internal override void DrawPie(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			throw new NotImplementedException();
-		}
+		#endregion
 
-		protected internal override void DrawPolygon(Pen pen, PointF[] points)
+		#region Images
+
+		/// <summary>
+		/// Writes the image as an XObject, JPEG or deflated RGB as Image.ImageFormat says, and places it
+		/// </summary>
+		private void PlaceImage(Image image, float x, float y, float width, float height)
 		{
-			throw new NotImplementedException();
+			if (width < 1 || height < 1) return;
+			int pixelsWide = Math.Max(1, image.Width), pixelsHigh = Math.Max(1, image.Height);
+			byte[] data;
+			string entries = " /Type /XObject /Subtype /Image /Width " + pixelsWide + " /Height " + pixelsHigh +
+				" /ColorSpace /DeviceRGB /BitsPerComponent 8";
+			using (Bitmap bitmap = new Bitmap(pixelsWide, pixelsHigh, PixelFormat.Format24bppRgb))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					graphics.Clear(Color.White);
+					graphics.DrawImage(image, 0, 0, pixelsWide, pixelsHigh);
+				}
+				if (this.Image.ImageFormat == ExportImageFormat.JPEG)
+				{
+					MemoryStream jpeg = new MemoryStream();
+					bitmap.Save(jpeg, ImageFormat.Jpeg);
+					data = jpeg.ToArray();
+					entries += " /Filter /DCTDecode";
+				}
+				else
+				{
+					data = new byte[pixelsWide * pixelsHigh * 3];
+					BitmapData pixels = bitmap.LockBits(new Rectangle(0, 0, pixelsWide, pixelsHigh), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+					byte[] row = new byte[pixels.Stride];
+					for (int line = 0; line < pixelsHigh; line++)
+					{
+						System.Runtime.InteropServices.Marshal.Copy(new IntPtr(pixels.Scan0.ToInt64() + (long)line * pixels.Stride), row, 0, row.Length);
+						for (int i = 0; i < pixelsWide; i++)
+						{
+							data[(line * pixelsWide + i) * 3] = row[i * 3 + 2];
+							data[(line * pixelsWide + i) * 3 + 1] = row[i * 3 + 1];
+							data[(line * pixelsWide + i) * 3 + 2] = row[i * 3];
+						}
+					}
+					bitmap.UnlockBits(pixels);
+				}
+			}
+			int imageObject = this.WriteStream(data, entries, this.Image.ImageFormat != ExportImageFormat.JPEG);
+			string name = "Im" + this.imageCount++;
+			this.xObjects.Append(" /" + name + " " + A5.B0(imageObject));
+			this.content.Append("q " + N(width) + " 0 0 " + N(-height) + " " + N(x) + " " + N(y + height) + " cm /" + name + " Do Q" + A1.nl);
 		}
 
 		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
 		{
-			throw new NotImplementedException();
+			if (!this.Image.IncludeImages) return;
+			this.PlaceImage(image, x, y, width, height);
 		}
 
 		protected internal override void DrawImage(Image image, float x, float y)
 		{
-			throw new NotImplementedException();
+			if (!this.Image.IncludeImages) return;
+			float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
+			float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
+			this.PlaceImage(image, x, y, image.Width * 96f / dpiX, image.Height * 96f / dpiY);
 		}
 
-		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, float x, float y, StringFormat format)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillClosedCurve(Brush brush, PointF[] points, FillMode fillmode, float tension)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillEllipse(Brush brush, float x, float y, float width, float height)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillPie(Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillPolygon(Brush brush, PointF[] points, FillMode fillMode)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillRectangle(Brush brush, float x, float y, float width, float height)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void FillRectangles(Brush brush, RectangleF[] rects)
-		{
-			throw new NotImplementedException();
-		}
+		#endregion
 	}
 }

@@ -77,6 +77,16 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 		#endregion
 
+		public PDFDlg()
+		{
+			InitializeComponent();
+			cbCompressionLevel.Items.AddRange(Enum.GetNames(typeof(PDFCompression.PDFCompressionLevel)));
+			cbEncryptionLevel.Items.AddRange(A5.c0);
+			cbPageLayout.Items.AddRange(Enum.GetNames(typeof(PDFViewerPreferences.PDFPageLayout)));
+			cbPageMode.Items.AddRange(Enum.GetNames(typeof(PDFViewerPreferences.PDFPageMode)));
+			cbTransitionEffects.Items.AddRange(Enum.GetNames(typeof(PDFSlideShow.PDFTransitionEffects)));
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )

@@ -85,6 +85,14 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		}
 
 
+		/// <summary>
+		/// The file identifier the keys were made with, written as the trailer's /ID
+		/// </summary>
+		internal byte[] FileID
+		{
+			get { return mEncryptor.FileID; }
+		}
+
 		internal void EndEncrypt()
 		{
 			mEncryptor = null;
