@@ -14,6 +14,16 @@ namespace JalnoTra.DigitalDocumentCreation
 		internal static readonly string M0 = "The output file could not be created.";
 
 		/// <summary>
+		/// Measures text by its advances, without the padding around a drawn string
+		/// </summary>
+		internal static System.Drawing.StringFormat Typographic()
+		{
+			System.Drawing.StringFormat format = new System.Drawing.StringFormat(System.Drawing.StringFormat.GenericTypographic);
+			format.FormatFlags |= System.Drawing.StringFormatFlags.MeasureTrailingSpaces;
+			return format;
+		}
+
+		/// <summary>
 		/// Pixels (96 per inch) to points
 		/// </summary>
 		internal static float B0(float pixels)

@@ -61,7 +61,8 @@ namespace Export
 		private static void DrawFirstPage(JalnoTra.DigitalDocumentCreation.Graphics g)
 		{
 			g.DrawString("JalnoTra Digital Document Creation", new Font("DejaVu Sans", 18, FontStyle.Bold), Brushes.Navy, 40, 40);
-			g.DrawString("A second font: DejaVu Serif, italic", new Font("DejaVu Serif", 12, FontStyle.Italic), Brushes.DarkGreen, 40, 80);
+			g.DrawString("A second font: Nimbus Roman, italic", new Font("Nimbus Roman", 12, FontStyle.Italic), Brushes.DarkGreen, 40, 80);
+			g.DrawString("\u0393\u03b5\u03b9\u03ac \u03c3\u03bf\u03c5 \u03ba\u03cc\u03c3\u03bc\u03b5", new Font("DejaVu Sans", 12, FontStyle.Regular, GraphicsUnit.Point, 161), Brushes.Black, 300, 80);
 			g.DrawString("This text is wrapped inside a rectangle of 300 by 90 pixels, " +
 				"so it takes several lines on the page.", new Font("DejaVu Sans", 10), Brushes.Black,
 				new RectangleF(40, 120, 300, 90));

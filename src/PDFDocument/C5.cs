@@ -46,7 +46,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			for( c=0; c<224; c++)
 			{
 				ch = Convert.ToChar(c+32); 
-				charWidths[c] = (int)A1.B0(hGraph.MeasureString(ch.ToString(), font).Width);
+				charWidths[c] = (int)A1.B0(hGraph.MeasureString(ch.ToString(), font, int.MaxValue, A1.Typographic()).Width);
 			}
 			hGraph.Dispose();
 			hGraph = null;

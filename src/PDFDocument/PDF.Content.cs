@@ -19,6 +19,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			internal int DescriptorNumber;
 			internal string BaseFont;
 			internal C5 Simple;
+			internal T1 SystemFont;
+			internal H5 TrueType;
+			internal bool Embed;
+			internal Hashtable Unicode = new Hashtable();
 		}
 
 		#region Paths
@@ -295,7 +299,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		private PDFFont GetFont(Font font)
 		{
-			string key = font.Name + "," + (font.Style & (FontStyle.Bold | FontStyle.Italic));
+			string key = font.Name + "," + (font.Style & (FontStyle.Bold | FontStyle.Italic)) + "," + font.GdiCharSet;
 			foreach (PDFFont known in this.fonts)
 			{
 				if (known.Key == key) return known;
@@ -310,22 +314,101 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				pdfFont.BaseFont += "," + (font.Bold ? "Bold" : "") + (font.Italic ? "Italic" : "");
 			}
-			pdfFont.Simple = C5.K2(font, pdfFont.Index, pdfFont.ObjectNumber, pdfFont.DescriptorNumber);
+			pdfFont.SystemFont = new T1(font);
+			if (pdfFont.SystemFont.IsTrueTypeFont)
+			{
+				pdfFont.TrueType = new H5(ref pdfFont.SystemFont, pdfFont.Index, pdfFont.ObjectNumber);
+				pdfFont.Embed = !pdfFont.TrueType.IsCharsetANSI || this.Embeds(font.Name);
+			}
+			else
+			{
+				pdfFont.Simple = C5.K2(font, pdfFont.Index, pdfFont.ObjectNumber, pdfFont.DescriptorNumber);
+			}
 			this.fonts.Add(pdfFont);
 			return pdfFont;
 		}
 
+		/// <summary>
+		/// Whether a TrueType font is embedded: never when it is in the never-embed list, else when all
+		/// used fonts are, or when it is in the always-embed list
+		/// </summary>
+		private bool Embeds(string name)
+		{
+			bool never = this.fontEmbedding.NeverEmbedFonts && Listed(this.fontEmbedding.NeverEmbedFontsList, name);
+			bool always = this.fontEmbedding.AlwaysEmbedFonts && Listed(this.fontEmbedding.AlwaysEmbedFontsList, name);
+			return !never && (this.fontEmbedding.EmbedAllUsedFonts || always);
+		}
+
+		private static bool Listed(System.Collections.Specialized.StringCollection names, string name)
+		{
+			foreach (string listed in names)
+			{
+				if (string.Compare(listed, name, true, System.Globalization.CultureInfo.InvariantCulture) == 0) return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// The font objects; a TrueType font written after its text, since a Type0 font lists the glyphs used,
+		/// with its font program when embedded (always for Type0)
+		/// </summary>
 		private void WriteFont(PDFFont font)
 		{
-			this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.Simple.L2(font.BaseFont) + A1.nl + ">>");
-			this.WriteObject(font.DescriptorNumber, "<<" + A1.nl + font.Simple.M2(font.BaseFont) + A1.nl + ">>");
+			if (font.TrueType == null)
+			{
+				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.Simple.L2(font.BaseFont) + A1.nl + ">>");
+				this.WriteObject(font.DescriptorNumber, "<<" + A1.nl + font.Simple.M2(font.BaseFont) + A1.nl + ">>");
+				return;
+			}
+			string fontFile = "";
+			if (font.Embed)
+			{
+				byte[] program = font.SystemFont.ReadTable("");
+				fontFile = "/FontFile2 " + A5.B0(this.WriteStream(program, " /Length1 " + program.Length, true)) + A1.nl;
+			}
+			string descriptor = "/FontDescriptor " + A5.B0(font.DescriptorNumber) + A1.nl;
+			if (font.TrueType.IsCharsetANSI)
+			{
+				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) + descriptor + ">>");
+			}
+			else
+			{
+				int descendant = this.nextObject++;
+				int toUnicode = this.WriteStream(Latin1(ToUnicode(font.Unicode)), "", true);
+				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) +
+					"/DescendantFonts [" + A5.B0(descendant) + "]" + A1.nl + "/ToUnicode " + A5.B0(toUnicode) + A1.nl + ">>");
+				this.WriteObject(descendant, "<<" + A1.nl + font.TrueType.GetPDFDescendentFont(font.BaseFont) + descriptor + ">>");
+			}
+			this.WriteObject(font.DescriptorNumber, "<<" + A1.nl + font.TrueType.GetPDFFontDescriptor(font.BaseFont) + fontFile + ">>");
+		}
+
+		/// <summary>
+		/// A ToUnicode CMap from the glyphs of a Type0 font to the characters they show
+		/// </summary>
+		private static string ToUnicode(Hashtable unicode)
+		{
+			StringBuilder map = new StringBuilder("/CIDInit /ProcSet findresource begin 12 dict begin begincmap" + A1.nl +
+				"/CIDSystemInfo << /Registry (Adobe) /Ordering (UCS) /Supplement 0 >> def /CMapName /Adobe-Identity-UCS def /CMapType 2 def" + A1.nl +
+				"1 begincodespacerange <0000> <FFFF> endcodespacerange" + A1.nl);
+			ArrayList glyphs = new ArrayList(unicode.Keys);
+			glyphs.Remove(-1);
+			glyphs.Sort();
+			for (int i = 0; i < glyphs.Count; i += 100)
+			{
+				int count = Math.Min(100, glyphs.Count - i);
+				map.Append(count + " beginbfchar" + A1.nl);
+				for (int j = i; j < i + count; j++)
+				{
+					map.Append("<" + ((int)glyphs[j]).ToString("X4") + "> <" + ((int)(char)unicode[glyphs[j]]).ToString("X4") + ">" + A1.nl);
+				}
+				map.Append("endbfchar" + A1.nl);
+			}
+			return map + "endcmap CMapName currentdict /CMap defineresource pop end end" + A1.nl;
 		}
 
 		private float Width(string text, Font font)
 		{
-			StringFormat format = new StringFormat(StringFormat.GenericTypographic);
-			format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
-			return this.measure.MeasureString(text, font, int.MaxValue, format).Width;
+			return this.measure.MeasureString(text, font, int.MaxValue, A1.Typographic()).Width;
 		}
 
 		/// <summary>
@@ -388,15 +471,32 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				if (format.Alignment == StringAlignment.Center) left += (layout.Width - width) / 2;
 				else if (format.Alignment == StringAlignment.Far) left += layout.Width - width;
 				float baseline = top + i * lineHeight + ascent;
-				this.content.Append("BT /F" + pdfFont.Index + " " + N(size) + " Tf 1 0 0 -1 " + N(left) + " " + N(baseline) + " Tm (" +
-					A5.C0(Bytes(Encoding.GetEncoding(1252).GetBytes(line))) + ") Tj ET" + A1.nl);
+				string shown = "(" + A5.C0(Bytes(Encoding.GetEncoding(1252).GetBytes(line))) + ")";
+				string spacing = "";
+				if (pdfFont.TrueType != null)
+				{
+					if (!pdfFont.TrueType.IsCharsetANSI)
+					{
+						shown = pdfFont.TrueType.GetPDFText(line);
+						foreach (char c in line)
+						{
+							pdfFont.Unicode[pdfFont.SystemFont.CMap.GetGlyphIndex(c)] = c;
+						}
+					}
+					// in hundredths of a pixel, as the font size goes in whole units
+					spacing = N(pdfFont.TrueType.GetPDFCharSpacing(line, (int)Math.Round(size * 100), width * 100) / 100) + " Tc ";
+				}
+				this.content.Append("BT /F" + pdfFont.Index + " " + N(size) + " Tf " + spacing + "1 0 0 -1 " + N(left) + " " + N(baseline) + " Tm " +
+					shown + " Tj ET" + A1.nl);
 				if (font.Underline)
 				{
-					this.TextLine(left, baseline - pdfFont.Simple.UnderscorePosition * size / 1000f, width, pdfFont.Simple.UnderscoreSize * size / 1000f);
+					this.TextLine(left, baseline + (pdfFont.Simple == null ? size / 8 : -pdfFont.Simple.UnderscorePosition * size / 1000f), width,
+						pdfFont.Simple == null ? size / 16 : pdfFont.Simple.UnderscoreSize * size / 1000f);
 				}
 				if (font.Strikeout)
 				{
-					this.TextLine(left, baseline - pdfFont.Simple.StrikeoutPosition * size / 1000f, width, pdfFont.Simple.StrikeoutSize * size / 1000f);
+					this.TextLine(left, baseline - (pdfFont.Simple == null ? size / 4 : pdfFont.Simple.StrikeoutPosition * size / 1000f), width,
+						pdfFont.Simple == null ? size / 16 : pdfFont.Simple.StrikeoutSize * size / 1000f);
 				}
 				bounds = bounds.IsEmpty ? new RectangleF(left, top + i * lineHeight, width, lineHeight) :
 					RectangleF.Union(bounds, new RectangleF(left, top + i * lineHeight, width, lineHeight));
