@@ -994,6 +994,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
             //Document Security
             chkEncryptDocument.Checked = ((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.EncryptDocument;
+            txtUserPassword.Text = ((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.UserPassword;
+            txtMasterPassword.Text = ((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.MasterPassword;
             cbEncryptionLevel.SelectedIndex = (int)((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.EncryptionLevel;
             chkAllowPrinting.Checked = ((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.Permissions.EnablePrinting;
             chkAllowCopying.Checked = ((PDFDocument.PDF)this.ExportFilter).DocumentSecurity.Permissions.EnableCopying;
