@@ -166,7 +166,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		{
 			if(!s.EndsWith(Convert.ToString(System.IO.Path.DirectorySeparatorChar)))
 			{
-				s+=@"\";
+				s+=System.IO.Path.DirectorySeparatorChar;
 			}
 			return s;
 		}

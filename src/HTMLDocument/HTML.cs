@@ -1,10 +1,19 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
 
 namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
+	/// <summary>
+	/// HTML writer: absolutely positioned text and images, one file per page linked by a navigator,
+	/// or all pages in one file
+	/// </summary>
 	[Serializable]
 	public sealed class HTML : Document
 	{
@@ -18,14 +27,26 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		public HTMLPageNavigation Navigator;
 
+		[NonSerialized] private ArrayList bodies;
+		[NonSerialized] private StringBuilder body;
+		private string imageEncodeFolder;
+		private string imageCreateFolder;
+		private string positionAbsolute;
+		private int imageCount;
+		private bool drawingShape;
+
 		internal HTML()
 		{
+			this.Save.FileNameFilter = "*." + A3.strDefaultHTMLExt;
+			this.strDialogFilter = A3.strDialogFilter;
 			this.imageFolder = "";
 			this.pages = new HTMLPages();
 			this.styleSheet = new HTMLStyleSheet();
 			this.javaScript = new HTMLJavaScript();
 			this.Navigator = new HTMLPageNavigation();
 		}
+
+		#region Settings
 
 		/// <summary>
 		/// Folder of the images, beside the HTML file; empty means "name_Files"
@@ -78,127 +99,349 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		protected internal override bool ShowSetupModal()
 		{
-			throw new NotImplementedException();
+			HTMLDlg dialog = new HTMLDlg();
+			dialog.ExportFilter = this;
+			dialog.SaveDialogFilter = A3.strDialogFilter + "|*." + A3.strAlternateHTMLExt + ";*." + A3.strDefaultHTMLExt;
+			bool result = dialog.ShowDialog() == DialogResult.OK;
+			dialog.Dispose();
+			return result;
 		}
 
-		protected internal override void DrawArc(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		#endregion
+
+		#region Document and pages
+
+		/// <summary>
+		/// True when the pages are linked by a navigator that floats on the screen, which needs the script
+		/// </summary>
+		private bool FloatingNavigator
 		{
-			throw new NotImplementedException();
+			get
+			{
+				return this.Navigator.NavigatorType == HTMLPageNavigation.HTMLNavigatorType.FixedToScreen && !this.pages.AllPagesInSingleFile &&
+					this.Navigator.ShowNavigator && this.PageCount > 1;
+			}
 		}
 
-		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		protected internal override void BeginDoc()
 		{
-			throw new NotImplementedException();
+			base.BeginDoc();
+			if (this.IsExportCanceled) return;
+			try
+			{
+				string folder = this.imageFolder.Length > 0 ? this.imageFolder :
+					string.Format(A3.strSubDirectoryExt, Path.GetFileNameWithoutExtension(this.Save.FileName));
+				string directory = Path.GetDirectoryName(Path.GetFullPath(this.Save.FileName));
+				this.imageEncodeFolder = folder.Replace('\\', '/') + "/";
+				this.imageCreateFolder = A3.SetDirectory(Path.Combine(directory, folder));
+				Directory.CreateDirectory(this.imageCreateFolder);
+				this.styleSheet.InitStyles();
+				this.styleSheet.CreateCssFileNames(this.imageEncodeFolder, this.Save.FileName);
+				this.javaScript.Evaluate(this.imageEncodeFolder, this.Save.FileName);
+				// the navigator's images are copied beside the pages and linked by their relative names
+				string current = Directory.GetCurrentDirectory();
+				Directory.SetCurrentDirectory(directory);
+				try
+				{
+					this.Navigator.CreateHTMLCodeForLinkImageFiles(this.imageEncodeFolder, this.pages.AllPagesInSingleFile);
+				}
+				finally
+				{
+					Directory.SetCurrentDirectory(current);
+				}
+				using (Bitmap bitmap = new Bitmap(1, 1))
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					this.Navigator.GetNavigatorSize(graphics);
+				}
+			}
+			catch (Exception exception)
+			{
+				this.RaiseError(exception.Message);
+				return;
+			}
+			this.positionAbsolute = this.styleSheet.OptimizeStyles ? "" : "position: absolute; ";
+			this.bodies = new ArrayList();
+			this.imageCount = 0;
 		}
 
-		protected internal override void DrawBeziers(Pen pen, PointF[] points)
+		protected internal override void BeginPage()
 		{
-			throw new NotImplementedException();
+			base.BeginPage();
+			if (this.IsExportCanceled) return;
+			if (!this.pages.AllPagesInSingleFile || this.CurrentPageNumber == 1)
+			{
+				this.ReportFileNames.Add(SaveProperties.Combine(this.Save.FileName, this.PageCount, this.CurrentPageNumber));
+				this.body = new StringBuilder();
+				this.bodies.Add(this.body);
+			}
+			if (this.pages.AllPagesInSingleFile && this.pages.PageEndLines && this.CurrentPageNumber > 1)
+			{
+				this.body.Append("<DIV STYLE=\"" + this.positionAbsolute + "left:0px; top:" + this.Top(0) + "px; width:" +
+					this.PageProperties.PageWidth + "px; border-top: 1px solid #808080\"></DIV>" + SupportClass.inLine);
+			}
 		}
 
-		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
+		protected internal override void EndPage()
 		{
-			throw new NotImplementedException();
+			if (this.IsExportCanceled) return;
+			base.EndPage();
 		}
 
-		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
+		protected internal override void EndDoc()
 		{
-			throw new NotImplementedException();
+			if (this.IsExportCanceled) return;
+			try
+			{
+				this.styleSheet.WriteToCSSFile(this.pages.AllPagesInSingleFile, ref this.Navigator);
+				this.javaScript.CreateExternalJavaScriptFile(ref this.Navigator, this.pages.AllPagesInSingleFile, this.PageCount);
+				for (int i = 0; i < this.bodies.Count; i++)
+				{
+					using (StreamWriter writer = new StreamWriter(this.ReportFileNames[i], false, Encoding.GetEncoding(28591)))
+					{
+						writer.Write(this.PageFile(i + 1, this.bodies[i].ToString()));
+					}
+				}
+				this.styleSheet.ClearStyles();
+			}
+			catch (Exception exception)
+			{
+				this.RaiseError(exception.Message);
+				return;
+			}
+			base.EndDoc();
 		}
 
-		protected internal override void DrawEllipse(Pen pen, float x, float y, float width, float height)
+		/// <summary>
+		/// A page file: head with title, charset, style sheet and script, the body and the navigator
+		/// </summary>
+		private string PageFile(int pageNumber, string pageBody)
 		{
-			throw new NotImplementedException();
+			string nl = SupportClass.inLine;
+			StringBuilder page = new StringBuilder("<HTML>" + nl + "<HEAD>" + nl);
+			page.Append("<TITLE>" + A3.ConvertUTFEncoding(this.DocumentInfo.Title) + "</TITLE>" + nl);
+			page.Append("<META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/html; charset=" + A3.ISOCharSet + "\">" + nl);
+			page.Append("<META NAME=\"author\" CONTENT=\"" + A3.ConvertUTFEncoding(this.DocumentInfo.Author) + "\">" + nl);
+			page.Append("<META NAME=\"keywords\" CONTENT=\"" + A3.ConvertUTFEncoding(this.DocumentInfo.Keywords) + "\">" + nl);
+			bool navigator = this.Navigator.ShowNavigator && !this.pages.AllPagesInSingleFile;
+			if (this.styleSheet.OptimizeStyles && this.styleSheet.SaveStylesInCSSFile)
+			{
+				page.Append("<LINK REL=\"stylesheet\" TYPE=\"text/css\" HREF=\"" + this.styleSheet.CSSFileEncodeName + "\">" + nl);
+			}
+			else
+			{
+				page.Append("<STYLE TYPE=\"text/css\">" + nl + (navigator ? this.Navigator.CreateStyleForNavigator() : "") + nl +
+					this.styleSheet.CreateHTMLStyleSheetText() + nl + "</STYLE>" + nl);
+			}
+			if (this.FloatingNavigator)
+			{
+				page.Append(this.javaScript.CreateJavaScriptTag(this.Navigator) + nl);
+			}
+			page.Append("</HEAD>" + nl + "<BODY" + (this.FloatingNavigator ? " onload=\"initNavigator()\"" : "") + ">" + nl);
+			page.Append(pageBody);
+			if (navigator)
+			{
+				page.Append(this.Navigator.CreaetHTMLCodeForNavigator(this.positionAbsolute, pageNumber, this.PageCount, this.ReportFileNames,
+					this.PageProperties.PageWidth, this.PageProperties.PageHeight));
+			}
+			page.Append("</BODY>" + nl + "</HTML>" + nl);
+			return page.ToString();
 		}
 
-		protected internal override void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
+		/// <summary>
+		/// The page's top in the file: below the pages before it when all pages are in one file
+		/// </summary>
+		private int Top(float y)
 		{
-			throw new NotImplementedException();
+			return (int)Math.Round(y + (this.pages.AllPagesInSingleFile ? (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight : 0));
 		}
 
-		protected internal override void DrawLines(Pen pen, PointF[] points)
-		{
-			throw new NotImplementedException();
-		}
+		#endregion
 
-		protected internal override void DrawRectangle(Pen pen, float x, float y, float width, float height)
-		{
-			throw new NotImplementedException();
-		}
+		#region Text
 
-		protected internal override void DrawRectangles(Pen pen, RectangleF[] rects)
+		/// <summary>
+		/// A text as an absolutely positioned DIV styled by the style sheet, in a link when asked
+		/// </summary>
+		private void Text(string s, string href, Font font, Brush brush, RectangleF layout, StringFormat format)
 		{
-			throw new NotImplementedException();
+			string style = this.positionAbsolute + "left:" + Math.Round(layout.X) + "px; top:" + this.Top(layout.Y) + "px";
+			if (layout.Width > 0)
+			{
+				style += "; width:" + Math.Round(layout.Width) + "px";
+				if (format != null && format.Alignment != StringAlignment.Near)
+				{
+					style += "; text-align:" + (format.Alignment == StringAlignment.Center ? "center" : "right");
+				}
+			}
+			string text = A3.ConvertUTFEncoding(s.Replace("\r", "")).Replace("&#10;", "<BR>");
+			if (href != null && this.DocumentInfo.IncludeHyperLink)
+			{
+				text = "<A HREF=\"" + href.Replace("\"", "&quot;") + "\">" + text + "</A>";
+			}
+			this.body.Append("<DIV STYLE=\"" + style + this.styleSheet.CreateHTMLTextStyle(font, GetColor(brush)) + "\">" + text + "</DIV>" + SupportClass.inLine);
 		}
 
 		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
 		{
-			throw new NotImplementedException();
+			this.Text(s, null, font, brush, new RectangleF(x, y, 0, 0), format);
 		}
 
 		protected internal override void DrawString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
 		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void DrawPie(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void DrawPolygon(Pen pen, PointF[] points)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
-		{
-			throw new NotImplementedException();
-		}
-
-		protected internal override void DrawImage(Image image, float x, float y)
-		{
-			throw new NotImplementedException();
+			this.Text(s, null, font, brush, layoutRectangle, format);
 		}
 
 		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, float x, float y, StringFormat format)
 		{
-			throw new NotImplementedException();
+			this.Text(s, href, font, brush, new RectangleF(x, y, 0, 0), format);
 		}
 
 		protected internal override void DrawHyperlink(string s, string href, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
 		{
-			throw new NotImplementedException();
+			this.Text(s, href, font, brush, layoutRectangle, format);
+		}
+
+		#endregion
+
+		#region Images and shapes
+
+		/// <summary>
+		/// Saves the image in the image folder, as Image.ImageFormat says (shapes as PNG, to keep what is
+		/// around them transparent), and places it
+		/// </summary>
+		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
+		{
+			if (!(this.drawingShape ? this.Image.IncludeShapes : this.Image.IncludeImages) || width < 1 || height < 1) return;
+			ImageFormat format = this.drawingShape ? ImageFormat.Png : (this.Image.ImageFormat == ExportImageFormat.JPEG ? ImageFormat.Jpeg : ImageFormat.Bmp);
+			string name = "image" + (++this.imageCount) + "." + (format == ImageFormat.Png ? "png" : (format == ImageFormat.Jpeg ? "jpg" : "bmp"));
+			using (Bitmap bitmap = new Bitmap(Math.Max(1, image.Width), Math.Max(1, image.Height), format == ImageFormat.Png ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					graphics.Clear(format == ImageFormat.Png ? Color.Transparent : Color.White);
+					graphics.DrawImage(image, 0, 0, bitmap.Width, bitmap.Height);
+				}
+				bitmap.Save(this.imageCreateFolder + name, format);
+			}
+			this.body.Append("<DIV STYLE=\"" + this.positionAbsolute + "left:" + Math.Round(x) + "px; top:" + this.Top(y) + "px\"><IMG SRC=\"" +
+				this.imageEncodeFolder + name + "\" WIDTH=\"" + Math.Round(width) + "\" HEIGHT=\"" + Math.Round(height) + "\"></DIV>" + SupportClass.inLine);
+		}
+
+		protected internal override void DrawImage(Image image, float x, float y)
+		{
+			float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
+			float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
+			this.DrawImage(image, x, y, image.Width * 96f / dpiX, image.Height * 96f / dpiY);
+		}
+
+		/// <summary>
+		/// Runs a Document helper that draws a shape into a bitmap and hands it to DrawImage
+		/// </summary>
+		private void Shape(MethodInvoker draw)
+		{
+			if (!this.Image.IncludeShapes) return;
+			this.drawingShape = true;
+			try
+			{
+				draw();
+			}
+			finally
+			{
+				this.drawingShape = false;
+			}
+		}
+
+		protected internal override void DrawArc(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			this.Shape(delegate { this.DrawArcAsImage(pen, x, y, width, height, startAngle, sweepAngle); });
+		}
+
+		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
+		{
+			this.Shape(delegate { this.DrawBezierAsImage(pen, x1, y1, x2, y2, x3, y3, x4, y4); });
+		}
+
+		protected internal override void DrawBeziers(Pen pen, PointF[] points)
+		{
+			this.Shape(delegate { this.DrawBeziersAsImage(pen, points); });
+		}
+
+		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
+		{
+			this.Shape(delegate { this.DrawClosedCurveAsImage(pen, null, points, fillmode, tension); });
+		}
+
+		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
+		{
+			this.Shape(delegate { this.DrawCurveAsImage(pen, points, (int)offset, (int)numberOfSegments, tension); });
+		}
+
+		protected internal override void DrawEllipse(Pen pen, float x, float y, float width, float height)
+		{
+			this.Shape(delegate { this.DrawEllipseAsImage(pen, null, x, y, width, height); });
+		}
+
+		protected internal override void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
+		{
+			this.Shape(delegate { this.DrawLinesAsImage(pen, new PointF[] {new PointF(x1, y1), new PointF(x2, y2)}); });
+		}
+
+		protected internal override void DrawLines(Pen pen, PointF[] points)
+		{
+			this.Shape(delegate { this.DrawLinesAsImage(pen, points); });
+		}
+
+		protected internal override void DrawRectangle(Pen pen, float x, float y, float width, float height)
+		{
+			this.Shape(delegate { this.DrawRectangleAsImage(pen, null, x, y, width, height); });
+		}
+
+		protected internal override void DrawRectangles(Pen pen, RectangleF[] rects)
+		{
+			this.Shape(delegate { this.DrawRectanglesAsImage(pen, null, rects); });
+		}
+
+		protected internal override void DrawPie(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		{
+			this.Shape(delegate { this.DrawPieAsImage(pen, null, x, y, width, height, startAngle, sweepAngle); });
+		}
+
+		protected internal override void DrawPolygon(Pen pen, PointF[] points)
+		{
+			this.Shape(delegate { this.DrawPolygonAsImage(pen, null, points, FillMode.Alternate); });
 		}
 
 		protected internal override void FillClosedCurve(Brush brush, PointF[] points, FillMode fillmode, float tension)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawClosedCurveAsImage(null, brush, points, fillmode, tension); });
 		}
 
 		protected internal override void FillEllipse(Brush brush, float x, float y, float width, float height)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawEllipseAsImage(null, brush, x, y, width, height); });
 		}
 
 		protected internal override void FillPie(Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawPieAsImage(null, brush, x, y, width, height, startAngle, sweepAngle); });
 		}
 
 		protected internal override void FillPolygon(Brush brush, PointF[] points, FillMode fillMode)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawPolygonAsImage(null, brush, points, fillMode); });
 		}
 
 		protected internal override void FillRectangle(Brush brush, float x, float y, float width, float height)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawRectangleAsImage(null, brush, x, y, width, height); });
 		}
 
 		protected internal override void FillRectangles(Brush brush, RectangleF[] rects)
 		{
-			throw new NotImplementedException();
+			this.Shape(delegate { this.DrawRectanglesAsImage(null, brush, rects); });
 		}
+
+		#endregion
 	}
 }

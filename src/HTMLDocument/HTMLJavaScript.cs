@@ -34,11 +34,11 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					{
 						strJavaScriptFileName+=Path.GetFileName(fileName);
 					}
-					strJavaScriptFileName=strJavaScriptFileName.Replace("/","\\");
+					strJavaScriptFileName=strJavaScriptFileName.Replace('/',Path.DirectorySeparatorChar);
 					strJavaScriptFileName=Path.ChangeExtension(strJavaScriptFileName,".js");
 					strJavaScriptFileCreateName=JalnoTra.DigitalDocumentCreation.HTMLDocument.A3.GetDirectory(strJavaScriptFileName,Path.GetFullPath(fileName));
 					strJavaScriptFileCreateName+=Path.GetFileName(strJavaScriptFileName);
-					strJavaScriptFileCreateName=strJavaScriptFileCreateName.Replace("/","\\");
+					strJavaScriptFileCreateName=strJavaScriptFileCreateName.Replace('/',Path.DirectorySeparatorChar);
 					strJavaScriptFileName=strJavaScriptFileName.Replace("\\","/");
 				}
 				catch

@@ -313,12 +313,12 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					{ cssFileEncodedName += System.IO.Path.GetFileName(fileName); }
 
 					//update the Back -slash
-					cssFileEncodedName = this.cssFileEncodedName.Replace ("/", "\\");
+					cssFileEncodedName = this.cssFileEncodedName.Replace ('/', Path.DirectorySeparatorChar);
 					//use the .css extension
 					cssFileEncodedName = System.IO.Path.ChangeExtension (cssFileEncodedName, ".css");
 					cssFileCreateName = A3.GetDirectory (cssFileEncodedName, Path.GetFullPath(fileName));
 					cssFileCreateName += System.IO.Path.GetFileName (cssFileEncodedName);
-					cssFileCreateName = this.cssFileCreateName.Replace ("/", "\\");		
+					cssFileCreateName = this.cssFileCreateName.Replace ('/', Path.DirectorySeparatorChar);		
 					//use forward slashes for the encoded (URL) name
 					cssFileEncodedName = cssFileEncodedName.Replace ("\\", "/");
 				}
