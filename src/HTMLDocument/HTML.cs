@@ -33,7 +33,6 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		private string imageCreateFolder;
 		private string positionAbsolute;
 		private int imageCount;
-		private bool drawingShape;
 
 		internal HTML()
 		{
@@ -312,8 +311,8 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		/// </summary>
 		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
 		{
-			if (!(this.drawingShape ? this.Image.IncludeShapes : this.Image.IncludeImages) || width < 1 || height < 1) return;
-			ImageFormat format = this.drawingShape ? ImageFormat.Png : (this.Image.ImageFormat == ExportImageFormat.JPEG ? ImageFormat.Jpeg : ImageFormat.Bmp);
+			if (!(this.DrawingShape ? this.Image.IncludeShapes : this.Image.IncludeImages) || width < 1 || height < 1) return;
+			ImageFormat format = this.DrawingShape ? ImageFormat.Png : (this.Image.ImageFormat == ExportImageFormat.JPEG ? ImageFormat.Jpeg : ImageFormat.Bmp);
 			string name = "image" + (++this.imageCount) + "." + (format == ImageFormat.Png ? "png" : (format == ImageFormat.Jpeg ? "jpg" : "bmp"));
 			using (Bitmap bitmap = new Bitmap(Math.Max(1, image.Width), Math.Max(1, image.Height), format == ImageFormat.Png ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb))
 			{
@@ -326,120 +325,6 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			}
 			this.body.Append("<DIV STYLE=\"" + this.positionAbsolute + "left:" + Math.Round(x) + "px; top:" + this.Top(y) + "px\"><IMG SRC=\"" +
 				this.imageEncodeFolder + name + "\" WIDTH=\"" + Math.Round(width) + "\" HEIGHT=\"" + Math.Round(height) + "\"></DIV>" + SupportClass.inLine);
-		}
-
-		protected internal override void DrawImage(Image image, float x, float y)
-		{
-			float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
-			float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
-			this.DrawImage(image, x, y, image.Width * 96f / dpiX, image.Height * 96f / dpiY);
-		}
-
-		/// <summary>
-		/// Runs a Document helper that draws a shape into a bitmap and hands it to DrawImage
-		/// </summary>
-		private void Shape(MethodInvoker draw)
-		{
-			if (!this.Image.IncludeShapes) return;
-			this.drawingShape = true;
-			try
-			{
-				draw();
-			}
-			finally
-			{
-				this.drawingShape = false;
-			}
-		}
-
-		protected internal override void DrawArc(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			this.Shape(delegate { this.DrawArcAsImage(pen, x, y, width, height, startAngle, sweepAngle); });
-		}
-
-		protected internal override void DrawBezier(Pen pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4)
-		{
-			this.Shape(delegate { this.DrawBezierAsImage(pen, x1, y1, x2, y2, x3, y3, x4, y4); });
-		}
-
-		protected internal override void DrawBeziers(Pen pen, PointF[] points)
-		{
-			this.Shape(delegate { this.DrawBeziersAsImage(pen, points); });
-		}
-
-		protected internal override void DrawClosedCurve(Pen pen, PointF[] points, float tension, FillMode fillmode)
-		{
-			this.Shape(delegate { this.DrawClosedCurveAsImage(pen, null, points, fillmode, tension); });
-		}
-
-		protected internal override void DrawCurve(Pen pen, PointF[] points, float offset, float numberOfSegments, float tension)
-		{
-			this.Shape(delegate { this.DrawCurveAsImage(pen, points, (int)offset, (int)numberOfSegments, tension); });
-		}
-
-		protected internal override void DrawEllipse(Pen pen, float x, float y, float width, float height)
-		{
-			this.Shape(delegate { this.DrawEllipseAsImage(pen, null, x, y, width, height); });
-		}
-
-		protected internal override void DrawLine(Pen pen, float x1, float y1, float x2, float y2)
-		{
-			this.Shape(delegate { this.DrawLinesAsImage(pen, new PointF[] {new PointF(x1, y1), new PointF(x2, y2)}); });
-		}
-
-		protected internal override void DrawLines(Pen pen, PointF[] points)
-		{
-			this.Shape(delegate { this.DrawLinesAsImage(pen, points); });
-		}
-
-		protected internal override void DrawRectangle(Pen pen, float x, float y, float width, float height)
-		{
-			this.Shape(delegate { this.DrawRectangleAsImage(pen, null, x, y, width, height); });
-		}
-
-		protected internal override void DrawRectangles(Pen pen, RectangleF[] rects)
-		{
-			this.Shape(delegate { this.DrawRectanglesAsImage(pen, null, rects); });
-		}
-
-		protected internal override void DrawPie(Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			this.Shape(delegate { this.DrawPieAsImage(pen, null, x, y, width, height, startAngle, sweepAngle); });
-		}
-
-		protected internal override void DrawPolygon(Pen pen, PointF[] points)
-		{
-			this.Shape(delegate { this.DrawPolygonAsImage(pen, null, points, FillMode.Alternate); });
-		}
-
-		protected internal override void FillClosedCurve(Brush brush, PointF[] points, FillMode fillmode, float tension)
-		{
-			this.Shape(delegate { this.DrawClosedCurveAsImage(null, brush, points, fillmode, tension); });
-		}
-
-		protected internal override void FillEllipse(Brush brush, float x, float y, float width, float height)
-		{
-			this.Shape(delegate { this.DrawEllipseAsImage(null, brush, x, y, width, height); });
-		}
-
-		protected internal override void FillPie(Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		{
-			this.Shape(delegate { this.DrawPieAsImage(null, brush, x, y, width, height, startAngle, sweepAngle); });
-		}
-
-		protected internal override void FillPolygon(Brush brush, PointF[] points, FillMode fillMode)
-		{
-			this.Shape(delegate { this.DrawPolygonAsImage(null, brush, points, fillMode); });
-		}
-
-		protected internal override void FillRectangle(Brush brush, float x, float y, float width, float height)
-		{
-			this.Shape(delegate { this.DrawRectangleAsImage(null, brush, x, y, width, height); });
-		}
-
-		protected internal override void FillRectangles(Brush brush, RectangleF[] rects)
-		{
-			this.Shape(delegate { this.DrawRectanglesAsImage(null, brush, rects); });
 		}
 
 		#endregion

@@ -381,14 +381,6 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.PlaceImage(image, x, y, width, height);
 		}
 
-		protected internal override void DrawImage(Image image, float x, float y)
-		{
-			if (!this.Image.IncludeImages) return;
-			float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
-			float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
-			this.PlaceImage(image, x, y, image.Width * 96f / dpiX, image.Height * 96f / dpiY);
-		}
-
 		#endregion
 	}
 }
