@@ -31,6 +31,27 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			return g;
 		}
 
+		/// <summary>
+		/// A silent export of the pages drawn by the actions, with the settings made on the format's filter
+		/// </summary>
+		internal static Graphics Export<T>(DocumentFormats format, string name, Func<Graphics, T> filter, Action<T> settings, params Action<Graphics>[] pages) where T : Main
+		{
+			List<string> errors = new List<string>();
+			Graphics g = Component(format, errors);
+			filter(g).Save.FileName = TempFile(name);
+			settings(filter(g));
+			g.BeginDoc();
+			foreach (Action<Graphics> page in pages)
+			{
+				g.BeginPage();
+				page(g);
+				g.EndPage();
+			}
+			g.EndDoc();
+			Assert.IsEmpty(errors);
+			return g;
+		}
+
 		internal static void DrawPage(Graphics g, string text)
 		{
 			g.BeginPage();

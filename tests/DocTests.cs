@@ -12,20 +12,8 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 	{
 		private static string Export(Action<Doc> settings, params Action<Graphics>[] pages)
 		{
-			List<string> errors = new List<string>();
-			Graphics g = CoreTests.Component(DocumentFormats.DOC, errors);
-			g.DOCProperties.Save.FileName = CoreTests.TempFile("doc.doc");
-			settings(g.DOCProperties);
-			g.BeginDoc();
-			foreach (Action<Graphics> page in pages)
-			{
-				g.BeginPage();
-				page(g);
-				g.EndPage();
-			}
-			g.EndDoc();
-			Assert.IsEmpty(errors);
-			return File.ReadAllText(g.DOCProperties.Save.FileName);
+			return File.ReadAllText(CoreTests.Export(DocumentFormats.DOC, "doc.doc", delegate(Graphics g) { return g.DOCProperties; }, settings, pages)
+				.DOCProperties.Save.FileName);
 		}
 
 		private static Action<Graphics> Text(string text, float x, float y)

@@ -13,21 +13,12 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 	{
 		private static Graphics Export(string name, Action<HTML> settings)
 		{
-			List<string> errors = new List<string>();
-			Graphics g = CoreTests.Component(DocumentFormats.HTML, errors);
-			g.HTMLProperties.Save.FileName = CoreTests.TempFile(name);
-			settings(g.HTMLProperties);
-			g.BeginDoc();
-			for (int page = 1; page <= 2; page++)
+			Action<Graphics> page = delegate(Graphics g)
 			{
-				g.BeginPage();
-				g.DrawString("Text of page " + page, new Font("DejaVu Sans", 12), new SolidBrush(Color.FromArgb(0, 8, 255)), 40, 30);
+				g.DrawString("Text of page " + g.HTMLProperties.CurrentPageNumber, new Font("DejaVu Sans", 12), new SolidBrush(Color.FromArgb(0, 8, 255)), 40, 30);
 				g.DrawImage(new Bitmap(20, 10), 40, 80);
-				g.EndPage();
-			}
-			g.EndDoc();
-			Assert.IsEmpty(errors);
-			return g;
+			};
+			return CoreTests.Export(DocumentFormats.HTML, name, delegate(Graphics g) { return g.HTMLProperties; }, settings, page, page);
 		}
 
 		private static string Read(string file)

@@ -41,20 +41,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		/// </summary>
 		internal static string Export(Action<PDF> settings, params Action<Graphics>[] pages)
 		{
-			List<string> errors = new List<string>();
-			Graphics g = CoreTests.Component(DocumentFormats.PDF, errors);
-			g.PDFProperties.Save.FileName = CoreTests.TempFile("doc.pdf");
-			settings(g.PDFProperties);
-			g.BeginDoc();
-			foreach (Action<Graphics> page in pages)
-			{
-				g.BeginPage();
-				page(g);
-				g.EndPage();
-			}
-			g.EndDoc();
-			Assert.IsEmpty(errors);
-			return g.PDFProperties.Save.FileName;
+			return CoreTests.Export(DocumentFormats.PDF, "doc.pdf", delegate(Graphics g) { return g.PDFProperties; }, settings, pages).PDFProperties.Save.FileName;
 		}
 
 		private static void Uncompressed(PDF pdf)
