@@ -178,10 +178,19 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			if (this.IsExportCanceled) return;
 			StringBuilder fontResources = new StringBuilder();
-			foreach (PDFFont font in this.fonts)
+			CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+			try
 			{
-				this.WriteFont(font);
-				fontResources.Append(" /F" + font.Index + " " + A5.B0(font.ObjectNumber));
+				foreach (PDFFont font in this.fonts)
+				{
+					this.WriteFont(font);
+					fontResources.Append(" /F" + font.Index + " " + A5.B0(font.ObjectNumber));
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			}
 			this.WriteObject(A5.M0, "<< /ProcSet " + A5.B0(A5.L0) + " /Font <<" + fontResources + " >> /XObject <<" + this.xObjects + " >> >>");
 			this.WriteObject(A5.L0, "[/PDF /Text /ImageB /ImageC]");
