@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 
 namespace JalnoTra.DigitalDocumentCreation
@@ -230,6 +231,33 @@ namespace JalnoTra.DigitalDocumentCreation
 		/// True while DrawImage receives a shape from the helpers
 		/// </summary>
 		protected bool DrawingShape;
+
+		/// <summary>
+		/// The format of a picture: PNG for a shape, to keep what is around it transparent, else Image.ImageFormat
+		/// </summary>
+		internal ImageFormat PictureFormat
+		{
+			get { return this.DrawingShape ? ImageFormat.Png : (this.Image.ImageFormat == ExportImageFormat.JPEG ? ImageFormat.Jpeg : ImageFormat.Bmp); }
+		}
+
+		/// <summary>
+		/// The image drawn at its size and saved in the format: on a transparent ground for PNG, on white otherwise
+		/// </summary>
+		internal static byte[] Encode(Image image, ImageFormat format)
+		{
+			using (Bitmap bitmap = new Bitmap(Math.Max(1, image.Width), Math.Max(1, image.Height),
+				format == ImageFormat.Png ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					graphics.Clear(format == ImageFormat.Png ? Color.Transparent : Color.White);
+					graphics.DrawImage(image, 0, 0, bitmap.Width, bitmap.Height);
+				}
+				MemoryStream data = new MemoryStream();
+				bitmap.Save(data, format);
+				return data.ToArray();
+			}
+		}
 
 		/// <summary>
 		/// Runs a helper that draws a shape into a bitmap and hands it to DrawImage, when shapes are exported

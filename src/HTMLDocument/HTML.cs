@@ -312,17 +312,9 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
 		{
 			if (!(this.DrawingShape ? this.Image.IncludeShapes : this.Image.IncludeImages) || width < 1 || height < 1) return;
-			ImageFormat format = this.DrawingShape ? ImageFormat.Png : (this.Image.ImageFormat == ExportImageFormat.JPEG ? ImageFormat.Jpeg : ImageFormat.Bmp);
+			ImageFormat format = this.PictureFormat;
 			string name = "image" + (++this.imageCount) + "." + (format == ImageFormat.Png ? "png" : (format == ImageFormat.Jpeg ? "jpg" : "bmp"));
-			using (Bitmap bitmap = new Bitmap(Math.Max(1, image.Width), Math.Max(1, image.Height), format == ImageFormat.Png ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb))
-			{
-				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
-				{
-					graphics.Clear(format == ImageFormat.Png ? Color.Transparent : Color.White);
-					graphics.DrawImage(image, 0, 0, bitmap.Width, bitmap.Height);
-				}
-				bitmap.Save(this.imageCreateFolder + name, format);
-			}
+			File.WriteAllBytes(this.imageCreateFolder + name, Encode(image, format));
 			this.body.Append("<DIV STYLE=\"" + this.positionAbsolute + "left:" + Math.Round(x) + "px; top:" + this.Top(y) + "px\"><IMG SRC=\"" +
 				this.imageEncodeFolder + name + "\" WIDTH=\"" + Math.Round(width) + "\" HEIGHT=\"" + Math.Round(height) + "\"></DIV>" + SupportClass.inLine);
 		}

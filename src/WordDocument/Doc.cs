@@ -361,37 +361,20 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 		#region Images and shapes
 
 		/// <summary>
-		/// The image as a picture: JPEG or a device-independent bitmap as Image.ImageFormat says, shapes as PNG
+		/// The image as a picture: JPEG or a device-independent bitmap as Image.ImageFormat says, a shape as PNG
 		/// </summary>
 		protected internal override void DrawImage(Image image, float x, float y, float width, float height)
 		{
 			if (!(this.DrawingShape ? this.Image.IncludeShapes : this.Image.IncludeImages) || width < 1 || height < 1) return;
 			int pixelsWide = Math.Max(1, image.Width), pixelsHigh = Math.Max(1, image.Height);
-			MemoryStream data = new MemoryStream();
-			string kind;
-			using (Bitmap bitmap = new Bitmap(pixelsWide, pixelsHigh, this.DrawingShape ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb))
+			ImageFormat format = this.PictureFormat;
+			byte[] data = Encode(image, format);
+			string kind = format == ImageFormat.Png ? "\\pngblip" : "\\jpegblip";
+			if (format == ImageFormat.Bmp)
 			{
-				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
-				{
-					graphics.Clear(this.DrawingShape ? Color.Transparent : Color.White);
-					graphics.DrawImage(image, 0, 0, pixelsWide, pixelsHigh);
-				}
-				if (this.DrawingShape)
-				{
-					bitmap.Save(data, ImageFormat.Png);
-					kind = "\\pngblip";
-				}
-				else if (this.Image.ImageFormat == ExportImageFormat.JPEG)
-				{
-					bitmap.Save(data, ImageFormat.Jpeg);
-					kind = "\\jpegblip";
-				}
-				else
-				{
-					bitmap.Save(data, ImageFormat.Bmp);
-					data = new MemoryStream(data.ToArray(), 14, (int)data.Length - 14);
-					kind = "\\dibitmap0\\wbmbitspixel24\\wbmplanes1\\wbmwidthbytes" + ((pixelsWide * 3 + 3) & ~3);
-				}
+				// a device-independent bitmap: the file without its file header
+				data = new MemoryStream(data, 14, data.Length - 14).ToArray();
+				kind = "\\dibitmap0\\wbmbitspixel24\\wbmplanes1\\wbmwidthbytes" + ((pixelsWide * 3 + 3) & ~3);
 			}
 			Picture picture = new Picture();
 			picture.X = (long)Math.Round(x * Twips);
@@ -399,7 +382,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			picture.Width = (long)Math.Round(width * Twips);
 			picture.Height = (long)Math.Round(height * Twips);
 			picture.Rtf = "{\\pict" + kind + "\\picw" + pixelsWide + "\\pich" + pixelsHigh + "\\picwgoal" + picture.Width +
-				"\\pichgoal" + picture.Height + A1.nl + BitConverter.ToString(data.ToArray()).Replace("-", "") + "}";
+				"\\pichgoal" + picture.Height + A1.nl + BitConverter.ToString(data).Replace("-", "") + "}";
 			this.items.Add(picture);
 		}
 
