@@ -882,7 +882,11 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 		{
 			Form form = new Form();
 			MemoryStream stream = new MemoryStream();
-			Metafile image2 = new Metafile(stream, form.CreateGraphics().GetHdc());
+			Graphics formGraphics = form.CreateGraphics();
+			IntPtr hdc = formGraphics.GetHdc();
+			Metafile image2 = new Metafile(stream, hdc);
+			formGraphics.ReleaseHdc(hdc);
+			formGraphics.Dispose();
 			Graphics graphics = Graphics.FromImage(image2);
 			graphics.DrawImage(image, x, y, width, height);
 			graphics.Dispose();
