@@ -346,37 +346,32 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			byte[] data;
 			string entries = " /Type /XObject /Subtype /Image /Width " + pixelsWide + " /Height " + pixelsHigh +
 				" /ColorSpace /DeviceRGB /BitsPerComponent 8";
-			using (Bitmap bitmap = new Bitmap(pixelsWide, pixelsHigh, PixelFormat.Format24bppRgb))
+			if (this.Image.ImageFormat == ExportImageFormat.JPEG)
+			{
+				data = Encode(image, ImageFormat.Jpeg);
+				entries += " /Filter /DCTDecode";
+			}
+			else using (Bitmap bitmap = new Bitmap(pixelsWide, pixelsHigh, PixelFormat.Format24bppRgb))
 			{
 				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
 				{
 					graphics.Clear(Color.White);
 					graphics.DrawImage(image, 0, 0, pixelsWide, pixelsHigh);
 				}
-				if (this.Image.ImageFormat == ExportImageFormat.JPEG)
+				data = new byte[pixelsWide * pixelsHigh * 3];
+				BitmapData pixels = bitmap.LockBits(new Rectangle(0, 0, pixelsWide, pixelsHigh), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+				byte[] row = new byte[pixels.Stride];
+				for (int line = 0; line < pixelsHigh; line++)
 				{
-					MemoryStream jpeg = new MemoryStream();
-					bitmap.Save(jpeg, ImageFormat.Jpeg);
-					data = jpeg.ToArray();
-					entries += " /Filter /DCTDecode";
-				}
-				else
-				{
-					data = new byte[pixelsWide * pixelsHigh * 3];
-					BitmapData pixels = bitmap.LockBits(new Rectangle(0, 0, pixelsWide, pixelsHigh), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-					byte[] row = new byte[pixels.Stride];
-					for (int line = 0; line < pixelsHigh; line++)
+					System.Runtime.InteropServices.Marshal.Copy(new IntPtr(pixels.Scan0.ToInt64() + (long)line * pixels.Stride), row, 0, row.Length);
+					for (int i = 0; i < pixelsWide; i++)
 					{
-						System.Runtime.InteropServices.Marshal.Copy(new IntPtr(pixels.Scan0.ToInt64() + (long)line * pixels.Stride), row, 0, row.Length);
-						for (int i = 0; i < pixelsWide; i++)
-						{
-							data[(line * pixelsWide + i) * 3] = row[i * 3 + 2];
-							data[(line * pixelsWide + i) * 3 + 1] = row[i * 3 + 1];
-							data[(line * pixelsWide + i) * 3 + 2] = row[i * 3];
-						}
+						data[(line * pixelsWide + i) * 3] = row[i * 3 + 2];
+						data[(line * pixelsWide + i) * 3 + 1] = row[i * 3 + 1];
+						data[(line * pixelsWide + i) * 3 + 2] = row[i * 3];
 					}
-					bitmap.UnlockBits(pixels);
 				}
+				bitmap.UnlockBits(pixels);
 			}
 			int imageObject = this.WriteStream(data, entries, this.Image.ImageFormat != ExportImageFormat.JPEG);
 			string name = "Im" + this.imageCount++;
