@@ -106,6 +106,27 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		}
 
 		[Test]
+		public void XmlLogsAnImageDrawnToASizeAsAnImageAtItsPlace()
+		{
+			Bitmap bitmap = new Bitmap(4, 4);
+			using (System.Drawing.Graphics canvas = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				canvas.Clear(Color.Red);
+			}
+			Graphics g = Export(DocumentFormats.XML, "image.xml", delegate(Graphics c) { return c.XMLProperties; }, delegate(XMLDocument.XML xml) { },
+				delegate(Graphics c) { c.DrawImage(bitmap, new Rectangle(10, 20, 30, 40)); });
+
+			XmlDocument doc = new XmlDocument();
+			doc.Load(g.XMLProperties.Save.FileName);
+			XmlNode node = doc.SelectSingleNode("//DrawImage");
+			Assert.AreEqual("10", node.SelectSingleNode("X").InnerText);
+			using (Bitmap image = new Bitmap(new MemoryStream(Convert.FromBase64String(node.SelectSingleNode("Image").InnerText))))
+			{
+				Assert.AreEqual(Color.Red.ToArgb(), image.GetPixel(25, 40).ToArgb());
+			}
+		}
+
+		[Test]
 		public void BeginPageBeforeBeginDocIsACallOrderError()
 		{
 			List<string> errors = new List<string>();

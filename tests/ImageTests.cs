@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.IO;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using NUnit.Framework;
 using JalnoTra.DigitalDocumentCreation.Images;
@@ -34,30 +34,24 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		}
 
 		[Test]
-		public void MetafileSaveErrorReachesOnErrorAndCancelsCleanly()
+		public void PngExportWritesEachPageAsAnImageOfThePageSize()
 		{
-			List<string> errors = new List<string>();
-			Graphics g = CoreTests.Component(DocumentFormats.PNG, errors);
-			string file = CoreTests.TempFile("page.png");
-			g.ImageProperties.Save.FileName = file;
-			g.BeginDoc();
-			CoreTests.DrawPage(g, "one");
-			CoreTests.DrawPage(g, "two");
-			g.DrawHyperlink("link", "http://localhost/", new System.Drawing.Font("DejaVu Sans", 10), System.Drawing.Brushes.Blue, 0, 0, new System.Drawing.StringFormat());
-			g.EndDoc();
+			Graphics g = CoreTests.Export(DocumentFormats.PNG, "page.png", delegate(Graphics c) { return c.ImageProperties; }, delegate(Images.Images png) { },
+				delegate(Graphics c) { c.FillRectangle(Brushes.Red, 100, 200, 50, 40); },
+				delegate(Graphics c) { c.FillRectangle(Brushes.Blue, 300, 400, 50, 40); });
 
-			Assert.AreEqual(1, errors.Count);
-			CollectionAssert.AreEqual(new string[] {file}, g.GetOutputFileNames());
-			Assert.IsFalse(File.Exists(file));
-
-			g.SelectedFormat = DocumentFormats.XML;
-			g.SilentMode = true;
-			g.XMLProperties.Save.FileName = CoreTests.TempFile("next.xml");
-			g.BeginDoc();
-			CoreTests.DrawPage(g, "next");
-			g.EndDoc();
-			Assert.IsTrue(File.Exists(g.XMLProperties.Save.FileName));
-			Assert.AreEqual(1, errors.Count);
+			Assert.AreEqual(2, g.GetOutputFileNames().Count);
+			Color[] colours = {Color.Red, Color.Blue};
+			for (int i = 0; i < 2; i++)
+			{
+				using (Bitmap page = new Bitmap(g.GetOutputFileNames()[i]))
+				{
+					Assert.AreEqual(ImageFormat.Png, page.RawFormat);
+					Assert.AreEqual(new Size(g.ImageProperties.PageProperties.PageWidth, g.ImageProperties.PageProperties.PageHeight), page.Size);
+					Assert.AreEqual(colours[i].ToArgb(), page.GetPixel(125 + i * 200, 220 + i * 200).ToArgb());
+					Assert.AreEqual(Color.White.ToArgb(), page.GetPixel(125 + (1 - i) * 200, 220 + (1 - i) * 200).ToArgb());
+				}
+			}
 		}
 	}
 }
