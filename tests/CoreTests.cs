@@ -108,21 +108,24 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		[Test]
 		public void XmlLogsAnImageDrawnToASizeAsAnImageAtItsPlace()
 		{
-			Bitmap bitmap = new Bitmap(4, 4);
+			Bitmap bitmap = new Bitmap(40, 30);
 			using (System.Drawing.Graphics canvas = System.Drawing.Graphics.FromImage(bitmap))
 			{
 				canvas.Clear(Color.Red);
 			}
 			Graphics g = Export(DocumentFormats.XML, "image.xml", delegate(Graphics c) { return c.XMLProperties; }, delegate(XMLDocument.XML xml) { },
-				delegate(Graphics c) { c.DrawImage(bitmap, new Rectangle(10, 20, 30, 40)); });
+				delegate(Graphics c) { c.DrawImage(bitmap, new Rectangle(400, 500, 80, 60)); });
 
 			XmlDocument doc = new XmlDocument();
 			doc.Load(g.XMLProperties.Save.FileName);
 			XmlNode node = doc.SelectSingleNode("//DrawImage");
-			Assert.AreEqual("10", node.SelectSingleNode("X").InnerText);
+			Assert.AreEqual("400", node.SelectSingleNode("X").InnerText);
+			Assert.AreEqual("500", node.SelectSingleNode("Y").InnerText);
 			using (Bitmap image = new Bitmap(new MemoryStream(Convert.FromBase64String(node.SelectSingleNode("Image").InnerText))))
 			{
-				Assert.AreEqual(Color.Red.ToArgb(), image.GetPixel(25, 40).ToArgb());
+				Assert.AreEqual(80, image.Width, 4);
+				Assert.AreEqual(60, image.Height, 4);
+				Assert.AreEqual(Color.Red.ToArgb(), image.GetPixel(image.Width / 2, image.Height / 2).ToArgb());
 			}
 		}
 

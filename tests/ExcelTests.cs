@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -22,6 +23,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			internal Dictionary<string, string> Labels = new Dictionary<string, string>();
 			internal Dictionary<string, double> Numbers = new Dictionary<string, double>();
 			internal Dictionary<string, int> Formats = new Dictionary<string, int>();
+			internal List<Size> Pictures = new List<Size>();
 
 			internal Workbook(byte[] file)
 			{
@@ -37,6 +39,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 					if (type == 0x00E0) xfFormats.Add(BitConverter.ToUInt16(book, data + 2));
 					if (type == 0x0204) Labels[cell] = Encoding.ASCII.GetString(book, data + 8, BitConverter.ToUInt16(book, data + 6));
 					if (type == 0x0203) Numbers[cell] = BitConverter.ToDouble(book, data + 6);
+					if (type == 0x007F) Pictures.Add(new Size(BitConverter.ToUInt16(book, data + 12), BitConverter.ToUInt16(book, data + 14)));
 					if (type == 0x0203 || type == 0x0204) Formats[cell] = xfFormats[BitConverter.ToUInt16(book, data + 4)];
 					i = data + length;
 				}
@@ -177,6 +180,35 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			Assert.IsFalse(sheets.OneSheetPerPage);
 			sheets.SeparateFilePerPage = false;
 			Assert.IsTrue(sheets.SeparateFilePerPage);
+		}
+
+		[Test]
+		public void AMetafileDrawnToASizeIsAPictureOfThatSize()
+		{
+			Metafile metafile;
+			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+			using (System.Drawing.Graphics screen = form.CreateGraphics())
+			{
+				IntPtr hdc = screen.GetHdc();
+				metafile = new Metafile(new MemoryStream(), hdc, new Rectangle(0, 0, 50, 50), MetafileFrameUnit.Pixel);
+				screen.ReleaseHdc(hdc);
+			}
+			using (System.Drawing.Graphics canvas = System.Drawing.Graphics.FromImage(metafile))
+			{
+				canvas.FillRectangle(Brushes.Green, 0, 0, 50, 50);
+			}
+			List<string> errors = new List<string>();
+			Graphics g = ExcelComponent(errors);
+			g.BeginDoc();
+			g.BeginPage();
+			g.DrawImage(metafile, 100, 400, 200, 100);
+			g.EndPage();
+			g.EndDoc();
+
+			Assert.IsEmpty(errors);
+			Size picture = new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0])).Pictures[0];
+			Assert.AreEqual(200, picture.Width, 4);
+			Assert.AreEqual(100, picture.Height, 4);
 		}
 
 		[TestCase(TextSpacing.Actual, 6)]
