@@ -138,22 +138,27 @@ int JalnoTra_GdipGetImageHeight(GpImage *image, unsigned int *height)
 	return 0;
 }
 
-int JalnoTra_GdipDrawImageRect(GpGraphics *graphics, GpImage *image, float x, float y, float width, float height)
+/* draws the bounds' part of the canvas into the rectangle; nothing when nothing is drawn */
+static int drawCanvas(GpGraphics *graphics, GpImage *canvas, float x, float y, float width, float height)
 {
-	GpRect drawn;
-	if (!isCanvas(image))
-		return GdipDrawImageRect(graphics, image, x, y, width, height);
-	drawn = bounds(image);
+	GpRect drawn = bounds(canvas);
 	if (drawn.Width == 0)
 		return 0;
-	return GdipDrawImageRectRect(graphics, image, x, y, width, height, drawn.X, drawn.Y, drawn.Width, drawn.Height, UNIT_PIXEL, NULL, NULL, NULL);
+	return GdipDrawImageRectRect(graphics, canvas, x, y, width, height, drawn.X, drawn.Y, drawn.Width, drawn.Height, UNIT_PIXEL, NULL, NULL, NULL);
+}
+
+int JalnoTra_GdipDrawImageRect(GpGraphics *graphics, GpImage *image, float x, float y, float width, float height)
+{
+	if (!isCanvas(image))
+		return GdipDrawImageRect(graphics, image, x, y, width, height);
+	return drawCanvas(graphics, image, x, y, width, height);
 }
 
 int JalnoTra_GdipDrawImageRectI(GpGraphics *graphics, GpImage *image, int x, int y, int width, int height)
 {
 	if (!isCanvas(image))
 		return GdipDrawImageRectI(graphics, image, x, y, width, height);
-	return JalnoTra_GdipDrawImageRect(graphics, image, x, y, width, height);
+	return drawCanvas(graphics, image, x, y, width, height);
 }
 
 int JalnoTra_GdipSaveImageToDelegate_linux(GpImage *image, void *getBytes, void *putBytes, void *seek, void *close, void *size,
