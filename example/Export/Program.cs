@@ -88,6 +88,20 @@ namespace Export
 				canvas.FillEllipse(Brushes.Crimson, 16, 8, 32, 32);
 			}
 			g.DrawImage(bitmap, 40, 210);
+			g.DrawImage(bitmap, 120, 210, 96, 72);
+			System.Drawing.Imaging.Metafile metafile;
+			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+			using (System.Drawing.Graphics screen = form.CreateGraphics())
+			{
+				IntPtr hdc = screen.GetHdc();
+				metafile = new System.Drawing.Imaging.Metafile(new System.IO.MemoryStream(), hdc, new Rectangle(0, 0, 64, 48), System.Drawing.Imaging.MetafileFrameUnit.Pixel);
+				screen.ReleaseHdc(hdc);
+			}
+			using (System.Drawing.Graphics canvas = System.Drawing.Graphics.FromImage(metafile))
+			{
+				canvas.DrawImage(bitmap, 0, 0);
+			}
+			g.DrawImage(metafile, 240, 210, 128, 72);
 			Font font = new Font("DejaVu Sans", 10);
 			g.DrawHyperlink("JalnoTra on the web", "http://www.jalnotra.com/", font, Brushes.Blue, 40, 290, new StringFormat());
 			string[] row = {"1234", "56.78", "$12.50", "15%"};
