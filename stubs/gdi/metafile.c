@@ -5,8 +5,8 @@
  * GdipRecordMetafileFromDelegateI_linux for new Metafile(Stream, IntPtr hdc, ...); the config the build
  * writes (obj/mono.config, named by MONO_CONFIG) maps them to this library.
  * The "metafile" is a 32bpp ARGB libgdiplus bitmap: the page is kept as a bitmap, not as records,
- * and everything done with it afterwards (drawing, size, Save in any format) is libgdiplus' bitmap code.
- * Its size is the frame in pixels at 96 dpi. A recording without a frame draws on a canvas of CANVAS_SIZE
+ * and for a recording with a frame everything done with it afterwards (drawing, size, Save in any format)
+ * is libgdiplus' bitmap code. Its size is the frame in pixels at 96 dpi. A recording without a frame draws on a canvas of CANVAS_SIZE
  * pixels from the origin and, as in GDI+, takes the bounds of what is drawn: the functions named
  * JalnoTra_<libgdiplus function>, mapped by the config in their place, give a canvas' width and height,
  * draw it and save it by those bounds, and hand every other image on to libgdiplus' own function.
