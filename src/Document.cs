@@ -131,7 +131,7 @@ namespace JalnoTra.DigitalDocumentCreation
 						graphics.DrawPath(pen, path);
 					}
 				}
-				this.DrawImage(bitmap, bounds.X, bounds.Y);
+				this.DrawImage(bitmap, bounds.X, bounds.Y, width, height);
 			}
 			path.Dispose();
 		}

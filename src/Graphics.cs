@@ -175,6 +175,16 @@ namespace JalnoTra.DigitalDocumentCreation
 		#region Format
 
 		/// <summary>
+		///   Puts the format's new object in the collection, and makes it the active one when its format is selected
+		/// </summary>
+		private void SetFormatObject(DocumentFormats format, Main value)
+		{
+			frmtColl[frmtColl.IndexOf(format.ToString())] = value;
+			if (this.e_Format == format)
+				this.ActiveObject = value;
+		}
+
+		/// <summary>
 		///   Document Format PDF 
 		/// </summary> 
 		[Category("Digital Document Creation Format"),
@@ -191,7 +201,10 @@ namespace JalnoTra.DigitalDocumentCreation
 			set
 			{
 				if(!ActiveObject.IsExportLocked())
-					this.pdf = value;		
+				{
+					this.pdf = value;
+					SetFormatObject(DocumentFormats.PDF, value);
+				}
 			}
 		}
 
@@ -212,7 +225,10 @@ namespace JalnoTra.DigitalDocumentCreation
 			set
 			{
 				if(!ActiveObject.IsExportLocked())
+				{
 					this.xml = value ;
+					SetFormatObject(DocumentFormats.XML, value);
+				}
 			}
 		}
 		
@@ -233,7 +249,10 @@ namespace JalnoTra.DigitalDocumentCreation
 			set
 			{
 				if(!ActiveObject.IsExportLocked())
+				{
 					this.html = value ;
+					SetFormatObject(DocumentFormats.HTML, value);
+				}
 			}
 		}
 		/// <summary>
@@ -253,7 +272,10 @@ namespace JalnoTra.DigitalDocumentCreation
 			set
 			{
 				if(!ActiveObject.IsExportLocked())
+				{
 					this.doc = value ;
+					SetFormatObject(DocumentFormats.DOC, value);
+				}
 			}
 		}
 
@@ -274,7 +296,10 @@ namespace JalnoTra.DigitalDocumentCreation
 			set
 			{
 				if(!ActiveObject.IsExportLocked())
+				{
 					this.excel = value ;
+					SetFormatObject(DocumentFormats.EXCEL, value);
+				}
 			}
 		}
 		
@@ -322,6 +347,8 @@ namespace JalnoTra.DigitalDocumentCreation
 			}
 			set
 			{
+				if(ActiveObject.IsExportLocked())
+					return;
 				switch(this.SelectedFormat)
 				{
 					case DocumentFormats.BMP:
@@ -355,8 +382,11 @@ namespace JalnoTra.DigitalDocumentCreation
 					case DocumentFormats.WMF:
 						wmf = value ;
 					break;
-										
-				}				
+
+					default:
+						return;
+				}
+				SetFormatObject(this.SelectedFormat, value);
 			}
 		}
 		/// <summary>
@@ -653,6 +683,8 @@ namespace JalnoTra.DigitalDocumentCreation
 
 			if (! ActiveObject.IsExportCanceled && bShowProgressDlg && !SilentMode)
 			{
+				if (frmProgress != null)
+					frmProgress.Dispose();
 				frmProgress = new ProgressForm() ;
 				frmProgress.label1.Text = Constants.ProgressStartText ;
 				frmProgress.Show();
@@ -692,6 +724,8 @@ namespace JalnoTra.DigitalDocumentCreation
 			//To check whether the function calls are made in correct order 
 			checkMarkers("EndPage");			
 
+			if ( ActiveObject.IsExportCanceled ) return ;
+
 			ActiveObject.EndPage();	
 			OnEndPageProc(ref ActiveObject);
 			if ( !ActiveObject.IsExportCanceled  & bShowProgressDlg & !SilentMode  )
@@ -712,10 +746,11 @@ namespace JalnoTra.DigitalDocumentCreation
 				if(!ActiveObject.IsExportCanceled && bShowProgressDlg && !SilentMode)
 				{
 					frmProgress.label1.Text = Constants.ProgressEndText ;				
-				
-					//To check whether the function calls are made in correct order 
-					checkMarkers("EndDoc");
 				}
+
+				//To check whether the function calls are made in correct order 
+				if(!ActiveObject.IsExportCanceled)
+					checkMarkers("EndDoc");
 				
 				
 				if ( !ActiveObject.IsExportCanceled )

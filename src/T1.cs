@@ -61,7 +61,8 @@ namespace JalnoTra.DigitalDocumentCreation
 				table = (table << 8) | tag[i];
 			}
 			IntPtr hdc = GetDC(IntPtr.Zero);
-			IntPtr hFont = SelectObject(hdc, this.documentFont.ToHfont());
+			IntPtr hDocumentFont = this.documentFont.ToHfont();
+			IntPtr hFont = SelectObject(hdc, hDocumentFont);
 			try
 			{
 				uint size = GetFontData(hdc, table, 0, null, 0);
@@ -73,6 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			finally
 			{
 				SelectObject(hdc, hFont);
+				DeleteObject(hDocumentFont);
 				ReleaseDC(IntPtr.Zero, hdc);
 			}
 		}
@@ -211,6 +213,9 @@ namespace JalnoTra.DigitalDocumentCreation
 
 		[DllImport("gdi32.dll")]
 		internal static extern IntPtr SelectObject(IntPtr hdc, IntPtr hgdiobj);
+
+		[DllImport("gdi32.dll")]
+		internal static extern bool DeleteObject(IntPtr hObject);
 
 		[DllImport("gdi32.dll")]
 		internal static extern int GetMapMode(IntPtr hdc);

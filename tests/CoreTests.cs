@@ -130,6 +130,23 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		}
 
 		[Test]
+		public void AFormatObjectAssignedToTheComponentIsTheOneThatExports()
+		{
+			PDFDocument.PDF pdf = new PDFDocument.PDF();
+			pdf.DocumentInfo.Title = "Assigned";
+			Export(DocumentFormats.PDF, "doc.pdf", delegate(Graphics c) { c.PDFProperties = pdf; c.SilentMode = true; return c.PDFProperties; }, delegate(PDFDocument.PDF p) { }, delegate(Graphics c) { });
+			StringAssert.Contains("Title:           Assigned", PdfTests.Run("pdfinfo", pdf.Save.FileName));
+
+			Images.Images png = new Images.Images(10);
+			png.PageProperties.PageWidth = 300;
+			Graphics g = Export(DocumentFormats.PNG, "page.png", delegate(Graphics c) { c.ImageProperties = png; c.SilentMode = true; return c.ImageProperties; }, delegate(Images.Images p) { }, delegate(Graphics c) { });
+			using (Bitmap page = new Bitmap(g.GetOutputFileNames()[0]))
+			{
+				Assert.AreEqual(300, page.Width);
+			}
+		}
+
+		[Test]
 		public void BeginPageBeforeBeginDocIsACallOrderError()
 		{
 			List<string> errors = new List<string>();

@@ -35,9 +35,10 @@ namespace Export
 				format.Save.FileName = args[1];
 				for (int i = 2; i < args.Length; i++)
 				{
-					if (args[i].IndexOf('=') > 0)
+					if (args[i].IndexOf('=') > 0 && !SetSetting(format, args[i]))
 					{
-						SetSetting(format, args[i]);
+						Console.Error.WriteLine("error: no setting " + args[i]);
+						errors++;
 					}
 				}
 			};
@@ -112,9 +113,9 @@ namespace Export
 		}
 
 		/// <summary>
-		/// Sets a setting of the format from "Path.To.Setting=value"
+		/// Sets a setting of the format from "Path.To.Setting=value"; false when the path names no setting
 		/// </summary>
-		private static void SetSetting(object target, string assignment)
+		private static bool SetSetting(object target, string assignment)
 		{
 			string[] parts = assignment.Split(new char[] {'='}, 2);
 			string[] path = parts[0].Split('.');
@@ -122,6 +123,10 @@ namespace Export
 			{
 				PropertyInfo property = target.GetType().GetProperty(path[i]);
 				FieldInfo field = property == null ? target.GetType().GetField(path[i]) : null;
+				if (property == null && field == null)
+				{
+					return false;
+				}
 				Type type = property != null ? property.PropertyType : field.FieldType;
 				if (i < path.Length - 1)
 				{
@@ -138,6 +143,7 @@ namespace Export
 					field.SetValue(target, value);
 				}
 			}
+			return true;
 		}
 	}
 }

@@ -13,7 +13,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
 			MeasureCharWidths(font1);
 			IntPtr hdc = T1.GetDC(IntPtr.Zero);
-			IntPtr hFont = T1.SelectObject(hdc, font1.ToHfont());
+			IntPtr hFont1 = font1.ToHfont();
+			IntPtr hFont = T1.SelectObject(hdc, hFont1);
 			int mapMode = T1.GetMapMode(hdc);
 			try
 			{
@@ -43,6 +44,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				T1.SetMapMode(hdc, mapMode);
 				T1.SelectObject(hdc, hFont);
+				T1.DeleteObject(hFont1);
 				T1.ReleaseDC(IntPtr.Zero, hdc);
 				font1.Dispose();
 			}

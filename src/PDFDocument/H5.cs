@@ -80,7 +80,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
 			IntPtr hdc = T1.GetDC(IntPtr.Zero);
-			IntPtr hFont = T1.SelectObject(hdc, font1.ToHfont());
+			IntPtr hFont1 = font1.ToHfont();
+			IntPtr hFont = T1.SelectObject(hdc, hFont1);
 			int mapMode = T1.GetMapMode(hdc);
 			int f=0;
 		  
@@ -102,7 +103,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				T1.SetMapMode(hdc, mapMode);
 				T1.SelectObject(hdc, hFont);
+				T1.DeleteObject(hFont1);
 				T1.ReleaseDC(IntPtr.Zero, hdc);
+				font1.Dispose();
 			}
 			return f;
 		}
@@ -191,7 +194,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			string str1 = "";
 			for (int i = 1; i <= length; i++)
 			{
-				str1 = str1 + " <" + Convert.ToString(num, 16) + "> <" + Convert.ToString(num + 255, 16) + "> " + Convert.ToString(num, 10) + A1.nl;
+				str1 = str1 + " <" + Convert.ToString(num, 16).PadLeft(4, '0') + "> <" + Convert.ToString(num + 255, 16).PadLeft(4, '0') + "> " + Convert.ToString(num, 10) + A1.nl;
 				num = num + 255 + 1;
 			}
 			return str1;

@@ -444,7 +444,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		private RectangleF Text(string s, Font font, Brush brush, RectangleF layout, StringFormat format)
 		{
-			if (format == null) format = new StringFormat();
+			if (format == null)
+			{
+				using (StringFormat generic = new StringFormat()) return this.Text(s, font, brush, layout, generic);
+			}
 			bool wraps = layout.Width > 0 && (format.FormatFlags & StringFormatFlags.NoWrap) == 0;
 			ArrayList lines = this.Wrap(s, font, wraps ? layout.Width : 0);
 			PDFFont pdfFont = this.GetFont(font);

@@ -965,6 +965,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
             {
                 m_systemFonts.Add(installedFonts.Families[i].Name);
             }
+            installedFonts.Dispose();
 
             lvAlwaysEmbedFonts.Clear();
             for (int i = 0; i < ((PDFDocument.PDF)this.ExportFilter).FontEmbedding.AlwaysEmbedFontsList.Count; i++)

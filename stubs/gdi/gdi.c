@@ -2,7 +2,7 @@
  * Stand-in for the Windows user32/gdi32 calls of JalnoTra.DigitalDocumentCreation on Linux.
  *
  * Mono maps user32.dll and gdi32.dll to this library for the assembly (JalnoTra.DigitalDocumentCreation.dll.config).
- * Only the functions the C# declares are here: GetDC, ReleaseDC, SelectObject, GetMapMode, SetMapMode,
+ * Only the functions the C# declares are here: GetDC, ReleaseDC, SelectObject, DeleteObject, GetMapMode, SetMapMode,
  * GetTextMetricsW and GetFontData. On Mono an HDC is a libgdiplus graphics pointer and Font.ToHfont()
  * gives a libgdiplus font pointer; the selected font is found with fontconfig and measured with FreeType.
  */
@@ -113,6 +113,12 @@ void *SelectObject(void *hdc, void *object)
 	previous = d->font;
 	d->font = object;
 	return previous;
+}
+
+/* The font handle of Font.ToHfont() on Mono is the Font's own libgdiplus font, which the Font frees */
+int DeleteObject(void *object)
+{
+	return 1;
 }
 
 int GetMapMode(void *hdc)

@@ -19,7 +19,7 @@ namespace Aspose.Obfuscator
             }
             set
             {
-                value = smk;
+                smk = value;
             }
         }
     }
