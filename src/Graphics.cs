@@ -724,9 +724,8 @@ namespace JalnoTra.DigitalDocumentCreation
 			//To check whether the function calls are made in correct order 
 			checkMarkers("EndPage");			
 
-			if ( ActiveObject.IsExportCanceled ) return ;
-
 			ActiveObject.EndPage();	
+			if ( ActiveObject.IsExportCanceled ) return ;
 			OnEndPageProc(ref ActiveObject);
 			if ( !ActiveObject.IsExportCanceled  & bShowProgressDlg & !SilentMode  )
 			{

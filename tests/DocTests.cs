@@ -40,6 +40,8 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			{
 				Text("lower", 40, 80)(g);
 				Text("upper", 60, 30)(g);
+				Text("left", 40, 152)(g);
+				Text("right", 300, 150)(g);
 			};
 			string positioned = Export(delegate(Doc doc) { doc.OutputAccuracy.OutputMode = OptimizationMode.PositionalAccuracy; }, page);
 			StringAssert.Contains("\\shpleft900\\shptop450", positioned);
@@ -48,6 +50,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			string flowing = Export(delegate(Doc doc) { doc.OutputAccuracy.OutputMode = OptimizationMode.EaseOfEditing; }, page);
 			StringAssert.DoesNotContain("\\shp", flowing);
 			Assert.Less(flowing.IndexOf("upper"), flowing.IndexOf("lower"));
+			Assert.Less(flowing.IndexOf("left"), flowing.IndexOf("right"));
 			StringAssert.Contains("\\pard\\li900", flowing);
 		}
 

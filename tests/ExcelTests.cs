@@ -202,13 +202,32 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			g.BeginDoc();
 			g.BeginPage();
 			g.DrawImage(metafile, 100, 400, 200, 100);
+			g.DrawImage(new Bitmap(10, 10, PixelFormat.Format8bppIndexed), 100, 600, 40, 30);
 			g.EndPage();
 			g.EndDoc();
 
 			Assert.IsEmpty(errors);
-			Size picture = new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0])).Pictures[0];
-			Assert.AreEqual(200, picture.Width, 4);
-			Assert.AreEqual(100, picture.Height, 4);
+			List<Size> pictures = new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0])).Pictures;
+			Assert.AreEqual(200, pictures[0].Width, 4);
+			Assert.AreEqual(100, pictures[0].Height, 4);
+			Assert.AreEqual(new Size(40, 30), pictures[1]);
+		}
+
+		[Test, Timeout(20000)]
+		public void EveryLineOfABrokenOrWrappedTextIsACell()
+		{
+			List<string> errors = new List<string>();
+			Graphics g = ExcelComponent(errors);
+			g.BeginDoc();
+			g.BeginPage();
+			Font font = new Font("DejaVu Sans", 10);
+			g.DrawString("\nfirst\n\nthird", font, Brushes.Black, 64, 34);
+			g.DrawString("ab", font, Brushes.Black, new RectangleF(320, 34, 2, 200));
+			g.EndPage();
+			g.EndDoc();
+
+			Assert.IsEmpty(errors);
+			CollectionAssert.IsSubsetOf(new string[] {"first", "third", "a", "b"}, new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0])).Labels.Values);
 		}
 
 		[TestCase(TextSpacing.Actual, 6)]

@@ -1165,7 +1165,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				Color dColor = Color.Black;
 				if (pen.PenType == PenType.SolidColor)
 				{
-					dColor = E2.GetColor(new SolidBrush(pen.Color));
+					using (SolidBrush solid = new SolidBrush(pen.Color)) dColor = E2.GetColor(solid);
 				}
 				else
 				{
@@ -1249,13 +1249,15 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				String str = s;
 				SizeF szText = new SizeF (0f, 0f);
 				int i = str.IndexOf('\n');
-				while (i > 0)
+				while (i >= 0)
 				{
 					s = str.Substring(0, i);
 					str = str.Substring(i + 1, str.Length - i - 1);
 					Form cont = new Form();
 					Graphics gfx = Graphics.FromHwnd(cont.Handle);
 					szText = gfx.MeasureString(s, font);
+					gfx.Dispose();
+					cont.Dispose();
 					Color dColor = E2.GetColor(brush);
 					this.AddFont(font, dColor);
 					this.AddColor(dColor);
@@ -1323,8 +1325,10 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						}
 						else
 						{
-							strcache = str.Substring(0, j - 1);
-							str = str.Substring(j - 1, str.Length - j + 1);
+							// a line holds one character at least, as narrow as the layout may be
+							int cut = Math.Max(j - 1, 1);
+							strcache = str.Substring(0, cut);
+							str = str.Substring(cut, str.Length - cut);
 						}
 						szLine = graphics.MeasureString(strcache, font);
 
@@ -1409,7 +1413,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
             } else {
               int imgW = (int)(width);
               int imgH = (int)(height);
-              Bitmap bmp = new Bitmap(imgW, imgH, image.PixelFormat);
+              Bitmap bmp = new Bitmap(imgW, imgH, (image.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : image.PixelFormat);
               Graphics graphics = Graphics.FromImage(bmp);
 
               // Re-added white background
@@ -1428,6 +1432,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		protected internal override void DrawImage (Image image, float x, float y)
 		{
+			ExcelImageFormat chosenFormat = this.Objects.ImageEncodeFormat;
 			if (this.isComplexBrush | image is Bitmap)
 			{
 				this.Objects.ImageEncodeFormat = ExcelImageFormat.BMP;
@@ -1443,7 +1448,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					this.drawingWriter.E15(image, ref this.pageStream, this.Objects.ImageEncodeFormat,
                          this.ToColumn(x), this.ToRow(y), this.ToColumn(image.Width), this.ToRow(image.Height),
                          this.isGroupedShape);
-					this.Objects.ImageEncodeFormat = ExcelImageFormat.AsIs;
+					this.Objects.ImageEncodeFormat = chosenFormat;
 				}
 				catch (Exception ex)
 				{

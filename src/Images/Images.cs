@@ -152,8 +152,14 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 				IntPtr hdc=JalnoTra.DigitalDocumentCreation.RunTimeDllImports.GetDC(System.IntPtr.Zero);
 				objStream=new MemoryStream();
 				System.Drawing.Rectangle bounds = EvaluatePageSize();
-				objMetaFile = new Metafile (objStream,hdc,bounds,MetafileFrameUnit.Pixel);
-				JalnoTra.DigitalDocumentCreation.RunTimeDllImports.ReleaseDC(System.IntPtr.Zero,hdc);
+				try
+				{
+					objMetaFile = new Metafile (objStream,hdc,bounds,MetafileFrameUnit.Pixel);
+				}
+				finally
+				{
+					JalnoTra.DigitalDocumentCreation.RunTimeDllImports.ReleaseDC(System.IntPtr.Zero,hdc);
+				}
 				objGraphics=Graphics.FromImage(objMetaFile);			
 				objGraphics.Clear(Color.White);
 				SetupGraphics();
@@ -169,18 +175,31 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		// The disposing and clean up of the temp resources done in this method
 		protected internal override void EndPage()
 		{
-			if (IsExportCanceled) return;
+			if (IsExportCanceled)
+			{
+				// the page's drawing is dropped, its resources released
+				if (objGraphics != null)
+				{
+					objGraphics.Dispose();
+					objMetaFile.Dispose();
+					objStream.Close();
+				}
+				return;
+			}
 			try
 			{
 				objGraphics.Dispose();
 				objMetaFile.Save(ReportFileNames[CurrentPageNumber-1],imageFormat);
-				objMetaFile.Dispose();
-				objStream.Close();
 			}
 			catch(Exception strExc)
 			{				
 				RaiseError(strExc.Message);
 				IsExportCanceled=true;				
+			}
+			finally
+			{
+				objMetaFile.Dispose();
+				objStream.Close();
 			}
 			base.EndPage();
 		}

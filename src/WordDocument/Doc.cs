@@ -233,6 +233,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 					lineBottom = Math.Max(lineBottom, Top(sorted[end]) + Height(sorted[end]));
 					end++;
 				}
+				sorted.Sort(i, end - i, new LineOrder());
 				StringBuilder tabs = new StringBuilder(), line = new StringBuilder();
 				for (int j = i; j < end; j++)
 				{
@@ -274,6 +275,17 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			{
 				int top = Top(a).CompareTo(Top(b));
 				return top != 0 ? top : Left(a).CompareTo(Left(b));
+			}
+		}
+
+		/// <summary>
+		/// Items of a line by their left
+		/// </summary>
+		private sealed class LineOrder : IComparer
+		{
+			public int Compare(object a, object b)
+			{
+				return Left(a).CompareTo(Left(b));
 			}
 		}
 

@@ -152,7 +152,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			MediaryNode.AppendChild(xmlNode);
 			if (pen.PenType == PenType.SolidColor)
 			{
-				this.WriteBrush(ref xmlNode, new SolidBrush(pen.Color));
+				using (SolidBrush brush = new SolidBrush(pen.Color)) this.WriteBrush(ref xmlNode, brush);
 			}
 			else if ((pen.PenType == PenType.LinearGradient) | (pen.PenType == PenType.HatchFill) | (pen.PenType == PenType.PathGradient) | (pen.PenType == PenType.TextureFill))
 			{
@@ -198,7 +198,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			xmlElement = this.XmlDoc.CreateElement("StartCap");
             xmlElement.InnerText = ((int)pen.StartCap).ToString();
             MediaryNode.AppendChild(xmlElement);
-			this.WriteMatrix(ref MediaryNode, pen.Transform);
+			using (Matrix transform = pen.Transform) this.WriteMatrix(ref MediaryNode, transform);
 			xmlElement = this.XmlDoc.CreateElement("Width");
 			xmlElement.InnerText = pen.Width.ToString();
 			MediaryNode.AppendChild(xmlElement);
@@ -891,8 +891,10 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			graphics.DrawImage(image, x, y, width, height);
 			graphics.Dispose();
 			graphics = null;
+			form.Dispose();
 			form = null;
 			this.DrawImage(image2, x, y);
+			image2.Dispose();
 		}
 
 		protected internal override void DrawImage(Image image, float x, float y)

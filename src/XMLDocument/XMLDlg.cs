@@ -191,6 +191,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			{
 				txtRootElementName.Text = ((XML)ExportFilter).XMLSettings.RootCaption;
 				rbAllPagesInOne.Checked = ((XML)ExportFilter).XMLSettings.AllPagesInSingleFile;
+				rbSeparateFilePerPage.Checked = !((XML)ExportFilter).XMLSettings.AllPagesInSingleFile;
 			}
 
 		}
