@@ -75,6 +75,8 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			Graphics g = Export("css.html", delegate(HTML html) { });
 			string css = File.ReadAllText(Path.Combine(Path.GetDirectoryName(g.HTMLProperties.Save.FileName), "css_Files/css.css"));
 			StringAssert.Contains("color: #0008FF", css);
+			Graphics plain = Export("plain.html", delegate(HTML html) { html.StyleSheet.DefaultFont = new Font("DejaVu Sans", 12); });
+			StringAssert.Contains("color: #0008FF", File.ReadAllText(Path.Combine(Path.GetDirectoryName(plain.HTMLProperties.Save.FileName), "plain_Files/plain.css")));
 
 			Graphics inline = Export("inline.html", delegate(HTML html) { html.StyleSheet.OptimizeStyles = false; });
 			StringAssert.Contains("; color: #0008FF\">", Read(inline.GetOutputFileNames()[0]));

@@ -130,6 +130,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			for(int i=0;i<str1.Length;i++)
 			{
 				num=Convert.ToInt32(str1[i]);
+				if(char.IsSurrogatePair(text,i))
+				{
+					num=char.ConvertToUtf32(text,i++);
+				}
 				if(num!=0)
 				{
 					str+="&#"+num.ToString()+";";
@@ -148,16 +152,22 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					System.IO.Directory.CreateDirectory(Path.GetDirectoryName(referenceDir));
 				}
 				System.IO.Directory.SetCurrentDirectory(Path.GetDirectoryName(referenceDir));				
-				strDir=Path.GetDirectoryName(Path.GetFullPath(dir));
-				if(strDir.Length!=0)
+				try
 				{
-					strDir=SetDirectory(strDir);
+					strDir=Path.GetDirectoryName(Path.GetFullPath(dir));
+					if(strDir.Length!=0)
+					{
+						strDir=SetDirectory(strDir);
+					}
+					if(!System.IO.Directory.Exists(strDir))
+					{
+						System.IO.Directory.CreateDirectory(strDir);
+					}
 				}
-				if(!System.IO.Directory.Exists(strDir))
+				finally
 				{
-					System.IO.Directory.CreateDirectory(strDir);
+					System.IO.Directory.SetCurrentDirectory(strCurrentDir);
 				}
-				System.IO.Directory.SetCurrentDirectory(strCurrentDir);
 			}
 			strDir=SetDirectory(strDir);
 			return strDir;

@@ -1270,6 +1270,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 				rbtnAllPagesInSingleFile_CheckedChanged( sender, e );
 				chkOptimizeStyles_CheckedChanged( sender, e );
 				chkSaveScriptsInJSFile_CheckedChanged( sender, e );
+				chkShowNavigator_CheckedChanged( sender, e );
 			}
 		}
 

@@ -43,8 +43,12 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 				}
 				catch
 				{
+					//the default name failed too: the caller reports it
+					string setting=strJavaScriptFile;
+					if(setting.Trim().Length==0) throw;
 					strJavaScriptFile="";
 					Evaluate(imageEncodeFolder,fileName);
+					strJavaScriptFile=setting;
 				}
 			}
 		}

@@ -285,7 +285,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			part = "";
 			if (optimizeStyles)
 			{
-				if (!FontIsDefaultFont(font))
+				if (!FontIsDefaultFont(font) | CreateHTMLCodeForColor(color) != CreateHTMLCodeForColor(Color.Empty))
 				{part = "font: " + CreateHTMLCodeForFont(font, color);
 					number = styles.IndexOf (part);
 					if (number == -1) {number = styles.Add(part);}
@@ -324,8 +324,12 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 				}
 				catch 
 				{
+					//the default name failed too: the caller reports it
+					string setting = sylesSheetFile;
+					if (setting.Trim().Length == 0) throw;
 					sylesSheetFile = "";
 					this.CreateCssFileNames (imageEncodeFolder, fileName);
+					sylesSheetFile = setting;
 				}
 			}
 		}
