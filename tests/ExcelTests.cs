@@ -227,7 +227,10 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			g.EndDoc();
 
 			Assert.IsEmpty(errors);
-			CollectionAssert.IsSubsetOf(new string[] {"first", "third", "a", "b"}, new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0])).Labels.Values);
+			Workbook book = new Workbook(File.ReadAllBytes(g.GetOutputFileNames()[0]));
+			Assert.AreEqual("first", book.Labels["3,1"]);
+			Assert.AreEqual("third", book.Labels["5,1"]);
+			CollectionAssert.IsSubsetOf(new string[] {"a", "b"}, book.Labels.Values);
 		}
 
 		[TestCase(TextSpacing.Actual, 6)]

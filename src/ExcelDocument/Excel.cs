@@ -1255,13 +1255,14 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					str = str.Substring(i + 1, str.Length - i - 1);
 					Form cont = new Form();
 					Graphics gfx = Graphics.FromHwnd(cont.Handle);
-					szText = gfx.MeasureString(s, font);
+					// an empty line is no cell, but takes the height of a line
+					szText = gfx.MeasureString(s.Length > 0 ? s : " ", font);
 					gfx.Dispose();
 					cont.Dispose();
 					Color dColor = E2.GetColor(brush);
 					this.AddFont(font, dColor);
 					this.AddColor(dColor);
-					this.AddText(s, x, y, 0f, font, dColor);
+					if (s.Length > 0) this.AddText(s, x, y, 0f, font, dColor);
 					y += szText.Height;
 					i = str.IndexOf('\n');
 				}
