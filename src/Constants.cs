@@ -6,7 +6,7 @@ namespace JalnoTra.DigitalDocumentCreation
 	internal sealed class Constants
 	{
 		internal static readonly string VERSION = "1.0.0";
-		internal static readonly string ErrorCaption = A1.strProductName + " - Error";
+		internal static readonly string ErrorCaption = CommonConstants.strProductName + " - Error";
 		internal static readonly string CallOrderError = "BeginDoc, BeginPage, EndPage and EndDoc were called out of order.";
 		internal static readonly string ProgressStartText = "Creating the document...";
 		internal static readonly string ProgressPageText = "Creating page {0}...";

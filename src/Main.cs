@@ -159,7 +159,7 @@ namespace JalnoTra.DigitalDocumentCreation
 
 		internal void ShowMessage(string message)
 		{
-			MessageBox.Show(message, A1.strProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(message, CommonConstants.strProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		#endregion

@@ -109,7 +109,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		/// </summary>
 		internal string DialogText
 		{
-			set { this.Text = A1.strProductName + " - " + value; }
+			set { this.Text = CommonConstants.strProductName + " - " + value; }
 		}
 
 		protected void SetEnabled(PictureBox picture)

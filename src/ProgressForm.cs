@@ -29,7 +29,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			this.ControlBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = A1.strProductName;
+			this.Text = CommonConstants.strProductName;
 		}
 
 		/// <summary>

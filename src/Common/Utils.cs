@@ -5,7 +5,7 @@ namespace JalnoTra.DigitalDocumentCreation.Common
 {
 	internal sealed class Utils
 	{
-		internal static readonly string CRLF = A1.nl;
+		internal static readonly string CRLF = CommonConstants.nl;
 
 		/// <summary>
 		/// The bytes as digits of the radix, two a byte for hexadecimal

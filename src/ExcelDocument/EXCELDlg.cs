@@ -16,7 +16,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			this.SetEnabled(pbSeparateFilePerPage);
 			this.SetEnabled(pbSeparateSheetPerPage);
 			
-			this.Text = A1.strProductName + " - EXCEL";
+			this.Text = CommonConstants.strProductName + " - EXCEL";
 			SaveDialogFilter = StringResources.STR_FileFormat +  "|*." + StringResources.STR_DefaultExtension;
 			
 			// Populating the list boxes in the form

@@ -866,7 +866,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				}
 				catch (Exception ex)
 				{
-					this.RaiseError(A1.M0);
+					this.RaiseError(CommonConstants.strOutputFileError);
 					this.IsExportCanceled = true;
 				}
 			}

@@ -6,7 +6,7 @@ using System.IO;
 
 namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
-	internal class A3 : A1
+	internal class A3 : CommonConstants
 	{
 		#region "Constants and Fields"
 

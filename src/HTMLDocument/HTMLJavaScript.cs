@@ -62,12 +62,12 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			}
 			else
 			{
-				strTag+=	">"+A1.nl+
-					"<!--"+A1.nl+
-					navigator.CreateHTMLNavigatorScript()+A1.nl+
+				strTag+=	">"+CommonConstants.nl+
+					"<!--"+CommonConstants.nl+
+					navigator.CreateHTMLNavigatorScript()+CommonConstants.nl+
 					"-->";
 			}
-			strTag+=A1.nl+"</SCRIPT>";
+			strTag+=CommonConstants.nl+"</SCRIPT>";
 			return strTag;
 		}
 

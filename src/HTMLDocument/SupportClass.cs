@@ -2,7 +2,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
 	internal sealed class SupportClass
 	{
-		internal static readonly string inLine = A1.nl;
+		internal static readonly string inLine = CommonConstants.nl;
 
 		/// <summary>
 		/// The bytes as digits of the radix, e.g. "00FF00" for green in hexadecimal

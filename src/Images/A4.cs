@@ -3,7 +3,7 @@ using System.Drawing.Imaging;
 
 namespace JalnoTra.DigitalDocumentCreation.Images
 {
-	internal class A4 : A1
+	internal class A4 : CommonConstants
 	{
 		#region "Fields"
 

@@ -6,7 +6,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	/// <summary>
 	/// A5 is pretty much used as a Tools class
 	/// </summary>
-	internal class A5 : A1
+	internal class A5 : CommonConstants
 	{
 		internal static readonly string ie;
 		internal static readonly string ig;
@@ -74,7 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			ie =  "pdf";
 			ig = "Adobe Acrobat Document (*.pdf)";
-			ih = A1.strProductName + " - PDF";
+			ih = CommonConstants.strProductName + " - PDF";
 			D0 = "Compression";
 			E0 = "Font Embedding";
 			F0 = "Document Security";

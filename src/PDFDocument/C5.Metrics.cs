@@ -27,12 +27,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 					+ A5.U0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Z0)]
 					+ A5.V0[Convert.ToByte(textMetric.tmCharSet != 2)]
 					+ A5.W0[Convert.ToByte(textMetric.tmItalic != 0)];
-				ascent = (int)A1.B0(textMetric.tmAscent);
-				descent = -(int)A1.B0(textMetric.tmDescent);
-				capHeight = (int)A1.B0(textMetric.tmAscent - textMetric.tmInternalLeading);
-				avgWidth = (int)A1.B0(textMetric.tmAveCharWidth);
-				maxWidth = (int)A1.B0(textMetric.tmMaxCharWidth);
-				reservedMetric = (int)A1.B0(textMetric.tmExternalLeading);
+				ascent = (int)CommonConstants.PixelsToPoints(textMetric.tmAscent);
+				descent = -(int)CommonConstants.PixelsToPoints(textMetric.tmDescent);
+				capHeight = (int)CommonConstants.PixelsToPoints(textMetric.tmAscent - textMetric.tmInternalLeading);
+				avgWidth = (int)CommonConstants.PixelsToPoints(textMetric.tmAveCharWidth);
+				maxWidth = (int)CommonConstants.PixelsToPoints(textMetric.tmMaxCharWidth);
+				reservedMetric = (int)CommonConstants.PixelsToPoints(textMetric.tmExternalLeading);
 				stemV = 50 + (int)Math.Pow(textMetric.tmWeight / 65.0, 2);
 				italicAngle = textMetric.tmItalic != 0 ? -12 : 0;
 				fontBBox = new Rectangle(0, ascent, maxWidth, descent);

@@ -46,7 +46,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			for( c=0; c<224; c++)
 			{
 				ch = Convert.ToChar(c+32); 
-				charWidths[c] = (int)A1.B0(hGraph.MeasureString(ch.ToString(), font, int.MaxValue, A1.Typographic()).Width);
+				charWidths[c] = (int)CommonConstants.PixelsToPoints(hGraph.MeasureString(ch.ToString(), font, int.MaxValue, CommonConstants.Typographic()).Width);
 			}
 			hGraph.Dispose();
 			hGraph = null;
@@ -74,7 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				s = s + charWidths[c].ToString() + " ";
 			}
 			s = s.Trim();
-			s1 = "/Type /Font" + A1.nl + "/Subtype /TrueType" + A1.nl + "/Name /F" + fontIndex.ToString() + A1.nl + "/BaseFont /" + baseFont + A1.nl + "/Encoding /WinAnsiEncoding" + A1.nl + "/FirstChar 32" + A1.nl + "/LastChar 255" + A1.nl + "/Widths [" + s + "]" + A1.nl + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
+			s1 = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontIndex.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + s + "]" + CommonConstants.nl + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
 			return s1;
 
 		}
@@ -82,10 +82,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		internal string M2(string baseFont)
 		{
 			string s;
-			s = "/Type /FontDescriptor" + A1.nl + "/FontName /" + baseFont + A1.nl + "/Flags " + flags.ToString() + A1.nl
-				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + A1.nl
-				+ "/Ascent " + ascent.ToString() + A1.nl + "/Descent " + descent.ToString() + A1.nl + "/CapHeight " + capHeight.ToString() + A1.nl
-				+ "/AvgWidth " + avgWidth.ToString() + A1.nl + "/MaxWidth " + maxWidth.ToString() + A1.nl + "/StemV " + stemV.ToString() + A1.nl + "/ItalicAngle " + italicAngle.ToString();
+			s = "/Type /FontDescriptor" + CommonConstants.nl + "/FontName /" + baseFont + CommonConstants.nl + "/Flags " + flags.ToString() + CommonConstants.nl
+				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + CommonConstants.nl
+				+ "/Ascent " + ascent.ToString() + CommonConstants.nl + "/Descent " + descent.ToString() + CommonConstants.nl + "/CapHeight " + capHeight.ToString() + CommonConstants.nl
+				+ "/AvgWidth " + avgWidth.ToString() + CommonConstants.nl + "/MaxWidth " + maxWidth.ToString() + CommonConstants.nl + "/StemV " + stemV.ToString() + CommonConstants.nl + "/ItalicAngle " + italicAngle.ToString();
 			return s;
 		}
 

@@ -169,10 +169,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
   
 		public string GetPDFFontObject(int fontNumber, string baseFont)
 		{
-			string pDF = "/Type /Font" + A1.nl + "/Subtype /TrueType" + A1.nl + "/Name /F" + fontNumber.ToString() + A1.nl + "/BaseFont /" + baseFont + A1.nl + "/Encoding /WinAnsiEncoding" + A1.nl + "/FirstChar 32" + A1.nl + "/LastChar 255" + A1.nl + "/Widths [" + GetFontWidths() + "]" + A1.nl;
+			string pDF = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontNumber.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + GetFontWidths() + "]" + CommonConstants.nl;
 			if (!isCharsetAnsi)
 			{
-			pDF = "/Type /Font" + A1.nl + "/Subtype /Type0" + A1.nl + "/Name /F" + fontNumber.ToString() + A1.nl + "/BaseFont /ABCDEF+" + baseFont + A1.nl + "/Encoding /Identity-H" + A1.nl;
+			pDF = "/Type /Font" + CommonConstants.nl + "/Subtype /Type0" + CommonConstants.nl + "/Name /F" + fontNumber.ToString() + CommonConstants.nl + "/BaseFont /ABCDEF+" + baseFont + CommonConstants.nl + "/Encoding /Identity-H" + CommonConstants.nl;
 			}
 			return pDF;
 		}
@@ -185,7 +185,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				fontName = "ABCDEF+";
 			}
-			return string.Concat("/Type /FontDescriptor", A1.nl, "/FontName /", fontName, baseFont, A1.nl, "/Flags ", attributesPDFFontDescriptor.Flags, A1.nl, string.Format("/FontBBox [{0} {1} {2} {3}]", new object[] { attributesPDFFontDescriptor.FontBBox.Left, attributesPDFFontDescriptor.FontBBox.Height, attributesPDFFontDescriptor.FontBBox.Width, attributesPDFFontDescriptor.FontBBox.Top }), A1.nl, "/Ascent ", attributesPDFFontDescriptor.Ascent.ToString("0.0000"), A1.nl, "/Descent ", attributesPDFFontDescriptor.Descent.ToString("0.0000"), A1.nl, "/CapHeight ", attributesPDFFontDescriptor.CapHeight.ToString("0.0000"), A1.nl, "/AvgWidth ", attributesPDFFontDescriptor.AvgWidth.ToString("0.0000"), A1.nl, "/MaxWidth ", attributesPDFFontDescriptor.MaxWidth.ToString("0.0000"), A1.nl, "/StemV ", attributesPDFFontDescriptor.StemV.ToString(), A1.nl, "/ItalicAngle ", attributesPDFFontDescriptor.ItalicAngle.ToString("0.0000"), A1.nl);
+			return string.Concat("/Type /FontDescriptor", CommonConstants.nl, "/FontName /", fontName, baseFont, CommonConstants.nl, "/Flags ", attributesPDFFontDescriptor.Flags, CommonConstants.nl, string.Format("/FontBBox [{0} {1} {2} {3}]", new object[] { attributesPDFFontDescriptor.FontBBox.Left, attributesPDFFontDescriptor.FontBBox.Height, attributesPDFFontDescriptor.FontBBox.Width, attributesPDFFontDescriptor.FontBBox.Top }), CommonConstants.nl, "/Ascent ", attributesPDFFontDescriptor.Ascent.ToString("0.0000"), CommonConstants.nl, "/Descent ", attributesPDFFontDescriptor.Descent.ToString("0.0000"), CommonConstants.nl, "/CapHeight ", attributesPDFFontDescriptor.CapHeight.ToString("0.0000"), CommonConstants.nl, "/AvgWidth ", attributesPDFFontDescriptor.AvgWidth.ToString("0.0000"), CommonConstants.nl, "/MaxWidth ", attributesPDFFontDescriptor.MaxWidth.ToString("0.0000"), CommonConstants.nl, "/StemV ", attributesPDFFontDescriptor.StemV.ToString(), CommonConstants.nl, "/ItalicAngle ", attributesPDFFontDescriptor.ItalicAngle.ToString("0.0000"), CommonConstants.nl);
 		}
   
 		private string GetCidRanges(int rangStart, int length)
@@ -194,7 +194,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			string str1 = "";
 			for (int i = 1; i <= length; i++)
 			{
-				str1 = str1 + " <" + Convert.ToString(num, 16).PadLeft(4, '0') + "> <" + Convert.ToString(num + 255, 16).PadLeft(4, '0') + "> " + Convert.ToString(num, 10) + A1.nl;
+				str1 = str1 + " <" + Convert.ToString(num, 16).PadLeft(4, '0') + "> <" + Convert.ToString(num + 255, 16).PadLeft(4, '0') + "> " + Convert.ToString(num, 10) + CommonConstants.nl;
 				num = num + 255 + 1;
 			}
 			return str1;
@@ -203,19 +203,19 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		public string GetPDFToUnicode()
 		{
 			string str = "";
-			string pDF = str + "%!PS-Adobe-3.0 Resource-CMap" + A1.nl + "%%DocumentNeededResources: ProcSet (CIDInit)" + A1.nl + "%%IncludeResource: ProcSet (CIDInit)" + A1.nl + "%%BeginResource: CMap (Identity-H)" + A1.nl + "%%Title: (Identity-H Adobe Identity 0)" + A1.nl + "%%Version: 10.001" + A1.nl + "%%Copyright: -----------------------------------------------------------" + A1.nl + "%%Copyright: Copyright 1990-2000 Adobe Systems Incorporated." + A1.nl + "%%Copyright: All Rights Reserved." + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: Patents Pending" + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: NOTICE: All information contained herein is the property" + A1.nl + "%%Copyright: of Adobe Systems Incorporated." + A1.nl + "%%Copyright:" + A1.nl + "%%Copyright: PostScript and Display PostScript are trademarks of" + A1.nl + "%%Copyright: Adobe Systems Incorporated which may be registered in" + A1.nl + "%%Copyright: certain jurisdictions." + A1.nl + "%%Copyright: -----------------------------------------------------------" + A1.nl + "%%EndComments" + A1.nl + A1.nl + "/CIDInit /ProcSet findresource begin" + A1.nl + A1.nl + "12 dict begin" + A1.nl + A1.nl + "begincmap" + A1.nl + A1.nl + "/CIDSystemInfo 3 dict dup begin" + A1.nl + " /Registry (Adobe) def" + A1.nl + " /Ordering (Identity) def" + A1.nl + " /Supplement 0 def" + A1.nl + "end def" + A1.nl + A1.nl + "/CMapName /Identity-H def" + A1.nl + "/CMapVersion 10.001 def" + A1.nl + "/CMapType 1 def" + A1.nl + A1.nl + "/XUID [1 10 25404 9999] def" + A1.nl + A1.nl + "/WMode 0 def" + A1.nl + A1.nl + "1 begincodespacerange" + A1.nl + " <0000> <FFFF>" + A1.nl + "endcodespacerange" + A1.nl + A1.nl + "100 begincidrange" + A1.nl + "";
+			string pDF = str + "%!PS-Adobe-3.0 Resource-CMap" + CommonConstants.nl + "%%DocumentNeededResources: ProcSet (CIDInit)" + CommonConstants.nl + "%%IncludeResource: ProcSet (CIDInit)" + CommonConstants.nl + "%%BeginResource: CMap (Identity-H)" + CommonConstants.nl + "%%Title: (Identity-H Adobe Identity 0)" + CommonConstants.nl + "%%Version: 10.001" + CommonConstants.nl + "%%Copyright: -----------------------------------------------------------" + CommonConstants.nl + "%%Copyright: Copyright 1990-2000 Adobe Systems Incorporated." + CommonConstants.nl + "%%Copyright: All Rights Reserved." + CommonConstants.nl + "%%Copyright:" + CommonConstants.nl + "%%Copyright: Patents Pending" + CommonConstants.nl + "%%Copyright:" + CommonConstants.nl + "%%Copyright: NOTICE: All information contained herein is the property" + CommonConstants.nl + "%%Copyright: of Adobe Systems Incorporated." + CommonConstants.nl + "%%Copyright:" + CommonConstants.nl + "%%Copyright: PostScript and Display PostScript are trademarks of" + CommonConstants.nl + "%%Copyright: Adobe Systems Incorporated which may be registered in" + CommonConstants.nl + "%%Copyright: certain jurisdictions." + CommonConstants.nl + "%%Copyright: -----------------------------------------------------------" + CommonConstants.nl + "%%EndComments" + CommonConstants.nl + CommonConstants.nl + "/CIDInit /ProcSet findresource begin" + CommonConstants.nl + CommonConstants.nl + "12 dict begin" + CommonConstants.nl + CommonConstants.nl + "begincmap" + CommonConstants.nl + CommonConstants.nl + "/CIDSystemInfo 3 dict dup begin" + CommonConstants.nl + " /Registry (Adobe) def" + CommonConstants.nl + " /Ordering (Identity) def" + CommonConstants.nl + " /Supplement 0 def" + CommonConstants.nl + "end def" + CommonConstants.nl + CommonConstants.nl + "/CMapName /Identity-H def" + CommonConstants.nl + "/CMapVersion 10.001 def" + CommonConstants.nl + "/CMapType 1 def" + CommonConstants.nl + CommonConstants.nl + "/XUID [1 10 25404 9999] def" + CommonConstants.nl + CommonConstants.nl + "/WMode 0 def" + CommonConstants.nl + CommonConstants.nl + "1 begincodespacerange" + CommonConstants.nl + " <0000> <FFFF>" + CommonConstants.nl + "endcodespacerange" + CommonConstants.nl + CommonConstants.nl + "100 begincidrange" + CommonConstants.nl + "";
 			pDF = pDF + GetCidRanges(0, 100);
-			pDF = pDF + "endcidrange" + A1.nl + A1.nl + "100 begincidrange" + A1.nl + "";
+			pDF = pDF + "endcidrange" + CommonConstants.nl + CommonConstants.nl + "100 begincidrange" + CommonConstants.nl + "";
 			pDF = pDF + GetCidRanges(25600, 100);
-			pDF = string.Concat(pDF, "endcidrange", A1.nl, A1.nl, "56 begincidrange", A1.nl, "");
+			pDF = string.Concat(pDF, "endcidrange", CommonConstants.nl, CommonConstants.nl, "56 begincidrange", CommonConstants.nl, "");
 			pDF = pDF + GetCidRanges(51200, 56);
-			pDF = pDF + "endcidrange" + A1.nl + "endcmap" + A1.nl + "CMapName currentdict /CMap defineresource pop" + A1.nl + "end" + A1.nl + "end" + A1.nl + A1.nl + "%%EndResource" + A1.nl + "%%EOF" + A1.nl;
+			pDF = pDF + "endcidrange" + CommonConstants.nl + "endcmap" + CommonConstants.nl + "CMapName currentdict /CMap defineresource pop" + CommonConstants.nl + "end" + CommonConstants.nl + "end" + CommonConstants.nl + CommonConstants.nl + "%%EndResource" + CommonConstants.nl + "%%EOF" + CommonConstants.nl;
 			return pDF;
 		}
   
 		public string GetPDFDescendentFont(string baseFont)
 		{
-			string pDF = "/Type /Font" + A1.nl + "/Subtype /CIDFontType2" + A1.nl + "/BaseFont /ABCDEF+" + baseFont + A1.nl + "/CIDSystemInfo <<" + A1.nl + "/Registry (Adobe)" + A1.nl + "/Ordering (Identity)" + A1.nl + "/Supplement 0" + A1.nl + ">>" + A1.nl + "/CIDToGIDMap /Identity" + A1.nl + "/W [" + GetFontWidths() + "]" + A1.nl + "/DW 1000" + A1.nl;
+			string pDF = "/Type /Font" + CommonConstants.nl + "/Subtype /CIDFontType2" + CommonConstants.nl + "/BaseFont /ABCDEF+" + baseFont + CommonConstants.nl + "/CIDSystemInfo <<" + CommonConstants.nl + "/Registry (Adobe)" + CommonConstants.nl + "/Ordering (Identity)" + CommonConstants.nl + "/Supplement 0" + CommonConstants.nl + ">>" + CommonConstants.nl + "/CIDToGIDMap /Identity" + CommonConstants.nl + "/W [" + GetFontWidths() + "]" + CommonConstants.nl + "/DW 1000" + CommonConstants.nl;
 			return pDF;
 		}
 	

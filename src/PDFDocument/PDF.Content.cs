@@ -29,12 +29,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 		private void Point(PointF point, string operation)
 		{
-			this.content.Append(N(point.X) + " " + N(point.Y) + " " + operation + A1.nl);
+			this.content.Append(N(point.X) + " " + N(point.Y) + " " + operation + CommonConstants.nl);
 		}
 
 		private void Curve(PointF c1, PointF c2, PointF end)
 		{
-			this.content.Append(N(c1.X) + " " + N(c1.Y) + " " + N(c2.X) + " " + N(c2.Y) + " " + N(end.X) + " " + N(end.Y) + " c" + A1.nl);
+			this.content.Append(N(c1.X) + " " + N(c1.Y) + " " + N(c2.X) + " " + N(c2.Y) + " " + N(end.X) + " " + N(end.Y) + " c" + CommonConstants.nl);
 		}
 
 		private static string Rgb(Color color)
@@ -48,10 +48,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private bool BeginShape(Pen pen, Brush brush)
 		{
 			if (!this.Image.IncludeShapes) return false;
-			this.content.Append("q" + A1.nl);
+			this.content.Append("q" + CommonConstants.nl);
 			if (brush != null)
 			{
-				this.content.Append(Rgb(GetColor(brush)) + " rg" + A1.nl);
+				this.content.Append(Rgb(GetColor(brush)) + " rg" + CommonConstants.nl);
 				return true;
 			}
 			float width = pen.Width <= 0 ? 1 : pen.Width;
@@ -75,7 +75,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 					this.content.Append(N(dash * width) + " ");
 				}
 			}
-			this.content.Append("] 0 d" + A1.nl);
+			this.content.Append("] 0 d" + CommonConstants.nl);
 			return true;
 		}
 
@@ -84,7 +84,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		private void EndShape(Brush brush, FillMode fillMode)
 		{
-			this.content.Append((brush == null ? "S" : (fillMode == FillMode.Alternate ? "f*" : "f")) + " Q" + A1.nl);
+			this.content.Append((brush == null ? "S" : (fillMode == FillMode.Alternate ? "f*" : "f")) + " Q" + CommonConstants.nl);
 		}
 
 		private void Lines(PointF[] points, bool close)
@@ -94,7 +94,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				this.Point(points[i], "l");
 			}
-			if (close) this.content.Append("h" + A1.nl);
+			if (close) this.content.Append("h" + CommonConstants.nl);
 		}
 
 		/// <summary>
@@ -144,7 +144,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				this.Curve(new PointF(p1.X + t * (p2.X - p0.X), p1.Y + t * (p2.Y - p0.Y)),
 					new PointF(p2.X - t * (p3.X - p1.X), p2.Y - t * (p3.Y - p1.Y)), p2);
 			}
-			if (closed) this.content.Append("h" + A1.nl);
+			if (closed) this.content.Append("h" + CommonConstants.nl);
 		}
 
 		private void Pie(Pen pen, Brush brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
@@ -152,7 +152,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			if (!this.BeginShape(pen, brush)) return;
 			this.Point(new PointF(x + width / 2, y + height / 2), "m");
 			this.Arc(x, y, width, height, startAngle, sweepAngle, false);
-			this.content.Append("h" + A1.nl);
+			this.content.Append("h" + CommonConstants.nl);
 			this.EndShape(brush, FillMode.Winding);
 		}
 
@@ -160,7 +160,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			if (!this.BeginShape(pen, brush)) return;
 			this.Arc(x, y, width, height, 0, 360, true);
-			this.content.Append("h" + A1.nl);
+			this.content.Append("h" + CommonConstants.nl);
 			this.EndShape(brush, FillMode.Winding);
 		}
 
@@ -169,7 +169,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			if (!this.BeginShape(pen, brush)) return;
 			foreach (RectangleF rect in rects)
 			{
-				this.content.Append(N(rect.X) + " " + N(rect.Y) + " " + N(rect.Width) + " " + N(rect.Height) + " re" + A1.nl);
+				this.content.Append(N(rect.X) + " " + N(rect.Y) + " " + N(rect.Width) + " " + N(rect.Height) + " re" + CommonConstants.nl);
 			}
 			this.EndShape(brush, FillMode.Winding);
 		}
@@ -356,30 +356,30 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			if (font.TrueType == null)
 			{
-				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.Simple.L2(font.BaseFont) + A1.nl + ">>");
-				this.WriteObject(font.DescriptorNumber, "<<" + A1.nl + font.Simple.M2(font.BaseFont) + A1.nl + ">>");
+				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.Simple.L2(font.BaseFont) + CommonConstants.nl + ">>");
+				this.WriteObject(font.DescriptorNumber, "<<" + CommonConstants.nl + font.Simple.M2(font.BaseFont) + CommonConstants.nl + ">>");
 				return;
 			}
 			string fontFile = "";
 			if (font.Embed)
 			{
 				byte[] program = font.SystemFont.ReadTable("");
-				fontFile = "/FontFile2 " + A5.B0(this.WriteStream(program, " /Length1 " + program.Length, true)) + A1.nl;
+				fontFile = "/FontFile2 " + A5.B0(this.WriteStream(program, " /Length1 " + program.Length, true)) + CommonConstants.nl;
 			}
-			string descriptor = "/FontDescriptor " + A5.B0(font.DescriptorNumber) + A1.nl;
+			string descriptor = "/FontDescriptor " + A5.B0(font.DescriptorNumber) + CommonConstants.nl;
 			if (font.TrueType.IsCharsetANSI)
 			{
-				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) + descriptor + ">>");
+				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) + descriptor + ">>");
 			}
 			else
 			{
 				int descendant = this.nextObject++;
 				int toUnicode = this.WriteStream(Latin1(ToUnicode(font.Unicode)), "", true);
-				this.WriteObject(font.ObjectNumber, "<<" + A1.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) +
-					"/DescendantFonts [" + A5.B0(descendant) + "]" + A1.nl + "/ToUnicode " + A5.B0(toUnicode) + A1.nl + ">>");
-				this.WriteObject(descendant, "<<" + A1.nl + font.TrueType.GetPDFDescendentFont(font.BaseFont) + descriptor + ">>");
+				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) +
+					"/DescendantFonts [" + A5.B0(descendant) + "]" + CommonConstants.nl + "/ToUnicode " + A5.B0(toUnicode) + CommonConstants.nl + ">>");
+				this.WriteObject(descendant, "<<" + CommonConstants.nl + font.TrueType.GetPDFDescendentFont(font.BaseFont) + descriptor + ">>");
 			}
-			this.WriteObject(font.DescriptorNumber, "<<" + A1.nl + font.TrueType.GetPDFFontDescriptor(font.BaseFont) + fontFile + ">>");
+			this.WriteObject(font.DescriptorNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontDescriptor(font.BaseFont) + fontFile + ">>");
 		}
 
 		/// <summary>
@@ -387,28 +387,28 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		private static string ToUnicode(Hashtable unicode)
 		{
-			StringBuilder map = new StringBuilder("/CIDInit /ProcSet findresource begin 12 dict begin begincmap" + A1.nl +
-				"/CIDSystemInfo << /Registry (Adobe) /Ordering (UCS) /Supplement 0 >> def /CMapName /Adobe-Identity-UCS def /CMapType 2 def" + A1.nl +
-				"1 begincodespacerange <0000> <FFFF> endcodespacerange" + A1.nl);
+			StringBuilder map = new StringBuilder("/CIDInit /ProcSet findresource begin 12 dict begin begincmap" + CommonConstants.nl +
+				"/CIDSystemInfo << /Registry (Adobe) /Ordering (UCS) /Supplement 0 >> def /CMapName /Adobe-Identity-UCS def /CMapType 2 def" + CommonConstants.nl +
+				"1 begincodespacerange <0000> <FFFF> endcodespacerange" + CommonConstants.nl);
 			ArrayList glyphs = new ArrayList(unicode.Keys);
 			glyphs.Remove(-1);
 			glyphs.Sort();
 			for (int i = 0; i < glyphs.Count; i += 100)
 			{
 				int count = Math.Min(100, glyphs.Count - i);
-				map.Append(count + " beginbfchar" + A1.nl);
+				map.Append(count + " beginbfchar" + CommonConstants.nl);
 				for (int j = i; j < i + count; j++)
 				{
-					map.Append("<" + ((int)glyphs[j]).ToString("X4") + "> <" + ((int)(char)unicode[glyphs[j]]).ToString("X4") + ">" + A1.nl);
+					map.Append("<" + ((int)glyphs[j]).ToString("X4") + "> <" + ((int)(char)unicode[glyphs[j]]).ToString("X4") + ">" + CommonConstants.nl);
 				}
-				map.Append("endbfchar" + A1.nl);
+				map.Append("endbfchar" + CommonConstants.nl);
 			}
-			return map + "endcmap CMapName currentdict /CMap defineresource pop end end" + A1.nl;
+			return map + "endcmap CMapName currentdict /CMap defineresource pop end end" + CommonConstants.nl;
 		}
 
 		private float Width(string text, Font font)
 		{
-			return this.measure.MeasureString(text, font, int.MaxValue, A1.Typographic()).Width;
+			return this.measure.MeasureString(text, font, int.MaxValue, CommonConstants.Typographic()).Width;
 		}
 
 		/// <summary>
@@ -460,12 +460,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			else if (format.LineAlignment == StringAlignment.Far) top += boxHeight - lines.Count * lineHeight;
 			RectangleF bounds = RectangleF.Empty;
 
-			this.content.Append("q" + A1.nl);
+			this.content.Append("q" + CommonConstants.nl);
 			if (layout.Width > 0 && layout.Height > 0)
 			{
-				this.content.Append(N(layout.X) + " " + N(layout.Y) + " " + N(layout.Width) + " " + N(layout.Height) + " re W n" + A1.nl);
+				this.content.Append(N(layout.X) + " " + N(layout.Y) + " " + N(layout.Width) + " " + N(layout.Height) + " re W n" + CommonConstants.nl);
 			}
-			this.content.Append(Rgb(GetColor(brush)) + " rg " + Rgb(GetColor(brush)) + " RG" + A1.nl);
+			this.content.Append(Rgb(GetColor(brush)) + " rg " + Rgb(GetColor(brush)) + " RG" + CommonConstants.nl);
 			for (int i = 0; i < lines.Count; i++)
 			{
 				string line = (string)lines[i];
@@ -490,7 +490,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 					spacing = N(pdfFont.TrueType.GetPDFCharSpacing(line, (int)Math.Round(size * 100), width * 100) / 100) + " Tc ";
 				}
 				this.content.Append("BT /F" + pdfFont.Index + " " + N(size) + " Tf " + spacing + "1 0 0 -1 " + N(left) + " " + N(baseline) + " Tm " +
-					shown + " Tj ET" + A1.nl);
+					shown + " Tj ET" + CommonConstants.nl);
 				if (font.Underline)
 				{
 					this.TextLine(left, baseline + (pdfFont.Simple == null ? size / 8 : -pdfFont.Simple.UnderscorePosition * size / 1000f), width,
@@ -504,13 +504,13 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				bounds = bounds.IsEmpty ? new RectangleF(left, top + i * lineHeight, width, lineHeight) :
 					RectangleF.Union(bounds, new RectangleF(left, top + i * lineHeight, width, lineHeight));
 			}
-			this.content.Append("Q" + A1.nl);
+			this.content.Append("Q" + CommonConstants.nl);
 			return bounds;
 		}
 
 		private void TextLine(float x, float y, float width, float thickness)
 		{
-			this.content.Append(N(x) + " " + N(y - thickness / 2) + " " + N(width) + " " + N(Math.Max(thickness, 0.5f)) + " re f" + A1.nl);
+			this.content.Append(N(x) + " " + N(y - thickness / 2) + " " + N(width) + " " + N(Math.Max(thickness, 0.5f)) + " re f" + CommonConstants.nl);
 		}
 
 		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
@@ -530,9 +530,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			RectangleF bounds = this.Text(s, font, brush, layout, format);
 			if (!this.DocumentInfo.IncludeHyperLink || bounds.IsEmpty) return;
-			float height = A1.B0(this.PageProperties.PageHeight);
-			this.annotations.Append("<< /Type /Annot /Subtype /Link /Rect [" + N(A1.B0(bounds.Left)) + " " + N(height - A1.B0(bounds.Bottom)) + " " +
-				N(A1.B0(bounds.Right)) + " " + N(height - A1.B0(bounds.Top)) + "] /Border [0 0 0] /A << /S /URI /URI " +
+			float height = CommonConstants.PixelsToPoints(this.PageProperties.PageHeight);
+			this.annotations.Append("<< /Type /Annot /Subtype /Link /Rect [" + N(CommonConstants.PixelsToPoints(bounds.Left)) + " " + N(height - CommonConstants.PixelsToPoints(bounds.Bottom)) + " " +
+				N(CommonConstants.PixelsToPoints(bounds.Right)) + " " + N(height - CommonConstants.PixelsToPoints(bounds.Top)) + "] /Border [0 0 0] /A << /S /URI /URI " +
 				this.Text(href, this.pageObject) + " >> >> ");
 		}
 

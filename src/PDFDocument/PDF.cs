@@ -128,7 +128,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			catch (Exception exception)
 			{
-				this.RaiseError(A1.M0 + " " + exception.Message);
+				this.RaiseError(CommonConstants.strOutputFileError + " " + exception.Message);
 				return;
 			}
 			this.offsets = new ArrayList();
@@ -140,7 +140,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.measureBitmap = new Bitmap(1, 1);
 			this.measure = System.Drawing.Graphics.FromImage(this.measureBitmap);
 			this.documentSecurity.BeginEncrypt();
-			this.Write("%PDF-1.4" + A1.nl + "%\u00E2\u00E3\u00CF\u00D3" + A1.nl);
+			this.Write("%PDF-1.4" + CommonConstants.nl + "%\u00E2\u00E3\u00CF\u00D3" + CommonConstants.nl);
 		}
 
 		protected internal override void BeginPage()
@@ -150,7 +150,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.pageObject = this.nextObject++;
 			this.content = new StringBuilder();
 			this.annotations = new StringBuilder();
-			this.content.Append("0.75 0 0 -0.75 0 " + N(A1.B0(this.PageProperties.PageHeight)) + " cm" + A1.nl);
+			this.content.Append("0.75 0 0 -0.75 0 " + N(CommonConstants.PixelsToPoints(this.PageProperties.PageHeight)) + " cm" + CommonConstants.nl);
 		}
 
 		protected internal override void EndPage()
@@ -159,7 +159,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			base.EndPage();
 			int contentObject = this.WriteStream(Latin1(this.content.ToString()), "", true);
 			string page = "<< /Type /Page /Parent " + A5.B0(A5.J0) + " /Resources " + A5.B0(A5.M0) +
-				" /MediaBox [0 0 " + N(A1.B0(this.PageProperties.PageWidth)) + " " + N(A1.B0(this.PageProperties.PageHeight)) + "]" +
+				" /MediaBox [0 0 " + N(CommonConstants.PixelsToPoints(this.PageProperties.PageWidth)) + " " + N(CommonConstants.PixelsToPoints(this.PageProperties.PageHeight)) + "]" +
 				" /Contents " + A5.B0(contentObject);
 			if (this.slideShow.TransitionEffects != PDFSlideShow.PDFTransitionEffects.None)
 			{
@@ -202,7 +202,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.WriteObject(A5.J0, "<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + this.pageObjects.Count + " >>");
 			this.WriteObject(A5.K0, "<< /Title " + this.Text(this.DocumentInfo.Title, A5.K0) + " /Author " + this.Text(this.DocumentInfo.Author, A5.K0) +
 				" /Subject " + this.Text(this.DocumentInfo.Subject, A5.K0) + " /Keywords " + this.Text(this.DocumentInfo.Keywords, A5.K0) +
-				" /Creator " + this.Text(A1.strProductName, A5.K0) + " /Producer " + this.Text(A1.strProductName, A5.K0) +
+				" /Creator " + this.Text(CommonConstants.strProductName, A5.K0) + " /Producer " + this.Text(CommonConstants.strProductName, A5.K0) +
 				" /CreationDate " + this.Text("D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), A5.K0) + " >>");
 			this.WriteObject(A5.I0, "<< /Type /Catalog /Pages " + A5.B0(A5.J0) +
 				" /PageLayout /" + A5.d0[(int)this.viewerPreferences.PageLayout] + " /PageMode /" + A5.e0[(int)this.viewerPreferences.PageMode] +
@@ -224,13 +224,13 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.documentSecurity.EndEncrypt();
 
 			long xref = this.output.Position;
-			StringBuilder table = new StringBuilder("xref" + A1.nl + "0 " + this.nextObject + A1.nl + "0000000000 65535 f" + A1.nl);
+			StringBuilder table = new StringBuilder("xref" + CommonConstants.nl + "0 " + this.nextObject + CommonConstants.nl + "0000000000 65535 f" + CommonConstants.nl);
 			for (int i = 1; i < this.nextObject; i++)
 			{
 				long offset = i < this.offsets.Count && this.offsets[i] != null ? (long)this.offsets[i] : 0;
-				table.Append(offset.ToString("0000000000") + (offset == 0 ? " 65535 f" : " 00000 n") + A1.nl);
+				table.Append(offset.ToString("0000000000") + (offset == 0 ? " 65535 f" : " 00000 n") + CommonConstants.nl);
 			}
-			table.Append("trailer" + A1.nl + "<< " + trailer + " >>" + A1.nl + "startxref" + A1.nl + xref + A1.nl + "%%EOF" + A1.nl);
+			table.Append("trailer" + CommonConstants.nl + "<< " + trailer + " >>" + CommonConstants.nl + "startxref" + CommonConstants.nl + xref + CommonConstants.nl + "%%EOF" + CommonConstants.nl);
 			this.Write(table.ToString());
 			this.output.Flush();
 			if (!this.ExportToStream)
@@ -304,7 +304,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private void WriteObject(int objectNumber, string body)
 		{
 			this.SetOffset(objectNumber);
-			this.Write(A5.A0(objectNumber) + A1.nl + body + A1.nl + "endobj" + A1.nl);
+			this.Write(A5.A0(objectNumber) + CommonConstants.nl + body + CommonConstants.nl + "endobj" + CommonConstants.nl);
 		}
 
 		/// <summary>
@@ -326,9 +326,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				data = encrypted.ToArray();
 			}
 			this.SetOffset(objectNumber);
-			this.Write(A5.A0(objectNumber) + A1.nl + "<< /Length " + data.Length + entries + " >>" + A1.nl + "stream" + A1.nl);
+			this.Write(A5.A0(objectNumber) + CommonConstants.nl + "<< /Length " + data.Length + entries + " >>" + CommonConstants.nl + "stream" + CommonConstants.nl);
 			this.output.Write(data, 0, data.Length);
-			this.Write(A1.nl + "endstream" + A1.nl + "endobj" + A1.nl);
+			this.Write(CommonConstants.nl + "endstream" + CommonConstants.nl + "endobj" + CommonConstants.nl);
 			return objectNumber;
 		}
 
@@ -376,7 +376,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			int imageObject = this.WriteStream(data, entries, this.Image.ImageFormat != ExportImageFormat.JPEG);
 			string name = "Im" + this.imageCount++;
 			this.xObjects.Append(" /" + name + " " + A5.B0(imageObject));
-			this.content.Append("q " + N(width) + " 0 0 " + N(-height) + " " + N(x) + " " + N(y + height) + " cm /" + name + " Do Q" + A1.nl);
+			this.content.Append("q " + N(width) + " 0 0 " + N(-height) + " " + N(x) + " " + N(y + height) + " cm /" + name + " Do Q" + CommonConstants.nl);
 		}
 
 		protected internal override void DrawImage(Image image, float x, float y, float width, float height)

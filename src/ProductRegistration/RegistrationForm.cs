@@ -29,7 +29,7 @@ namespace JalnoTra.DigitalDocumentCreation.ProductRegistration
 
 			this.lblMessage.Location = new Point(12, 12);
 			this.lblMessage.Size = new Size(396, 48);
-			this.lblMessage.Text = "This copy of " + A1.strProductName + " is not registered. " +
+			this.lblMessage.Text = "This copy of " + CommonConstants.strProductName + " is not registered. " +
 				"Enter your licence key to register it.";
 			this.lnkProductPage.Location = new Point(12, 62);
 			this.lnkProductPage.Size = new Size(396, 18);
@@ -62,7 +62,7 @@ namespace JalnoTra.DigitalDocumentCreation.ProductRegistration
 			this.MinimizeBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = A1.strProductName + " - Registration";
+			this.Text = CommonConstants.strProductName + " - Registration";
 		}
 
 		/// <summary>

@@ -146,8 +146,8 @@ namespace JalnoTra.DigitalDocumentCreation.ProductRegistration
 					char[] userKeyRead = new char[checked ((int)reader.BaseStream.Length)];
 					reader.Read(userKeyRead,0,userKeyRead.Length);
 					userKey = new string(userKeyRead);
-					userKey = userKey.Replace(A1.g,"");
-					userKey = userKey.Replace(A1.h,"");
+					userKey = userKey.Replace(CommonConstants.CR,"");
+					userKey = userKey.Replace(CommonConstants.LF,"");
 
 				}
 				finally

@@ -123,7 +123,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			}
 			catch (Exception exception)
 			{
-				this.RaiseError(A1.M0 + " " + exception.Message);
+				this.RaiseError(CommonConstants.strOutputFileError + " " + exception.Message);
 				return;
 			}
 			base.EndDoc();
@@ -206,14 +206,14 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 				{
 					rtf.Append("{\\sp{\\sn shapeType}{\\sv 202}}{\\sp{\\sn fFilled}{\\sv 0}}{\\sp{\\sn fLine}{\\sv 0}}" +
 						"{\\sp{\\sn dxTextLeft}{\\sv 0}}{\\sp{\\sn dyTextTop}{\\sv 0}}{\\sp{\\sn dxTextRight}{\\sv 0}}{\\sp{\\sn dyTextBottom}{\\sv 0}}" +
-						"{\\shptxt \\pard" + Alignment(text.format) + " " + this.Run(text) + "\\par}}}" + A1.nl);
+						"{\\shptxt \\pard" + Alignment(text.format) + " " + this.Run(text) + "\\par}}}" + CommonConstants.nl);
 				}
 				else
 				{
-					rtf.Append("{\\sp{\\sn shapeType}{\\sv 75}}{\\sp{\\sn pib}{\\sv " + picture.Rtf + "}}}}" + A1.nl);
+					rtf.Append("{\\sp{\\sn shapeType}{\\sv 75}}{\\sp{\\sn pib}{\\sv " + picture.Rtf + "}}}}" + CommonConstants.nl);
 				}
 			}
-			rtf.Append("\\par" + A1.nl);
+			rtf.Append("\\par" + CommonConstants.nl);
 		}
 
 		/// <summary>
@@ -245,7 +245,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 					}
 					line.Append(text != null ? this.Run(text) : ((Picture)sorted[j]).Rtf);
 				}
-				rtf.Append("\\pard\\li" + Left(sorted[i]) + "\\sb" + Math.Max(0, top - bottom) + tabs + " " + line + "\\par" + A1.nl);
+				rtf.Append("\\pard\\li" + Left(sorted[i]) + "\\sb" + Math.Max(0, top - bottom) + tabs + " " + line + "\\par" + CommonConstants.nl);
 				bottom = lineBottom;
 				i = end;
 			}
@@ -294,7 +294,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			StringBuilder body = new StringBuilder();
 			for (int i = 0; i < this.pages.Count; i++)
 			{
-				if (i > 0) body.Append("\\page" + A1.nl);
+				if (i > 0) body.Append("\\page" + CommonConstants.nl);
 				if (this.outputAccuracy.OutputMode == OptimizationMode.PositionalAccuracy)
 				{
 					this.PositionedPage(body, (ArrayList)this.pages[i]);
@@ -304,21 +304,21 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 					this.FlowingPage(body, (ArrayList)this.pages[i]);
 				}
 			}
-			StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg" + J1.DefaultANSICodePage + "\\deff0\\uc1" + A1.nl + "{\\fonttbl");
+			StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg" + J1.DefaultANSICodePage + "\\deff0\\uc1" + CommonConstants.nl + "{\\fonttbl");
 			for (int i = 0; i < this.fonts.Count; i++)
 			{
 				string[] font = ((string)this.fonts[i]).Split(';');
 				rtf.Append("{\\f" + i + "\\fnil\\fcharset" + font[1] + " " + Escape(font[0]) + ";}");
 			}
-			rtf.Append("}" + A1.nl + "{\\colortbl;");
+			rtf.Append("}" + CommonConstants.nl + "{\\colortbl;");
 			foreach (Color color in this.colors)
 			{
 				rtf.Append("\\red" + color.R + "\\green" + color.G + "\\blue" + color.B + ";");
 			}
-			rtf.Append("}" + A1.nl + "{\\info{\\title " + Escape(this.DocumentInfo.Title) + "}{\\subject " + Escape(this.DocumentInfo.Subject) +
-				"}{\\author " + Escape(this.DocumentInfo.Author) + "}{\\keywords " + Escape(this.DocumentInfo.Keywords) + "}}" + A1.nl);
+			rtf.Append("}" + CommonConstants.nl + "{\\info{\\title " + Escape(this.DocumentInfo.Title) + "}{\\subject " + Escape(this.DocumentInfo.Subject) +
+				"}{\\author " + Escape(this.DocumentInfo.Author) + "}{\\keywords " + Escape(this.DocumentInfo.Keywords) + "}}" + CommonConstants.nl);
 			rtf.Append("\\paperw" + this.PageProperties.PageWidth * Twips + "\\paperh" + this.PageProperties.PageHeight * Twips +
-				"\\margl0\\margr0\\margt0\\margb0" + A1.nl + body + "}" + A1.nl);
+				"\\margl0\\margr0\\margt0\\margb0" + CommonConstants.nl + body + "}" + CommonConstants.nl);
 			return rtf.ToString();
 		}
 
@@ -394,7 +394,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			picture.Width = (long)Math.Round(width * Twips);
 			picture.Height = (long)Math.Round(height * Twips);
 			picture.Rtf = "{\\pict" + kind + "\\picw" + pixelsWide + "\\pich" + pixelsHigh + "\\picwgoal" + picture.Width +
-				"\\pichgoal" + picture.Height + A1.nl + BitConverter.ToString(data).Replace("-", "") + "}";
+				"\\pichgoal" + picture.Height + CommonConstants.nl + BitConverter.ToString(data).Replace("-", "") + "}";
 			this.items.Add(picture);
 		}
 

@@ -9,7 +9,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 		internal XMLDlg()
 		{
 			InitializeComponent();
-			this.Text = A1.strProductName + " - XML";
+			this.Text = CommonConstants.strProductName + " - XML";
 		}
 		#region UI Components
 		private System.Windows.Forms.TabPage tpXML;

@@ -5,13 +5,13 @@ namespace JalnoTra.DigitalDocumentCreation
 	/// <summary>
 	/// Texts and conversions shared by the formats
 	/// </summary>
-	internal class A1
+	internal class CommonConstants
 	{
 		internal static readonly string strProductName = "JalnoTra Digital Document Creation";
-		internal static readonly string g = "\r";
-		internal static readonly string h = "\n";
-		internal static readonly string nl = g + h;
-		internal static readonly string M0 = "The output file could not be created.";
+		internal static readonly string CR = "\r";
+		internal static readonly string LF = "\n";
+		internal static readonly string nl = CR + LF;
+		internal static readonly string strOutputFileError = "The output file could not be created.";
 
 		/// <summary>
 		/// Measures text by its advances, without the padding around a drawn string
@@ -26,7 +26,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		/// <summary>
 		/// Pixels (96 per inch) to points
 		/// </summary>
-		internal static float B0(float pixels)
+		internal static float PixelsToPoints(float pixels)
 		{
 			return pixels * 72f / 96f;
 		}
