@@ -45,7 +45,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		public void NonAnsiTextGoesOutAsGlyphsOfAnEmbeddedFont()
 		{
 			Font greek = new Font("DejaVu Sans", 12, FontStyle.Regular, GraphicsUnit.Point, 161);
-			T1 font = new T1(greek);
+			SystemFont font = new SystemFont(greek);
 			string glyphs = font.CMap.GetGlyphIndex('\u03a9').ToString("x4") + font.CMap.GetGlyphIndex('\u03b1').ToString("x4");
 			string file = PdfTests.Export(delegate(PDF pdf) { pdf.Compression.CompressDocument = false; },
 				delegate(Graphics g) { g.DrawString("\u03a9\u03b1", greek, Brushes.Black, 40, 40); });
@@ -60,13 +60,13 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 		[Test]
 		public void WidthsComeFromTheHorizontalMetrics()
 		{
-			T1 font = new T1(new Font("DejaVu Sans", 10));
+			SystemFont font = new SystemFont(new Font("DejaVu Sans", 10));
 
 			Assert.IsTrue(font.IsTrueTypeFont);
 			Assert.AreEqual(613, font.Hmtx.GetGlyphWidth(font.CMap.GetGlyphIndex('a')));
 			Assert.AreEqual(318, font.Hmtx.GetGlyphWidth(font.CMap.GetGlyphIndex(' ')));
 			Assert.AreEqual(-1, font.CMap.GetGlyphIndex('\uE000'));
-			Assert.IsFalse(new T1(new Font("Nimbus Roman", 10)).IsTrueTypeFont);
+			Assert.IsFalse(new SystemFont(new Font("Nimbus Roman", 10)).IsTrueTypeFont);
 		}
 	}
 }

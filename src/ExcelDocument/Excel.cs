@@ -658,7 +658,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					this.AddColor(Color.Black);
 					this.WriteBofRecord(true);
-					this.WriteRecordHeader(C2.k3, 2, C2.A3(BitConverter.GetBytes((ushort)J1.DefaultANSICodePage)), 2, this.outputStream);
+					this.WriteRecordHeader(C2.k3, 2, C2.A3(BitConverter.GetBytes((ushort)CodePages.DefaultANSICodePage)), 2, this.outputStream);
 					this.C4();                    
 					G2 defFont = new G2("Arial", 10);
 					int i;

@@ -87,7 +87,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		{
 			get
 			{							
-				switch(J1.DefaultANSICodePage)
+				switch(CodePages.DefaultANSICodePage)
 				{
 					case 874:
 						return "ISO-8859-11";

@@ -12,15 +12,15 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
 			MeasureCharWidths(font1);
-			IntPtr hdc = T1.GetDC(IntPtr.Zero);
+			IntPtr hdc = SystemFont.GetDC(IntPtr.Zero);
 			IntPtr hFont1 = font1.ToHfont();
-			IntPtr hFont = T1.SelectObject(hdc, hFont1);
-			int mapMode = T1.GetMapMode(hdc);
+			IntPtr hFont = SystemFont.SelectObject(hdc, hFont1);
+			int mapMode = SystemFont.GetMapMode(hdc);
 			try
 			{
-				T1.SetMapMode(hdc, 1);
-				T1.TEXTMETRIC textMetric = default(T1.TEXTMETRIC);
-				T1.GetTextMetrics(hdc, ref textMetric);
+				SystemFont.SetMapMode(hdc, 1);
+				SystemFont.TEXTMETRIC textMetric = default(SystemFont.TEXTMETRIC);
+				SystemFont.GetTextMetrics(hdc, ref textMetric);
 				flags = A5.R0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.X0) == 0)]
 					+ A5.S0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Y0)]
 					+ A5.T0[Convert.ToByte(textMetric.tmCharSet == 2)]
@@ -42,10 +42,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			finally
 			{
-				T1.SetMapMode(hdc, mapMode);
-				T1.SelectObject(hdc, hFont);
-				T1.DeleteObject(hFont1);
-				T1.ReleaseDC(IntPtr.Zero, hdc);
+				SystemFont.SetMapMode(hdc, mapMode);
+				SystemFont.SelectObject(hdc, hFont);
+				SystemFont.DeleteObject(hFont1);
+				SystemFont.ReleaseDC(IntPtr.Zero, hdc);
 				font1.Dispose();
 			}
 		}

@@ -41,7 +41,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			Graphics hGraph;
 			int c;
 			char ch;
-			hdc = T1.GetDC(IntPtr.Zero);
+			hdc = SystemFont.GetDC(IntPtr.Zero);
 			hGraph = Graphics.FromHdc(hdc);
 			for( c=0; c<224; c++)
 			{
@@ -50,7 +50,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			hGraph.Dispose();
 			hGraph = null;
-			T1.ReleaseDC(IntPtr.Zero, hdc);
+			SystemFont.ReleaseDC(IntPtr.Zero, hdc);
 		}
 		
 		internal static C5 K2(Font font, int index, int fontObjectNumber, int fontDescriptorObjectNumber)

@@ -7,13 +7,13 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
 	internal partial class H5
 	{
-		private JalnoTra.DigitalDocumentCreation.T1 systemFont;
+		private JalnoTra.DigitalDocumentCreation.SystemFont systemFont;
 		private int fontObjectNumber;
 		private int fontIndex;
 		private bool isCharsetAnsi;
 		private ArrayList usedGlyphs;
 
-		public JalnoTra.DigitalDocumentCreation.T1 SysFont
+		public JalnoTra.DigitalDocumentCreation.SystemFont SysFont
 		{
 			get
 			{
@@ -49,12 +49,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 		}
 
-		public H5(ref T1 f, int index, int objectNumber)
+		public H5(ref SystemFont f, int index, int objectNumber)
 		{
 			systemFont = f;
 			fontObjectNumber = objectNumber;
 			fontIndex = index;
-			isCharsetAnsi = J1.IsCharsetANSI(f.DocumentFont.GdiCharSet);
+			isCharsetAnsi = CodePages.IsCharsetANSI(f.DocumentFont.GdiCharSet);
 			usedGlyphs = new ArrayList();
 		}
   
@@ -79,19 +79,19 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private int GetFontFlags(Font font)
 		{
 			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
-			IntPtr hdc = T1.GetDC(IntPtr.Zero);
+			IntPtr hdc = SystemFont.GetDC(IntPtr.Zero);
 			IntPtr hFont1 = font1.ToHfont();
-			IntPtr hFont = T1.SelectObject(hdc, hFont1);
-			int mapMode = T1.GetMapMode(hdc);
+			IntPtr hFont = SystemFont.SelectObject(hdc, hFont1);
+			int mapMode = SystemFont.GetMapMode(hdc);
 			int f=0;
 		  
 			try
 			{
-				T1.SetMapMode(hdc, 1);
-				T1.TEXTMETRIC textMetric;
-				textMetric = default(T1.TEXTMETRIC);
+				SystemFont.SetMapMode(hdc, 1);
+				SystemFont.TEXTMETRIC textMetric;
+				textMetric = default(SystemFont.TEXTMETRIC);
 			
-				T1.GetTextMetrics(hdc, ref textMetric);
+				SystemFont.GetTextMetrics(hdc, ref textMetric);
 				f = A5.R0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.X0) == 0)] 
 					+ A5.S0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.Y0) != 0)] 
 					+ A5.T0[Convert.ToByte(textMetric.tmCharSet == 2)] 
@@ -101,10 +101,10 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			finally
 			{
-				T1.SetMapMode(hdc, mapMode);
-				T1.SelectObject(hdc, hFont);
-				T1.DeleteObject(hFont1);
-				T1.ReleaseDC(IntPtr.Zero, hdc);
+				SystemFont.SetMapMode(hdc, mapMode);
+				SystemFont.SelectObject(hdc, hFont);
+				SystemFont.DeleteObject(hFont1);
+				SystemFont.ReleaseDC(IntPtr.Zero, hdc);
 				font1.Dispose();
 			}
 			return f;

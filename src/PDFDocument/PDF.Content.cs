@@ -19,7 +19,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			internal int DescriptorNumber;
 			internal string BaseFont;
 			internal C5 Simple;
-			internal T1 SystemFont;
+			internal SystemFont SystemFont;
 			internal H5 TrueType;
 			internal bool Embed;
 			internal Hashtable Unicode = new Hashtable();
@@ -314,7 +314,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				pdfFont.BaseFont += "," + (font.Bold ? "Bold" : "") + (font.Italic ? "Italic" : "");
 			}
-			pdfFont.SystemFont = new T1(font);
+			pdfFont.SystemFont = new SystemFont(font);
 			if (pdfFont.SystemFont.IsTrueTypeFont)
 			{
 				pdfFont.TrueType = new H5(ref pdfFont.SystemFont, pdfFont.Index, pdfFont.ObjectNumber);

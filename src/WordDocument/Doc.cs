@@ -304,7 +304,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 					this.FlowingPage(body, (ArrayList)this.pages[i]);
 				}
 			}
-			StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg" + J1.DefaultANSICodePage + "\\deff0\\uc1" + CommonConstants.nl + "{\\fonttbl");
+			StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\ansicpg" + CodePages.DefaultANSICodePage + "\\deff0\\uc1" + CommonConstants.nl + "{\\fonttbl");
 			for (int i = 0; i < this.fonts.Count; i++)
 			{
 				string[] font = ((string)this.fonts[i]).Split(';');

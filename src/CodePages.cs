@@ -5,7 +5,7 @@ namespace JalnoTra.DigitalDocumentCreation
 	/// <summary>
 	/// The system's ANSI code page and character sets
 	/// </summary>
-	internal sealed class J1
+	internal sealed class CodePages
 	{
 		internal static int DefaultANSICodePage
 		{

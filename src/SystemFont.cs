@@ -7,7 +7,7 @@ namespace JalnoTra.DigitalDocumentCreation
 	/// <summary>
 	/// A system font a PDF uses, read from its TrueType tables, and the Windows calls that read it
 	/// </summary>
-	internal sealed class T1
+	internal sealed class SystemFont
 	{
 		private const uint GDI_ERROR = 0xFFFFFFFF;
 
@@ -16,7 +16,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		private CMapTable cmap;
 		private HmtxTable hmtx;
 
-		internal T1(Font font)
+		internal SystemFont(Font font)
 		{
 			this.documentFont = font;
 			this.isTrueTypeFont = this.ReadTable("glyf") != null;
