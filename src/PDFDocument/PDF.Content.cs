@@ -18,9 +18,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			internal int ObjectNumber;
 			internal int DescriptorNumber;
 			internal string BaseFont;
-			internal C5 Simple;
+			internal PDFSimpleFont Simple;
 			internal SystemFont SystemFont;
-			internal H5 TrueType;
+			internal PDFTrueTypeFont TrueType;
 			internal bool Embed;
 			internal Hashtable Unicode = new Hashtable();
 		}
@@ -317,12 +317,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			pdfFont.SystemFont = new SystemFont(font);
 			if (pdfFont.SystemFont.IsTrueTypeFont)
 			{
-				pdfFont.TrueType = new H5(ref pdfFont.SystemFont, pdfFont.Index, pdfFont.ObjectNumber);
+				pdfFont.TrueType = new PDFTrueTypeFont(ref pdfFont.SystemFont, pdfFont.Index, pdfFont.ObjectNumber);
 				pdfFont.Embed = !pdfFont.TrueType.IsCharsetANSI || this.Embeds(font.Name);
 			}
 			else
 			{
-				pdfFont.Simple = C5.K2(font, pdfFont.Index, pdfFont.ObjectNumber, pdfFont.DescriptorNumber);
+				pdfFont.Simple = PDFSimpleFont.Create(font, pdfFont.Index, pdfFont.ObjectNumber, pdfFont.DescriptorNumber);
 			}
 			this.fonts.Add(pdfFont);
 			return pdfFont;
@@ -356,17 +356,17 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			if (font.TrueType == null)
 			{
-				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.Simple.L2(font.BaseFont) + CommonConstants.nl + ">>");
-				this.WriteObject(font.DescriptorNumber, "<<" + CommonConstants.nl + font.Simple.M2(font.BaseFont) + CommonConstants.nl + ">>");
+				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.Simple.GetPDFFontObject(font.BaseFont) + CommonConstants.nl + ">>");
+				this.WriteObject(font.DescriptorNumber, "<<" + CommonConstants.nl + font.Simple.GetPDFFontDescriptor(font.BaseFont) + CommonConstants.nl + ">>");
 				return;
 			}
 			string fontFile = "";
 			if (font.Embed)
 			{
 				byte[] program = font.SystemFont.ReadTable("");
-				fontFile = "/FontFile2 " + A5.B0(this.WriteStream(program, " /Length1 " + program.Length, true)) + CommonConstants.nl;
+				fontFile = "/FontFile2 " + PDFConstants.ObjectReference(this.WriteStream(program, " /Length1 " + program.Length, true)) + CommonConstants.nl;
 			}
-			string descriptor = "/FontDescriptor " + A5.B0(font.DescriptorNumber) + CommonConstants.nl;
+			string descriptor = "/FontDescriptor " + PDFConstants.ObjectReference(font.DescriptorNumber) + CommonConstants.nl;
 			if (font.TrueType.IsCharsetANSI)
 			{
 				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) + descriptor + ">>");
@@ -376,7 +376,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				int descendant = this.nextObject++;
 				int toUnicode = this.WriteStream(Latin1(ToUnicode(font.Unicode)), "", true);
 				this.WriteObject(font.ObjectNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontObject(font.Index, font.BaseFont) +
-					"/DescendantFonts [" + A5.B0(descendant) + "]" + CommonConstants.nl + "/ToUnicode " + A5.B0(toUnicode) + CommonConstants.nl + ">>");
+					"/DescendantFonts [" + PDFConstants.ObjectReference(descendant) + "]" + CommonConstants.nl + "/ToUnicode " + PDFConstants.ObjectReference(toUnicode) + CommonConstants.nl + ">>");
 				this.WriteObject(descendant, "<<" + CommonConstants.nl + font.TrueType.GetPDFDescendentFont(font.BaseFont) + descriptor + ">>");
 			}
 			this.WriteObject(font.DescriptorNumber, "<<" + CommonConstants.nl + font.TrueType.GetPDFFontDescriptor(font.BaseFont) + fontFile + ">>");
@@ -474,7 +474,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				if (format.Alignment == StringAlignment.Center) left += (layout.Width - width) / 2;
 				else if (format.Alignment == StringAlignment.Far) left += layout.Width - width;
 				float baseline = top + i * lineHeight + ascent;
-				string shown = "(" + A5.C0(Bytes(Encoding.GetEncoding(1252).GetBytes(line))) + ")";
+				string shown = "(" + PDFConstants.EscapeString(Bytes(Encoding.GetEncoding(1252).GetBytes(line))) + ")";
 				string spacing = "";
 				if (pdfFont.TrueType != null)
 				{

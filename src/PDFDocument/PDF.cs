@@ -39,8 +39,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 		internal PDF()
 		{
-			this.Save.FileNameFilter = "*." + A5.ie;
-			this.strDialogFilter = A5.ig;
+			this.Save.FileNameFilter = "*." + PDFConstants.strDefaultPDFExt;
+			this.strDialogFilter = PDFConstants.strDialogFilter;
 			this.compression = new PDFCompression();
 			this.fontEmbedding = new PDFFontEmbedding();
 			this.documentSecurity = new PDFDocumentSecurity();
@@ -102,8 +102,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			PDFDlg dialog = new PDFDlg();
 			dialog.ExportFilter = this;
-			dialog.SaveDialogFilter = A5.ig + "|*." + A5.ie;
-			dialog.Text = A5.ih;
+			dialog.SaveDialogFilter = PDFConstants.strDialogFilter + "|*." + PDFConstants.strDefaultPDFExt;
+			dialog.Text = PDFConstants.strDialogText;
 			bool result = dialog.ShowDialog() == DialogResult.OK;
 			dialog.Dispose();
 			return result;
@@ -135,7 +135,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			this.pageObjects = new ArrayList();
 			this.fonts = new ArrayList();
 			this.xObjects = new StringBuilder();
-			this.nextObject = A5.N0 + 1;
+			this.nextObject = PDFConstants.FixedObjects + 1;
 			this.imageCount = 0;
 			this.measureBitmap = new Bitmap(1, 1);
 			this.measure = System.Drawing.Graphics.FromImage(this.measureBitmap);
@@ -158,12 +158,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			if (this.IsExportCanceled) return;
 			base.EndPage();
 			int contentObject = this.WriteStream(Latin1(this.content.ToString()), "", true);
-			string page = "<< /Type /Page /Parent " + A5.B0(A5.J0) + " /Resources " + A5.B0(A5.M0) +
+			string page = "<< /Type /Page /Parent " + PDFConstants.ObjectReference(PDFConstants.PagesObject) + " /Resources " + PDFConstants.ObjectReference(PDFConstants.ResourcesObject) +
 				" /MediaBox [0 0 " + N(CommonConstants.PixelsToPoints(this.PageProperties.PageWidth)) + " " + N(CommonConstants.PixelsToPoints(this.PageProperties.PageHeight)) + "]" +
-				" /Contents " + A5.B0(contentObject);
+				" /Contents " + PDFConstants.ObjectReference(contentObject);
 			if (this.slideShow.TransitionEffects != PDFSlideShow.PDFTransitionEffects.None)
 			{
-				page += " /Trans << /Type /Trans /D " + this.slideShow.EffectsDuration + " /S " + A5.f0[(int)this.slideShow.TransitionEffects] + " >>";
+				page += " /Trans << /Type /Trans /D " + this.slideShow.EffectsDuration + " /S " + PDFConstants.TransitionStyles[(int)this.slideShow.TransitionEffects] + " >>";
 			}
 			if (this.annotations.Length > 0)
 			{
@@ -185,41 +185,41 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				foreach (PDFFont font in this.fonts)
 				{
 					this.WriteFont(font);
-					fontResources.Append(" /F" + font.Index + " " + A5.B0(font.ObjectNumber));
+					fontResources.Append(" /F" + font.Index + " " + PDFConstants.ObjectReference(font.ObjectNumber));
 				}
 			}
 			finally
 			{
 				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			}
-			this.WriteObject(A5.M0, "<< /ProcSet " + A5.B0(A5.L0) + " /Font <<" + fontResources + " >> /XObject <<" + this.xObjects + " >> >>");
-			this.WriteObject(A5.L0, "[/PDF /Text /ImageB /ImageC]");
+			this.WriteObject(PDFConstants.ResourcesObject, "<< /ProcSet " + PDFConstants.ObjectReference(PDFConstants.ProcSetObject) + " /Font <<" + fontResources + " >> /XObject <<" + this.xObjects + " >> >>");
+			this.WriteObject(PDFConstants.ProcSetObject, "[/PDF /Text /ImageB /ImageC]");
 			StringBuilder kids = new StringBuilder();
 			foreach (int page in this.pageObjects)
 			{
-				kids.Append(A5.B0(page) + " ");
+				kids.Append(PDFConstants.ObjectReference(page) + " ");
 			}
-			this.WriteObject(A5.J0, "<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + this.pageObjects.Count + " >>");
-			this.WriteObject(A5.K0, "<< /Title " + this.Text(this.DocumentInfo.Title, A5.K0) + " /Author " + this.Text(this.DocumentInfo.Author, A5.K0) +
-				" /Subject " + this.Text(this.DocumentInfo.Subject, A5.K0) + " /Keywords " + this.Text(this.DocumentInfo.Keywords, A5.K0) +
-				" /Creator " + this.Text(CommonConstants.strProductName, A5.K0) + " /Producer " + this.Text(CommonConstants.strProductName, A5.K0) +
-				" /CreationDate " + this.Text("D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), A5.K0) + " >>");
-			this.WriteObject(A5.I0, "<< /Type /Catalog /Pages " + A5.B0(A5.J0) +
-				" /PageLayout /" + A5.d0[(int)this.viewerPreferences.PageLayout] + " /PageMode /" + A5.e0[(int)this.viewerPreferences.PageMode] +
-				" /ViewerPreferences << /HideToolbar " + A5.P0[Convert.ToByte(this.viewerPreferences.HideToolbar)] +
-				" /HideMenubar " + A5.P0[Convert.ToByte(this.viewerPreferences.HideMenubar)] +
-				" /HideWindowUI " + A5.P0[Convert.ToByte(this.viewerPreferences.HideWindowsUI)] +
-				" /FitWindow " + A5.P0[Convert.ToByte(this.viewerPreferences.FitWindow)] +
-				" /CenterWindow " + A5.P0[Convert.ToByte(this.viewerPreferences.CenterWindow)] + " >> >>");
-			string trailer = "/Size " + this.nextObject + " /Root " + A5.B0(A5.I0) + " /Info " + A5.B0(A5.K0);
+			this.WriteObject(PDFConstants.PagesObject, "<< /Type /Pages /Kids [" + kids.ToString().Trim() + "] /Count " + this.pageObjects.Count + " >>");
+			this.WriteObject(PDFConstants.InfoObject, "<< /Title " + this.Text(this.DocumentInfo.Title, PDFConstants.InfoObject) + " /Author " + this.Text(this.DocumentInfo.Author, PDFConstants.InfoObject) +
+				" /Subject " + this.Text(this.DocumentInfo.Subject, PDFConstants.InfoObject) + " /Keywords " + this.Text(this.DocumentInfo.Keywords, PDFConstants.InfoObject) +
+				" /Creator " + this.Text(CommonConstants.strProductName, PDFConstants.InfoObject) + " /Producer " + this.Text(CommonConstants.strProductName, PDFConstants.InfoObject) +
+				" /CreationDate " + this.Text("D:" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), PDFConstants.InfoObject) + " >>");
+			this.WriteObject(PDFConstants.CatalogObject, "<< /Type /Catalog /Pages " + PDFConstants.ObjectReference(PDFConstants.PagesObject) +
+				" /PageLayout /" + PDFConstants.PageLayoutNames[(int)this.viewerPreferences.PageLayout] + " /PageMode /" + PDFConstants.PageModeNames[(int)this.viewerPreferences.PageMode] +
+				" /ViewerPreferences << /HideToolbar " + PDFConstants.BooleanNames[Convert.ToByte(this.viewerPreferences.HideToolbar)] +
+				" /HideMenubar " + PDFConstants.BooleanNames[Convert.ToByte(this.viewerPreferences.HideMenubar)] +
+				" /HideWindowUI " + PDFConstants.BooleanNames[Convert.ToByte(this.viewerPreferences.HideWindowsUI)] +
+				" /FitWindow " + PDFConstants.BooleanNames[Convert.ToByte(this.viewerPreferences.FitWindow)] +
+				" /CenterWindow " + PDFConstants.BooleanNames[Convert.ToByte(this.viewerPreferences.CenterWindow)] + " >> >>");
+			string trailer = "/Size " + this.nextObject + " /Root " + PDFConstants.ObjectReference(PDFConstants.CatalogObject) + " /Info " + PDFConstants.ObjectReference(PDFConstants.InfoObject);
 			if (this.documentSecurity.EncryptDocument)
 			{
 				int encryptObject = this.nextObject++;
 				this.SetOffset(encryptObject);
 				this.Write(this.documentSecurity.GetDictionary(encryptObject));
 				string id = Common.Utils.Convert(this.documentSecurity.FileID, 16);
-				trailer = "/Size " + this.nextObject + " /Root " + A5.B0(A5.I0) + " /Info " + A5.B0(A5.K0) +
-					" /Encrypt " + A5.B0(encryptObject) + " /ID [<" + id + "> <" + id + ">]";
+				trailer = "/Size " + this.nextObject + " /Root " + PDFConstants.ObjectReference(PDFConstants.CatalogObject) + " /Info " + PDFConstants.ObjectReference(PDFConstants.InfoObject) +
+					" /Encrypt " + PDFConstants.ObjectReference(encryptObject) + " /ID [<" + id + "> <" + id + ">]";
 			}
 			this.documentSecurity.EndEncrypt();
 
@@ -304,7 +304,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private void WriteObject(int objectNumber, string body)
 		{
 			this.SetOffset(objectNumber);
-			this.Write(A5.A0(objectNumber) + CommonConstants.nl + body + CommonConstants.nl + "endobj" + CommonConstants.nl);
+			this.Write(PDFConstants.ObjectHeader(objectNumber) + CommonConstants.nl + body + CommonConstants.nl + "endobj" + CommonConstants.nl);
 		}
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			int objectNumber = this.nextObject++;
 			if (compressible && this.compression.CompressDocument)
 			{
-				data = F8.Deflate(data, A5.b0[(int)this.compression.CompressionLevel]);
+				data = Deflater.Deflate(data, PDFConstants.CompressionLevels[(int)this.compression.CompressionLevel]);
 				entries += " /Filter /FlateDecode";
 			}
 			if (this.documentSecurity.EncryptDocument)
@@ -326,7 +326,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				data = encrypted.ToArray();
 			}
 			this.SetOffset(objectNumber);
-			this.Write(A5.A0(objectNumber) + CommonConstants.nl + "<< /Length " + data.Length + entries + " >>" + CommonConstants.nl + "stream" + CommonConstants.nl);
+			this.Write(PDFConstants.ObjectHeader(objectNumber) + CommonConstants.nl + "<< /Length " + data.Length + entries + " >>" + CommonConstants.nl + "stream" + CommonConstants.nl);
 			this.output.Write(data, 0, data.Length);
 			this.Write(CommonConstants.nl + "endstream" + CommonConstants.nl + "endobj" + CommonConstants.nl);
 			return objectNumber;
@@ -375,7 +375,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			int imageObject = this.WriteStream(data, entries, this.Image.ImageFormat != ExportImageFormat.JPEG);
 			string name = "Im" + this.imageCount++;
-			this.xObjects.Append(" /" + name + " " + A5.B0(imageObject));
+			this.xObjects.Append(" /" + name + " " + PDFConstants.ObjectReference(imageObject));
 			this.content.Append("q " + N(width) + " 0 0 " + N(-height) + " " + N(x) + " " + N(y + height) + " cm /" + name + " Do Q" + CommonConstants.nl);
 		}
 

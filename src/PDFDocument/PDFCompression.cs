@@ -9,7 +9,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	public sealed class PDFCompression
 	{
 		/// <summary>
-		/// Deflate levels, in the order of A5.b0
+		/// Deflate levels, in the order of PDFConstants.CompressionLevels
 		/// </summary>
 		public enum PDFCompressionLevel
 		{

@@ -81,7 +81,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
 			InitializeComponent();
 			cbCompressionLevel.Items.AddRange(Enum.GetNames(typeof(PDFCompression.PDFCompressionLevel)));
-			cbEncryptionLevel.Items.AddRange(A5.c0);
+			cbEncryptionLevel.Items.AddRange(PDFConstants.EncryptionLevelNames);
 			cbPageLayout.Items.AddRange(Enum.GetNames(typeof(PDFViewerPreferences.PDFPageLayout)));
 			cbPageMode.Items.AddRange(Enum.GetNames(typeof(PDFViewerPreferences.PDFPageMode)));
 			cbTransitionEffects.Items.AddRange(Enum.GetNames(typeof(PDFSlideShow.PDFTransitionEffects)));
@@ -937,11 +937,11 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		protected override void AddCategory()
 		{
 			base.AddCategory();
-			lbCategory.Items.Add(A5.D0);
-			lbCategory.Items.Add(A5.E0);
-			lbCategory.Items.Add(A5.F0);
-			lbCategory.Items.Add(A5.G0);
-			lbCategory.Items.Add(A5.H0);
+			lbCategory.Items.Add(PDFConstants.TabCompression);
+			lbCategory.Items.Add(PDFConstants.TabFontEmbedding);
+			lbCategory.Items.Add(PDFConstants.TabDocumentSecurity);
+			lbCategory.Items.Add(PDFConstants.TabViewerPreferences);
+			lbCategory.Items.Add(PDFConstants.TabSlideShow);
 		}
 
 		protected override void LoadFromFilter()
@@ -1040,14 +1040,14 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		{
             if (txtConfirmUserPassword.Enabled == true)
             {
-                this.ExportFilter.ShowMessage(A5.O0);
+                this.ExportFilter.ShowMessage(PDFConstants.ConfirmPassword);
                 txtConfirmUserPassword.Focus();
                 return;
             }
 
             if (txtConfirmMasterPassword.Enabled == true)
             {
-                this.ExportFilter.ShowMessage(A5.O0);
+                this.ExportFilter.ShowMessage(PDFConstants.ConfirmPassword);
                 txtConfirmMasterPassword.Focus();
                 return;
             }
@@ -1131,7 +1131,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
         {
             if (txtConfirmUserPassword.Text != txtUserPassword.Text)
             {
-                this.ExportFilter.ShowMessage(A5.O0);
+                this.ExportFilter.ShowMessage(PDFConstants.ConfirmPassword);
                 txtConfirmUserPassword.Text = "";
                 txtUserPassword.Text = "";
                 txtUserPassword.Focus();
@@ -1145,7 +1145,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
         {
             if (txtConfirmMasterPassword.Text != txtMasterPassword.Text)
             {
-                this.ExportFilter.ShowMessage(A5.O0);
+                this.ExportFilter.ShowMessage(PDFConstants.ConfirmPassword);
                 txtConfirmMasterPassword.Text = "";
                 txtMasterPassword.Text = "";
                 txtMasterPassword.Focus();

@@ -10,7 +10,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		internal static string Convert(string text)
 		{
-			return A5.C0(text);
+			return PDFConstants.EscapeString(text);
 		}
 
 		/// <summary>
@@ -18,7 +18,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		internal static string Convert(int objectNumber)
 		{
-			return A5.A0(objectNumber);
+			return PDFConstants.ObjectHeader(objectNumber);
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	public sealed class PDFSlideShow
 	{
 		/// <summary>
-		/// Transition styles, in the order of A5.f0
+		/// Transition styles, in the order of PDFConstants.TransitionStyles
 		/// </summary>
 		public enum PDFTransitionEffects
 		{

@@ -9,7 +9,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	public sealed class PDFViewerPreferences
 	{
 		/// <summary>
-		/// Page layout, named as in PDF (A5.d0)
+		/// Page layout, named as in PDF (PDFConstants.PageLayoutNames)
 		/// </summary>
 		public enum PDFPageLayout
 		{
@@ -20,7 +20,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		}
 
 		/// <summary>
-		/// Page mode, named as in PDF (A5.e0)
+		/// Page mode, named as in PDF (PDFConstants.PageModeNames)
 		/// </summary>
 		public enum PDFPageMode
 		{

@@ -7,7 +7,7 @@ namespace JalnoTra.DigitalDocumentCreation.ZLIB
 	/// <summary>
 	/// Deflates data in the zlib format (/FlateDecode): a header, the framework's deflate data and the Adler-32 sum
 	/// </summary>
-	internal sealed class F8
+	internal sealed class Deflater
 	{
 		internal const int BEST_COMPRESSION = 9;
 		internal const int DEFAULT_COMPRESSION = -1;

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
-	internal partial class H5
+	internal partial class PDFTrueTypeFont
 	{
 		private JalnoTra.DigitalDocumentCreation.SystemFont systemFont;
 		private int fontObjectNumber;
@@ -49,7 +49,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 		}
 
-		public H5(ref SystemFont f, int index, int objectNumber)
+		public PDFTrueTypeFont(ref SystemFont f, int index, int objectNumber)
 		{
 			systemFont = f;
 			fontObjectNumber = objectNumber;
@@ -92,12 +92,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				textMetric = default(SystemFont.TEXTMETRIC);
 			
 				SystemFont.GetTextMetrics(hdc, ref textMetric);
-				f = A5.R0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.X0) == 0)] 
-					+ A5.S0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.Y0) != 0)] 
-					+ A5.T0[Convert.ToByte(textMetric.tmCharSet == 2)] 
-					+ A5.U0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.Z0) != 0)] 
-					+ A5.V0[Convert.ToByte(textMetric.tmCharSet != 2)] 
-					+ A5.W0[Convert.ToByte(textMetric.tmItalic != 0)];
+				f = PDFConstants.FixedPitchFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.TMPF_FIXED_PITCH) == 0)] 
+					+ PDFConstants.SerifFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.FF_ROMAN) != 0)] 
+					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == 2)] 
+					+ PDFConstants.ScriptFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.FF_SCRIPT) != 0)] 
+					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != 2)] 
+					+ PDFConstants.ItalicFlag[Convert.ToByte(textMetric.tmItalic != 0)];
 			}
 			finally
 			{
@@ -179,7 +179,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
   
 		public string GetPDFFontDescriptor(string baseFont)
 		{
-			G5 attributesPDFFontDescriptor = GetPDFFontAttrib();
+			PDFFontAttributes attributesPDFFontDescriptor = GetPDFFontAttrib();
 			string fontName = "";
 			if (!isCharsetAnsi)
 			{

@@ -3,12 +3,12 @@ using System.Drawing;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
-	internal partial class C5
+	internal partial class PDFSimpleFont
 	{
 		/// <summary>
 		/// Fills the widths and metrics, in 1/1000 em, from a 1000-point copy of the font selected in the screen DC
 		/// </summary>
-		private void J2(Font font)
+		private void ReadMetrics(Font font)
 		{
 			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
 			MeasureCharWidths(font1);
@@ -21,12 +21,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				SystemFont.SetMapMode(hdc, 1);
 				SystemFont.TEXTMETRIC textMetric = default(SystemFont.TEXTMETRIC);
 				SystemFont.GetTextMetrics(hdc, ref textMetric);
-				flags = A5.R0[Convert.ToByte((textMetric.tmPitchAndFamily & A5.X0) == 0)]
-					+ A5.S0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Y0)]
-					+ A5.T0[Convert.ToByte(textMetric.tmCharSet == 2)]
-					+ A5.U0[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == A5.Z0)]
-					+ A5.V0[Convert.ToByte(textMetric.tmCharSet != 2)]
-					+ A5.W0[Convert.ToByte(textMetric.tmItalic != 0)];
+				flags = PDFConstants.FixedPitchFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.TMPF_FIXED_PITCH) == 0)]
+					+ PDFConstants.SerifFlag[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == PDFConstants.FF_ROMAN)]
+					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == 2)]
+					+ PDFConstants.ScriptFlag[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == PDFConstants.FF_SCRIPT)]
+					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != 2)]
+					+ PDFConstants.ItalicFlag[Convert.ToByte(textMetric.tmItalic != 0)];
 				ascent = (int)CommonConstants.PixelsToPoints(textMetric.tmAscent);
 				descent = -(int)CommonConstants.PixelsToPoints(textMetric.tmDescent);
 				capHeight = (int)CommonConstants.PixelsToPoints(textMetric.tmAscent - textMetric.tmInternalLeading);

@@ -3,20 +3,20 @@ using System.Drawing;
 
 namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
-	internal partial class H5
+	internal partial class PDFTrueTypeFont
 	{
 		/// <summary>
 		/// The font descriptor's figures, in 1/1000 em, from the font's head, hhea, OS/2 and post tables;
 		/// the flags from its text metrics
 		/// </summary>
-		private G5 GetPDFFontAttrib()
+		private PDFFontAttributes GetPDFFontAttrib()
 		{
 			byte[] head = systemFont.ReadTable("head");
 			byte[] hhea = systemFont.ReadTable("hhea");
 			byte[] os2 = systemFont.ReadTable("OS/2");
 			byte[] post = systemFont.ReadTable("post");
 			double scale = 1000.0 / SystemFont.UnitsPerEm(head);
-			G5 attributes = new G5();
+			PDFFontAttributes attributes = new PDFFontAttributes();
 			attributes.Flags = GetFontFlags(systemFont.DocumentFont);
 			attributes.FontBBox = new Rectangle((int)(SystemFont.Int16(head, 36) * scale), (int)(SystemFont.Int16(head, 42) * scale),
 				(int)(SystemFont.Int16(head, 40) * scale), (int)(SystemFont.Int16(head, 38) * scale));

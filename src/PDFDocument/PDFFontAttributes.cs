@@ -5,7 +5,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 	/// <summary>
 	/// Figures of a font descriptor, in 1/1000 em; FontBBox holds llx as X, ury as Y, urx as Width and lly as Height
 	/// </summary>
-	internal sealed class G5
+	internal sealed class PDFFontAttributes
 	{
 		internal int Flags;
 		internal Rectangle FontBBox;

@@ -6,7 +6,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 {
 	using Graphics = System.Drawing.Graphics;
 
-	internal partial class C5 
+	internal partial class PDFSimpleFont 
 	{
 		private int fontIndex;
 		private int fontObjectNumber;
@@ -29,7 +29,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private int[] charWidths;
 		private Rectangle fontBBox;
 
-		internal C5(int index)
+		internal PDFSimpleFont(int index)
 		{
 			charWidths = new int[224];
 			fontIndex = index;
@@ -53,17 +53,17 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			SystemFont.ReleaseDC(IntPtr.Zero, hdc);
 		}
 		
-		internal static C5 K2(Font font, int index, int fontObjectNumber, int fontDescriptorObjectNumber)
+		internal static PDFSimpleFont Create(Font font, int index, int fontObjectNumber, int fontDescriptorObjectNumber)
 		{
-			C5 c = new C5(index);
+			PDFSimpleFont c = new PDFSimpleFont(index);
 			c.fontObjectNumber = fontObjectNumber;
 			c.fontDescriptorObjectNumber = fontDescriptorObjectNumber;
-			c.J2(font);
+			c.ReadMetrics(font);
 			return c;
 		}
 
 
-		internal string L2(string baseFont)
+		internal string GetPDFFontObject(string baseFont)
 		{
 			string s;
 			int c;
@@ -74,12 +74,12 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				s = s + charWidths[c].ToString() + " ";
 			}
 			s = s.Trim();
-			s1 = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontIndex.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + s + "]" + CommonConstants.nl + "/FontDescriptor " + A5.B0(fontDescriptorObjectNumber);
+			s1 = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontIndex.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + s + "]" + CommonConstants.nl + "/FontDescriptor " + PDFConstants.ObjectReference(fontDescriptorObjectNumber);
 			return s1;
 
 		}
 
-		internal string M2(string baseFont)
+		internal string GetPDFFontDescriptor(string baseFont)
 		{
 			string s;
 			s = "/Type /FontDescriptor" + CommonConstants.nl + "/FontName /" + baseFont + CommonConstants.nl + "/Flags " + flags.ToString() + CommonConstants.nl
