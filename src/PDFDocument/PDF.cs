@@ -90,8 +90,8 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				base.RestrictPropertyChange = value;
 				this.compression.IsReadOnly = value;
-				this.fontEmbedding.id = value;
-				this.documentSecurity.mEditable = value;
+				this.fontEmbedding.IsReadOnly = value;
+				this.documentSecurity.IsReadOnly = value;
 				this.documentSecurity.Permissions.IsReadOnly = value;
 				this.viewerPreferences.IsReadOnly = value;
 				this.slideShow.IsReadOnly = value;

@@ -13,7 +13,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		PDFPermissions mPermissions;
 
 		Encryption.PDFEncryptor mEncryptor;
-		internal bool mEditable;
+		internal bool IsReadOnly;
 
 		/// <summary>
 		/// Encrypt or not encrypt, that's the question
@@ -21,7 +21,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
         public bool EncryptDocument
         {
 			get { return mEncryptDocument; }
-			set { if (!mEditable) mEncryptDocument = value; }
+			set { if (!IsReadOnly) mEncryptDocument = value; }
         }
 
 		/// <summary>
@@ -30,7 +30,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		public string UserPassword
 		{
 			get { return mUserPassword; }
-			set { if (!mEditable) mUserPassword = value; }
+			set { if (!IsReadOnly) mUserPassword = value; }
 		}
 
 		/// <summary>
@@ -39,7 +39,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		public string MasterPassword
 		{
 			get { return mMasterPassword; }
-			set { if (!mEditable) mMasterPassword = value; }
+			set { if (!IsReadOnly) mMasterPassword = value; }
 		}
 
 		/// <summary>
@@ -48,19 +48,19 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		public PDFEncryptionLevel EncryptionLevel
 		{
 			get { return mEncryptionLevel; }
-			set { if (!mEditable) mEncryptionLevel = value; }
+			set { if (!IsReadOnly) mEncryptionLevel = value; }
 		}
 
 		[TypeConverter(typeof(ExpandableObjectConverter))]
 		public PDFPermissions Permissions
 		{
 			get { return mPermissions; }
-			set { if (!mEditable) mPermissions = value; }
+			set { if (!IsReadOnly) mPermissions = value; }
 		}
 
 		internal PDFDocumentSecurity()
 		{
-			mEditable = false;
+			IsReadOnly = false;
 			mEncryptDocument = false;
 			mUserPassword = "";
 			mMasterPassword = "";

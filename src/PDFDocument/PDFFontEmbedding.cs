@@ -15,7 +15,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private StringCollection availableFontList;
 		private StringCollection alwaysEmbedFontList;
 		private StringCollection neverEmbedFontList;
-		internal bool id;
+		internal bool IsReadOnly;
 
 		/// <summary>
 		/// True - Embed all copyright protected fonts. 
@@ -28,7 +28,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{	
-				if (!id)
+				if (!IsReadOnly)
 				{
 					embedAllUsedFonts = value;
 				}
@@ -42,7 +42,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{
-				if (!id)
+				if (!IsReadOnly)
 				{
 					alwaysEmbedFonts = value;
 				}
@@ -56,7 +56,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{
-				if (!id)
+				if (!IsReadOnly)
 				{
 					neverEmbedFonts = value;
 				}
@@ -73,7 +73,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{
-				if (!id)
+				if (!IsReadOnly)
 				{
 					availableFontList = value;
 				}
@@ -90,7 +90,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{
-				if (!id)
+				if (!IsReadOnly)
 				{
 					alwaysEmbedFontList = value;
 				}
@@ -107,7 +107,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			}
 			set
 			{
-				if (!id)
+				if (!IsReadOnly)
 				{
 					neverEmbedFontList = value;
 				}
@@ -116,7 +116,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
 		internal PDFFontEmbedding()
 		{
-			id=false;
+			IsReadOnly=false;
 			availableFontList = new StringCollection();
 			alwaysEmbedFontList = new StringCollection();
 			neverEmbedFontList = new StringCollection();

@@ -63,7 +63,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
 			set
 			{
 				base.RestrictPropertyChange = value;
-				this.outputAccuracy.IsSilent = value;
+				this.outputAccuracy.IsReadOnly = value;
 			}
 		}
 

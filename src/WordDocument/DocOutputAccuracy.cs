@@ -10,7 +10,7 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
       public DocOutputAccuracy()
       {
          OutputMode = OptimizationMode.EaseOfEditing;
-         IsSilent = false;
+         IsReadOnly = false;
       }
 
       //(optional) Representing the mode of the optimization in the generated document.
@@ -23,12 +23,12 @@ namespace JalnoTra.DigitalDocumentCreation.WordDocument
          }
          set
          {
-            if(!IsSilent)
+            if(!IsReadOnly)
             {
             m_OutputMode = value;
             }
          }
       }
-      internal bool IsSilent;
+      internal bool IsReadOnly;
    }
 }
