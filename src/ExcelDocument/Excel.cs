@@ -31,7 +31,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			this.sheetProperties = new SheetProperties ();
 			this.cellProperties = new CellProperties ();
 			this.objectProperties = new ObjectProperties ();
-			this.cellSize = new F2 ();
+			this.cellSize = new CellSize ();
 			this.encoding = new ASCIIEncoding ();
 			this.IsExportCanceled = false;
 		}
@@ -58,7 +58,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private ArrayList textItems;
 
-		private J2 drawingWriter;
+		private DrawingWriter drawingWriter;
 
 		private Stream outputStream;
 
@@ -70,7 +70,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private ObjectProperties objectProperties;
 
-		private F2 cellSize;
+		private CellSize cellSize;
 
 		#endregion
 
@@ -142,7 +142,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		#endregion
 
 		#region Private And Protected Methods
-		private void WriteFontRecord (G2 font)
+		private void WriteFontRecord (ExcelFont font)
 		{
 			int fontColorIndex = this.GetColorIndex(this.FindColor(font.FontColor));
 			byte[] fontRecord = new byte[13];
@@ -178,7 +178,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			fontRecord[11] = 0;
 			string fontName = font.tFont.Name;
 			fontRecord[12] = Convert.ToByte(fontName.Length);
-			this.WriteRecordHeader(49, fontName.Length + 15, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.FONT, fontName.Length + 15, null, 0, this.outputStream);
 			ushort fontSizeInPoints = Convert.ToUInt16(20.0f * font.tFont.SizeInPoints);
 			byte[] fontNameBytes = new byte[fontName.Length];
 			this.outputStream.Write(BitConverter.GetBytes(fontSizeInPoints), 0, 2);
@@ -189,8 +189,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private void WriteBofRecord (bool IsWorkBook)
 		{
-			byte[] beginBiffRecord = new byte[8];
-			this.WriteRecordHeader(C2.E3, 8, null, 0, this.outputStream);
+			byte[] beginBiffRecord = new byte[BIFFConstants.BOF_SIZE];
+			this.WriteRecordHeader(BIFFConstants.BOF, BIFFConstants.BOF_SIZE, null, 0, this.outputStream);
 
 			beginBiffRecord[0] = 0;
 			beginBiffRecord[1] = 0;
@@ -205,22 +205,22 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			beginBiffRecord[5] = 0x12;
 			beginBiffRecord[6] = 0xCC;
 			beginBiffRecord[7] = 0x07;
-			this.outputStream.Write(beginBiffRecord, 0, 8);
+			this.outputStream.Write(beginBiffRecord, 0, BIFFConstants.BOF_SIZE);
 		}
 
-		private int GetFormatIndex (int fontIndex, int formatIndex, A2 textAlignment)
+		private int GetFormatIndex (int fontIndex, int formatIndex, CellAlignment textAlignment)
 		{
 			string str = "";
 			switch (textAlignment)
 			{
-				case A2.Left:
+				case CellAlignment.Left:
 					str = "AlignLeft";
 
 					break;
-				case A2.Right:
+				case CellAlignment.Right:
 					str = "AlignRight";
 					break;
-				case A2.Center:
+				case CellAlignment.Center:
 					str = "AlignCenter";
 
 					break;
@@ -229,7 +229,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			int idx = this.formats.IndexOf(str1);
 			if (idx == -1)
 			{
-				D2 formatDetail = new D2 ();
+				CellFormat formatDetail = new CellFormat ();
 				formatDetail.FontIndex = fontIndex;
 				formatDetail.FormatIndex = formatIndex;
 				formatDetail.Alignment = textAlignment;
@@ -300,7 +300,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			string fd = this.GetFontKey(font.Name, font.GdiCharSet, (int)font.SizeInPoints, font, color);
 			if (this.fonts.IndexOf(fd) == - 1)
 			{
-				G2 fontDetail = new G2 ("Arial", 10);
+				ExcelFont fontDetail = new ExcelFont ("Arial", 10);
 				fontDetail.tFont = font;
 				fontDetail.FontColor = color.ToString();
 				this.fonts.AddObject(fd, fontDetail);
@@ -366,7 +366,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 			catch
 			{
-				this.RaiseError(C2.y3);
+				this.RaiseError(BIFFConstants.CellOutOfRange);
 				position[0] = UInt16.MaxValue;
 				this.IsExportCanceled = true;
 			}
@@ -378,7 +378,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				case CellValueType.Integer:
 				case CellValueType.Currency:
 				case CellValueType.Percentage:
-					this.WriteRecordHeader(C2.i3, C2.d3, null, 0, this.pageStream);
+					this.WriteRecordHeader(BIFFConstants.NUMBER, BIFFConstants.NUMBER_SIZE, null, 0, this.pageStream);
                     
 					dblData = Convert.ToDouble(str1);
 					datasize = 8;
@@ -386,7 +386,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				default:
 					str = data;
 					strByte = new byte[str.Length];
-					this.WriteRecordHeader(C2.j3, data.Length + C2.R3, null, 0, this.pageStream);
+					this.WriteRecordHeader(BIFFConstants.LABEL, data.Length + BIFFConstants.LABEL_SIZE, null, 0, this.pageStream);
 					break;
 			}
 			this.pageStream.Write(BitConverter.GetBytes(position[0]), 0, 2);
@@ -405,13 +405,13 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			}
 		}
 
-		private void InsertText (E2 textDetails, ref ArrayList aTextList)
+		private void InsertText (CellText textDetails, ref ArrayList aTextList)
 		{
 			int i;
-			E2 txtDtails = new E2();
+			CellText txtDtails = new CellText();
 			i = aTextList.Count - 1;
 			for(;i >= 0; i--) {
-				txtDtails = (E2)(aTextList[i]);
+				txtDtails = (CellText)(aTextList[i]);
                 
 				if (((textDetails.Top > txtDtails.Top)) || (textDetails.Top == txtDtails.Top && textDetails.Left >= txtDtails.Left)) {
 					break;
@@ -430,7 +430,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private void WritePalette ()
 		{
 			ushort colorCount = Convert.ToUInt16(this.colors.Count);
-			this.WriteRecordHeader(C2.e3, colorCount * 4 + 2, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.PALETTE, colorCount * 4 + 2, null, 0, this.outputStream);
 			this.outputStream.Write(BitConverter.GetBytes(colorCount), 0, 2);
 			for (int i = 0; i <= this.colors.Count - 1; i++)
 			{
@@ -447,7 +447,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private void WriteSheetRecord (string sheetName, int sheetStartPos)
 		{
 			string str = sheetName;
-			byte[] sheetsData = new byte[7];
+			byte[] sheetsData = new byte[BIFFConstants.BOUNDSHEET_SIZE];
 			sheetsData[0] = Convert.ToByte(sheetStartPos & 0xFF);
 			sheetsData[1] = Convert.ToByte((sheetStartPos >> 8) & 0xFF);
 			sheetsData[2] = Convert.ToByte((sheetStartPos >> 16) & 0xFF);
@@ -455,9 +455,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			sheetsData[4] = 0;
 			sheetsData[5] = 0;
 			sheetsData[6] = Convert.ToByte(str.Length);
-			this.WriteRecordHeader(C2.f3, str.Length + 7, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.BOUNDSHEET, str.Length + BIFFConstants.BOUNDSHEET_SIZE, null, 0, this.outputStream);
 			this.outputStream.Write(sheetsData, 0, sheetsData.Length);
-			this.H1(this.outputStream, str);
+			this.WriteText(this.outputStream, str);
 		}
 
 		private void WriteFixedRecord ()
@@ -467,13 +467,13 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			palette[1] = 128;
 			palette[2] = 0;
 			palette[3] = 255;
-			this.WriteRecordHeader(C2.g3, 4, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.STYLE, 4, null, 0, this.outputStream);
 			this.outputStream.Write(palette, 0, palette.Length);
 		}
 
 		private void WriteSheetSettings ()
 		{
-			byte[] refMode = new byte[10];
+			byte[] refMode = new byte[BIFFConstants.WINDOW2_SIZE];
 			refMode[0] = 182;
 			refMode[1] = 6;
 			refMode[2] = 0;
@@ -484,7 +484,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			refMode[7] = 0;
 			refMode[8] = 0;
 			refMode[9] = 0;
-			this.WriteRecordHeader(C2.l3, 10, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.WINDOW2, BIFFConstants.WINDOW2_SIZE, null, 0, this.outputStream);
 			this.outputStream.Write(refMode, 0, refMode.Length);
 		}
 
@@ -520,12 +520,12 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private void AddText (string aText, float posX, float posY, float width, Font font, Color color)
 		{
 			string goodFloat = aText;
-			E2 textDetails = new E2();
+			CellText textDetails = new CellText();
 			textDetails.Text = aText;
 			textDetails.Width = width;
 			textDetails.Font = font;
 			textDetails.TextColor = color.ToString();
-			textDetails.Alignment = A2.Left;
+			textDetails.Alignment = CellAlignment.Left;
 			textDetails.Left = posX;
 			textDetails.Top = posY;
 			textDetails.CellType = CellValueType.String;
@@ -589,7 +589,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		}
 
 		private void WriteFormatRecord (bool IsStyleRecord, int aFontIndex,
-		    int aFormatIndex, A2 aTextAlignment)
+		    int aFormatIndex, CellAlignment aTextAlignment)
 		{
 			byte[] byt = new byte[16];
 			byt[0] = Convert.ToByte(aFontIndex & 0xFF);
@@ -599,11 +599,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			byt[4] = 1;
 			byt[5] = 0;
 			byt[6] = 0x20;
-			if (aTextAlignment == A2.Center)
+			if (aTextAlignment == CellAlignment.Center)
 			{
 				byt[6] = 0x22;
 			}
-			else if (aTextAlignment == A2.Right)
+			else if (aTextAlignment == CellAlignment.Right)
 			{
 				byt[6] = 0x23;
 			}
@@ -624,7 +624,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				byt[5] = 0xFF;
 				byt[7] = 0xF4;
 			}
-			this.WriteRecordHeader(C2.h3, 16, null, 0, this.outputStream);
+			this.WriteRecordHeader(BIFFConstants.XF, 16, null, 0, this.outputStream);
 			this.outputStream.Write(byt, 0, byt.Length);
 		}
 
@@ -658,9 +658,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					this.AddColor(Color.Black);
 					this.WriteBofRecord(true);
-					this.WriteRecordHeader(C2.k3, 2, C2.A3(BitConverter.GetBytes((ushort)CodePages.DefaultANSICodePage)), 2, this.outputStream);
-					this.C4();                    
-					G2 defFont = new G2("Arial", 10);
+					this.WriteRecordHeader(BIFFConstants.CODEPAGE, 2, BIFFConstants.ToWords(BitConverter.GetBytes((ushort)CodePages.DefaultANSICodePage)), 2, this.outputStream);
+					this.WriteWorkbookWindow();                    
+					ExcelFont defFont = new ExcelFont("Arial", 10);
 					int i;
 					try
 					{
@@ -673,10 +673,10 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					{
 						defFont.Dispose();
 					}
-					defFont = new G2("Arial", 10);
+					defFont = new ExcelFont("Arial", 10);
 					for (i = 0; i <= this.fonts.Count - 1; i++)
 					{
-						defFont = (G2)this.fonts[i];
+						defFont = (ExcelFont)this.fonts[i];
 						try
 						{
 							this.WriteFontRecord(defFont);
@@ -688,12 +688,12 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					}
 					for (i = 0; i <= 14; i++)
 					{
-						this.WriteFormatRecord(true, 0, 0, A2.Left);
+						this.WriteFormatRecord(true, 0, 0, CellAlignment.Left);
 					}
-					this.WriteFormatRecord(false, 0, 0, A2.Left);
+					this.WriteFormatRecord(false, 0, 0, CellAlignment.Left);
 					for (i = 0; i <= this.formats.Count - 1; i++)
 					{
-						D2 esd = (D2)this.formats[i];
+						CellFormat esd = (CellFormat)this.formats[i];
 						this.WriteFormatRecord(false, esd.FontIndex, esd.FormatIndex, esd.Alignment);
 					}
 					this.WriteFixedRecord();
@@ -703,8 +703,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					{
 						docCount = this.pageFiles.Count;
 					}
-					int pageCount = Convert.ToInt32(this.outputStream.Length + (C2.I3 + 4) +
-					    (C2.S3 + 4) * docCount);
+					int pageCount = Convert.ToInt32(this.outputStream.Length + (BIFFConstants.GLOBALS_END_SIZE + 4) +
+					    (BIFFConstants.BOUNDSHEET_SIZE + 4) * docCount);
 					for (i = 0; i <= docCount - 1; i++)
 					{
 						pageCount += ("Sheet" + Convert.ToString(i + 1)).Length;
@@ -717,13 +717,13 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 							this.WriteSheetRecord("Sheet" + Convert.ToString(i + 1), pageCount);
 							if (i == 0)
 							{
-								pageCount += Convert.ToInt32(C2.C3 + 4 + (C2.L3 + 4) + 
-                                    (C2.T3 + 4) + finalizeFile.Length + (C2.J3 + 4));
+								pageCount += Convert.ToInt32(BIFFConstants.BOF_SIZE + 4 + (BIFFConstants.DIMENSIONS_SIZE + 4) + 
+                                    (BIFFConstants.WINDOW2_SIZE + 4) + finalizeFile.Length + (BIFFConstants.EOF_SIZE + 4));
 							}
 							else
 							{
-								pageCount += Convert.ToInt32(C2.C3 + 4 + (C2.L3 + 4) +
-								    finalizeFile.Length + (C2.J3 + 4));
+								pageCount += Convert.ToInt32(BIFFConstants.BOF_SIZE + 4 + (BIFFConstants.DIMENSIONS_SIZE + 4) +
+								    finalizeFile.Length + (BIFFConstants.EOF_SIZE + 4));
 							}
 							finalizeFile.Close();
 						}
@@ -733,18 +733,17 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						this.WriteSheetRecord("Sheet1", pageCount);
 					}
                    
-					this.WriteRecordHeader(C2.H3, C2.J3, null, 0, this.outputStream);
+					this.WriteRecordHeader(BIFFConstants.EOF, BIFFConstants.EOF_SIZE, null, 0, this.outputStream);
 					for (i = 0; i <= docCount - 1; i++)
 					{
 						this.WriteBofRecord(false);
 						ushort[] dimensions = new ushort[5];
-						ushort[] sht = dimensions;
-						this.WriteRecordHeader(C2.K3, C2.L3, sht, 10, this.outputStream);
+						this.WriteRecordHeader(BIFFConstants.DIMENSIONS, BIFFConstants.DIMENSIONS_SIZE, dimensions, BIFFConstants.DIMENSIONS_SIZE, this.outputStream);
 						if (this.Sheets.OneSheetPerPage)
 						{
 							finalizeFile = new FileStream(this.pageFiles[i].ToString(), FileMode.Open);
 							finalizeFile.Position = 0;
-							this.G1(finalizeFile, this.outputStream);
+							this.CopyStream(finalizeFile, this.outputStream);
 							finalizeFile.Close();
 							File.Delete(this.pageFiles[i].ToString());
 						}
@@ -753,7 +752,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 							for (int y = 0; y <= this.pageFiles.Count - 1; y++)
 							{
 								finalizeFile = new FileStream(this.pageFiles[y].ToString(), FileMode.Open);
-								this.G1(finalizeFile, this.outputStream);
+								this.CopyStream(finalizeFile, this.outputStream);
 								finalizeFile.Close();
 								File.Delete(this.pageFiles[y].ToString());
 							}
@@ -762,9 +761,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						{
 							this.WriteSheetSettings();
 						}
-						this.WriteRecordHeader(C2.H3, C2.J3, null, 0, this.outputStream);
+						this.WriteRecordHeader(BIFFConstants.EOF, BIFFConstants.EOF_SIZE, null, 0, this.outputStream);
 					}
-					K2 oleData = new K2();
+					CompoundFile oleData = new CompoundFile();
 					try
 					{
 						long dPos = this.outputStream.Position;
@@ -772,15 +771,15 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						byte[] output = new byte[(int)this.outputStream.Length];
 						this.outputStream.Read(output, 0, (int)this.outputStream.Length);
 						this.outputStream.Position = dPos;
-						oleData.bv.Write(output, 0, output.Length);
+						oleData.Book.Write(output, 0, output.Length);
 						this.outputStream.SetLength(0);
 						this.outputStream.Position = 0;
-						oleData.bu = this.outputStream;
-						oleData.O16();
+						oleData.Output = this.outputStream;
+						oleData.Write();
 					}
 					finally
 					{
-						oleData.A16();
+						oleData.Close();
 					}
 				}
 			}
@@ -829,7 +828,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			this.fonts = new FormatCollection();
 			this.formats = new FormatCollection();
 			this.colors = new FormatCollection();
-			this.drawingWriter = new J2();
+			this.drawingWriter = new DrawingWriter();
 			this.currentRow = 0;
 		}
 
@@ -885,7 +884,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			try
 			{
 				byte[] attributes = new byte[2];
-				E2 textDetail;
+				CellText textDetail;
 				byte fontIndex = 0;
 				int formatIndex = 0;
 				int numberFormat = 0;
@@ -901,7 +900,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				int p;
 				for (p = 0; p <= this.textItems.Count - 1; p++)
 				{
-					textDetail = (E2)this.textItems[p];
+					textDetail = (CellText)this.textItems[p];
 					switch (textDetail.CellType)
 					{
 						case CellValueType.String:
@@ -930,7 +929,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					fontIndex = (byte)(this.GetFontIndex(textDetail.Font.Name, textDetail.Font.GdiCharSet,
 					    (int)(textDetail.Font.SizeInPoints), textDetail.Font,
 					    this.FindColor(textDetail.TextColor)) + 5);
-					formatIndex = Convert.ToByte(this.GetFormatIndex(fontIndex, numberFormat, A2.Left) + 16);
+					formatIndex = Convert.ToByte(this.GetFormatIndex(fontIndex, numberFormat, CellAlignment.Left) + 16);
 					attributes[0] = (byte)(formatIndex & 0xFF);
 					attributes[1] = (byte)((formatIndex >> 8) & 0xFF);
 					
@@ -950,7 +949,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 								}
 								break;
 							default:
-							    this.currentRow = this.currentRow + (int)C2.o3[(int)this.Objects.LineSpacing] + 1;
+							    this.currentRow = this.currentRow + (int)BIFFConstants.SpacingRows[(int)this.Objects.LineSpacing] + 1;
 								break;
 						}
 						usedCells.Clear();
@@ -1165,11 +1164,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				Color dColor = Color.Black;
 				if (pen.PenType == PenType.SolidColor)
 				{
-					using (SolidBrush solid = new SolidBrush(pen.Color)) dColor = E2.GetColor(solid);
+					using (SolidBrush solid = new SolidBrush(pen.Color)) dColor = CellText.GetColor(solid);
 				}
 				else
 				{
-					dColor = E2.GetColor(pen.Brush);
+					dColor = CellText.GetColor(pen.Brush);
 				}
 				this.AddColor(dColor);
 				byte direction = 0;
@@ -1194,7 +1193,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					top += (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight;
 				}
-				this.drawingWriter.F15(ref this.pageStream, pen, this.GetColorIndex(dColor), this.ToColumn(Math.Min(x1, x2)), this.ToRow(top), this.ToColumn(Math.Min(x1, x2) + w), this.ToRow(top + h), direction);
+				this.drawingWriter.WriteLine(ref this.pageStream, pen, this.GetColorIndex(dColor), this.ToColumn(Math.Min(x1, x2)), this.ToRow(top), this.ToColumn(Math.Min(x1, x2) + w), this.ToRow(top + h), direction);
 			}
 		}
 
@@ -1259,7 +1258,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					szText = gfx.MeasureString(s.Length > 0 ? s : " ", font);
 					gfx.Dispose();
 					cont.Dispose();
-					Color dColor = E2.GetColor(brush);
+					Color dColor = CellText.GetColor(brush);
 					this.AddFont(font, dColor);
 					this.AddColor(dColor);
 					if (s.Length > 0) this.AddText(s, x, y, 0f, font, dColor);
@@ -1269,7 +1268,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				if (i == -1)
 				{
 					s = str;
-					Color textColor = E2.GetColor(brush);
+					Color textColor = CellText.GetColor(brush);
 					this.AddFont(font, textColor);
 					this.AddColor(textColor);
 					this.AddText(s, x, y, 0f, font, textColor);
@@ -1446,7 +1445,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					{
 						y += (this.CurrentPageNumber - 1) * this.PageProperties.PageHeight;
 					}
-					this.drawingWriter.E15(image, ref this.pageStream, this.Objects.ImageEncodeFormat,
+					this.drawingWriter.WritePicture(image, ref this.pageStream, this.Objects.ImageEncodeFormat,
                          this.ToColumn(x), this.ToRow(y), this.ToColumn(image.Width), this.ToRow(image.Height),
                          this.isGroupedShape);
 					this.Objects.ImageEncodeFormat = chosenFormat;

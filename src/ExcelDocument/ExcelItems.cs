@@ -7,7 +7,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// <summary>
 	/// Horizontal alignment of a cell
 	/// </summary>
-	internal enum A2
+	internal enum CellAlignment
 	{
 		Left,
 		Right,
@@ -17,13 +17,13 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// <summary>
 	/// A font of the workbook and its colour
 	/// </summary>
-	internal sealed class G2 : IDisposable
+	internal sealed class ExcelFont : IDisposable
 	{
 		private Font ownFont;
 		internal Font tFont;
 		internal string FontColor;
 
-		internal G2(string name, int size)
+		internal ExcelFont(string name, int size)
 		{
 			this.ownFont = new Font(name, size);
 			this.tFont = this.ownFont;
@@ -41,23 +41,23 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// <summary>
 	/// A cell format (XF) of the workbook
 	/// </summary>
-	internal sealed class D2
+	internal sealed class CellFormat
 	{
 		internal int FontIndex;
 		internal int FormatIndex;
-		internal A2 Alignment;
+		internal CellAlignment Alignment;
 	}
 
 	/// <summary>
 	/// A text drawn on a page, waiting for its cell
 	/// </summary>
-	internal sealed class E2
+	internal sealed class CellText
 	{
 		internal string Text;
 		internal float Width;
 		internal Font Font;
 		internal string TextColor;
-		internal A2 Alignment;
+		internal CellAlignment Alignment;
 		internal float Left;
 		internal float Top;
 		internal CellValueType CellType;
@@ -74,7 +74,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// <summary>
 	/// Size in pixels of a cell of the default column width and row height
 	/// </summary>
-	internal sealed class F2
+	internal sealed class CellSize
 	{
 		internal float Width = 64f;
 		internal float Height = 17f;

@@ -9,7 +9,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// <summary>
 	/// Writes the drawing objects of a sheet (BIFF5 OBJ records): lines and pictures
 	/// </summary>
-	internal sealed class J2
+	internal sealed class DrawingWriter
 	{
 		private int objectId;
 
@@ -17,7 +17,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// A line object from the top left to the bottom right cell position; direction is the
 		/// quadrant of its start (0 top left, 1 top right, 2 bottom right, 3 bottom left)
 		/// </summary>
-		internal void F15(ref MemoryStream pageStream, Pen pen, int colorIndex, double colLeft, double rowTop, double colRight, double rowBottom, byte direction)
+		internal void WriteLine(ref MemoryStream pageStream, Pen pen, int colorIndex, double colLeft, double rowTop, double colRight, double rowBottom, byte direction)
 		{
 			byte lineStyle = 0;
 			switch (pen.DashStyle)
@@ -42,7 +42,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// A picture object with the image as a 24-bit bitmap (IMDATA, and CONTINUE past the record limit);
 		/// metafiles are drawn into the bitmap
 		/// </summary>
-		internal void E15(Image image, ref MemoryStream pageStream, ExcelImageFormat format, double colLeft, double rowTop, double widthInColumns, double heightInRows, bool isGroupedShape)
+		internal void WritePicture(Image image, ref MemoryStream pageStream, ExcelImageFormat format, double colLeft, double rowTop, double widthInColumns, double heightInRows, bool isGroupedShape)
 		{
 			if (image.Width < 1 || image.Height < 1)
 			{
@@ -71,14 +71,14 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			BitConverter.GetBytes((ushort)1).CopyTo(data, 2);
 			BitConverter.GetBytes(bitmap.Length).CopyTo(data, 4);
 			bitmap.CopyTo(data, 8);
-			int record = C2.q3;
-			for (int offset = 0; offset < data.Length; offset += C2.u3)
+			int record = BIFFConstants.IMDATA;
+			for (int offset = 0; offset < data.Length; offset += BIFFConstants.MAX_RECORD_SIZE)
 			{
-				int length = Math.Min(C2.u3, data.Length - offset);
+				int length = Math.Min(BIFFConstants.MAX_RECORD_SIZE, data.Length - offset);
 				writer.Write((ushort)record);
 				writer.Write((ushort)length);
 				writer.Write(data, offset, length);
-				record = C2.t3;
+				record = BIFFConstants.CONTINUE;
 			}
 			writer.Flush();
 		}
@@ -89,7 +89,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private BinaryWriter WriteObject(Stream stream, ushort objectType, int length, double colLeft, double rowTop, double colRight, double rowBottom)
 		{
 			BinaryWriter writer = new BinaryWriter(stream);
-			writer.Write((ushort)C2.p3);
+			writer.Write((ushort)BIFFConstants.OBJ);
 			writer.Write((ushort)length);
 			writer.Write((uint)0);		// cObj
 			writer.Write(objectType);

@@ -8,7 +8,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 	/// Wraps the BIFF stream in an OLE2 compound file with one "Book" stream: 512-byte sectors,
 	/// [FAT][DIFAT][directory][Book]; a Book under 4096 bytes is padded so it needs no mini stream
 	/// </summary>
-	internal sealed class K2
+	internal sealed class CompoundFile
 	{
 		private const int SectorSize = 512;
 		private const int ENDOFCHAIN = -2;
@@ -19,16 +19,16 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// <summary>
 		/// The BIFF stream
 		/// </summary>
-		internal Stream bv = new MemoryStream();
+		internal Stream Book = new MemoryStream();
 
 		/// <summary>
 		/// Where the compound file is written; left open
 		/// </summary>
-		internal Stream bu;
+		internal Stream Output;
 
-		internal void O16()
+		internal void Write()
 		{
-			byte[] book = ((MemoryStream)this.bv).ToArray();
+			byte[] book = ((MemoryStream)this.Book).ToArray();
 			int bookLength = Math.Max(book.Length, 4096);
 			int dataSectors = (bookLength + SectorSize - 1) / SectorSize;
 			int fatSectors = 0, difatSectors = 0;
@@ -43,7 +43,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			int directorySector = fatSectors + difatSectors;
 			int firstDataSector = directorySector + 1;
 
-			BinaryWriter writer = new BinaryWriter(this.bu);
+			BinaryWriter writer = new BinaryWriter(this.Output);
 			// header
 			writer.Write(new byte[] {0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1});
 			writer.Write(new byte[16]);
@@ -117,9 +117,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			writer.Write(entry);
 		}
 
-		internal void A16()
+		internal void Close()
 		{
-			this.bv.Close();
+			this.Book.Close();
 		}
 	}
 }
