@@ -18,7 +18,7 @@ namespace JalnoTra.DigitalDocumentCreation.Tests
 			g.SelectedFormat = DocumentFormats.PNG;
 			Images.Images png = g.ImageProperties;
 			decimal shownContrast = 0;
-			DialogTests.WhenShown<B4>(delegate(B4 dialog)
+			DialogTests.WhenShown<ImageDlg>(delegate(ImageDlg dialog)
 			{
 				shownContrast = DialogTests.Field<NumericUpDown>(dialog, "nudTextContrast").Value;
 				DialogTests.Field<NumericUpDown>(dialog, "nudScaleX").Value = 2m;

@@ -36,8 +36,8 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		internal HTML()
 		{
-			this.Save.FileNameFilter = "*." + A3.strDefaultHTMLExt;
-			this.strDialogFilter = A3.strDialogFilter;
+			this.Save.FileNameFilter = "*." + HTMLConstants.strDefaultHTMLExt;
+			this.strDialogFilter = HTMLConstants.strDialogFilter;
 			this.imageFolder = "";
 			this.pages = new HTMLPages();
 			this.styleSheet = new HTMLStyleSheet();
@@ -100,7 +100,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		{
 			HTMLDlg dialog = new HTMLDlg();
 			dialog.ExportFilter = this;
-			dialog.SaveDialogFilter = A3.strDialogFilter + "|*." + A3.strAlternateHTMLExt + ";*." + A3.strDefaultHTMLExt;
+			dialog.SaveDialogFilter = HTMLConstants.strDialogFilter + "|*." + HTMLConstants.strAlternateHTMLExt + ";*." + HTMLConstants.strDefaultHTMLExt;
 			bool result = dialog.ShowDialog() == DialogResult.OK;
 			dialog.Dispose();
 			return result;
@@ -129,10 +129,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			try
 			{
 				string folder = this.imageFolder.Length > 0 ? this.imageFolder :
-					string.Format(A3.strSubDirectoryExt, Path.GetFileNameWithoutExtension(this.Save.FileName));
+					string.Format(HTMLConstants.strSubDirectoryExt, Path.GetFileNameWithoutExtension(this.Save.FileName));
 				string directory = Path.GetDirectoryName(Path.GetFullPath(this.Save.FileName));
 				this.imageEncodeFolder = folder.Replace('\\', '/') + "/";
-				this.imageCreateFolder = A3.SetDirectory(Path.Combine(directory, folder));
+				this.imageCreateFolder = HTMLConstants.SetDirectory(Path.Combine(directory, folder));
 				Directory.CreateDirectory(this.imageCreateFolder);
 				this.styleSheet.InitStyles();
 				this.styleSheet.CreateCssFileNames(this.imageEncodeFolder, this.Save.FileName);
@@ -218,10 +218,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		{
 			string nl = SupportClass.inLine;
 			StringBuilder page = new StringBuilder("<HTML>" + nl + "<HEAD>" + nl);
-			page.Append("<TITLE>" + A3.ConvertUTFEncoding(this.DocumentInfo.Title) + "</TITLE>" + nl);
-			page.Append("<META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/html; charset=" + A3.ISOCharSet + "\">" + nl);
-			page.Append("<META NAME=\"author\" CONTENT=\"" + A3.ConvertUTFEncoding(this.DocumentInfo.Author) + "\">" + nl);
-			page.Append("<META NAME=\"keywords\" CONTENT=\"" + A3.ConvertUTFEncoding(this.DocumentInfo.Keywords) + "\">" + nl);
+			page.Append("<TITLE>" + HTMLConstants.ConvertUTFEncoding(this.DocumentInfo.Title) + "</TITLE>" + nl);
+			page.Append("<META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/html; charset=" + HTMLConstants.ISOCharSet + "\">" + nl);
+			page.Append("<META NAME=\"author\" CONTENT=\"" + HTMLConstants.ConvertUTFEncoding(this.DocumentInfo.Author) + "\">" + nl);
+			page.Append("<META NAME=\"keywords\" CONTENT=\"" + HTMLConstants.ConvertUTFEncoding(this.DocumentInfo.Keywords) + "\">" + nl);
 			bool navigator = this.Navigator.ShowNavigator && !this.pages.AllPagesInSingleFile;
 			if (this.styleSheet.OptimizeStyles && this.styleSheet.SaveStylesInCSSFile)
 			{
@@ -273,7 +273,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					style += "; text-align:" + (format.Alignment == StringAlignment.Center ? "center" : "right");
 				}
 			}
-			string text = A3.ConvertUTFEncoding(s.Replace("\r", "")).Replace("&#10;", "<BR>");
+			string text = HTMLConstants.ConvertUTFEncoding(s.Replace("\r", "")).Replace("&#10;", "<BR>");
 			if (href != null && this.DocumentInfo.IncludeHyperLink)
 			{
 				text = "<A HREF=\"" + href.Replace("\"", "&quot;") + "\">" + text + "</A>";

@@ -16,10 +16,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		protected override void AddCategory()
 		{
 			base.AddCategory();
-			lbCategory.Items.Add(A3.strPagesFolderName);
-			lbCategory.Items.Add(A3.strNavigatorFolderName);
-			lbCategory.Items.Add(A3.strCSSFolderName);
-			lbCategory.Items.Add(A3.strJavaScriptFolderName);
+			lbCategory.Items.Add(HTMLConstants.strPagesFolderName);
+			lbCategory.Items.Add(HTMLConstants.strNavigatorFolderName);
+			lbCategory.Items.Add(HTMLConstants.strCSSFolderName);
+			lbCategory.Items.Add(HTMLConstants.strJavaScriptFolderName);
 		}
 
 		/// <summary>
@@ -27,7 +27,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		/// </summary>
 		private void edFilename_TextChanged(object sender, EventArgs e)
 		{
-			string folder = string.Format(A3.strSubDirectoryExt, Path.GetFileNameWithoutExtension(edFilename.Text));
+			string folder = string.Format(HTMLConstants.strSubDirectoryExt, Path.GetFileNameWithoutExtension(edFilename.Text));
 			if (txtImageFolder.Text.Length == 0 || txtImageFolder.Text == PreviousImageFolder)
 			{
 				txtImageFolder.Text = folder;

@@ -116,7 +116,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		public HTMLDlg()
 		{
 			InitializeComponent();
-			this.Text = A3.strDialogText;
+			this.Text = HTMLConstants.strDialogText;
 			cbNavigatorType.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorType)));
 			cbNavigatorOrientation.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorOrientation)));
 			cbNavigatorPosition.Items.AddRange(Enum.GetNames(typeof(HTMLPageNavigation.HTMLNavigatorPosition)));
@@ -1335,7 +1335,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		private void btnCSSFile_Click(object sender, System.EventArgs e)
 		{
-			fileDialog.Filter = A3.strCSSFileDialogFilter;
+			fileDialog.Filter = HTMLConstants.strCSSFileDialogFilter;
 			fileDialog.CheckFileExists = false;
 			if( fileDialog.ShowDialog() == DialogResult.OK )
 			{
@@ -1351,7 +1351,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 
 		private void btnJavaScriptFile_Click(object sender, System.EventArgs e)
 		{
-			fileDialog.Filter = A3.strJavaScriptFileDialogFilter;
+			fileDialog.Filter = HTMLConstants.strJavaScriptFileDialogFilter;
 			fileDialog.CheckFileExists = false;
 			if( fileDialog.ShowDialog() == DialogResult.OK )
 			{

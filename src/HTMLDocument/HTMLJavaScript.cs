@@ -36,7 +36,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					}
 					strJavaScriptFileName=strJavaScriptFileName.Replace('/',Path.DirectorySeparatorChar);
 					strJavaScriptFileName=Path.ChangeExtension(strJavaScriptFileName,".js");
-					strJavaScriptFileCreateName=JalnoTra.DigitalDocumentCreation.HTMLDocument.A3.GetDirectory(strJavaScriptFileName,Path.GetFullPath(fileName));
+					strJavaScriptFileCreateName=JalnoTra.DigitalDocumentCreation.HTMLDocument.HTMLConstants.GetDirectory(strJavaScriptFileName,Path.GetFullPath(fileName));
 					strJavaScriptFileCreateName+=Path.GetFileName(strJavaScriptFileName);
 					strJavaScriptFileCreateName=strJavaScriptFileCreateName.Replace('/',Path.DirectorySeparatorChar);
 					strJavaScriptFileName=strJavaScriptFileName.Replace("\\","/");

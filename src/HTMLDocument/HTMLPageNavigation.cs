@@ -541,10 +541,10 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			imageSourcePrevious = "";
 			imageSourceNext ="";
 			imageSourceLast ="";
-			navigatorTextFirst = A3.strCSSNavigatorFirst;
-			navigatorTextPrevious = A3.strCSSNavigatorPrevious;
-			navigatorTextNext = A3.strCSSNavigatorSelectPage;
-			navigatorTextLast = A3.strCSSNavigatorNext;
+			navigatorTextFirst = HTMLConstants.strCSSNavigatorFirst;
+			navigatorTextPrevious = HTMLConstants.strCSSNavigatorPrevious;
+			navigatorTextNext = HTMLConstants.strCSSNavigatorSelectPage;
+			navigatorTextLast = HTMLConstants.strCSSNavigatorNext;
 			orientationNavigator = HTMLNavigatorOrientation.Horizontal;
 			positionNavigator = HTMLNavigatorPosition.BottomRight;
 			typeNavigator = HTMLNavigatorType.FixedToScreen;
@@ -859,49 +859,49 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 				navigatorHTML = 
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>",
 						hrefPersFirst,
-						A3.strNavigatorFirstImageText,
-						A3.ConvertUTFEncoding (navigatorTextFirst)) + 
+						HTMLConstants.strNavigatorFirstImageText,
+						HTMLConstants.ConvertUTFEncoding (navigatorTextFirst)) + 
 					line + 
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersPrev,
-						A3.strNavigatorPrevImageText,
-						A3.ConvertUTFEncoding (navigatorTextPrevious)) + 
+						HTMLConstants.strNavigatorPrevImageText,
+						HTMLConstants.ConvertUTFEncoding (navigatorTextPrevious)) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersNext,
-						A3.strNavigatorNextImageText,
-						A3.ConvertUTFEncoding (navigatorTextNext)) + 
+						HTMLConstants.strNavigatorNextImageText,
+						HTMLConstants.ConvertUTFEncoding (navigatorTextNext)) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\" CLASS =\"SN\">{2}</A>", 
 						hrefPersLast,
-						A3.strNavigatorLastImageText,
-						A3.ConvertUTFEncoding (navigatorTextLast));
+						HTMLConstants.strNavigatorLastImageText,
+						HTMLConstants.ConvertUTFEncoding (navigatorTextLast));
 			}
 			else 
 			{
 				navigatorHTML = string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersFirst,
-						A3.strNavigatorFirstImageText,
+						HTMLConstants.strNavigatorFirstImageText,
 						this.imageWebFirst,
-						A3.strNavigatorFirstImageText) + 
+						HTMLConstants.strNavigatorFirstImageText) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersPrev,
-						A3.strNavigatorPrevImageText,
+						HTMLConstants.strNavigatorPrevImageText,
 						this.imageWebPrevious,
-						A3.strNavigatorPrevImageText) + 
+						HTMLConstants.strNavigatorPrevImageText) + 
 					line +
 						string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersNext,
-						A3.strNavigatorNextImageText,
+						HTMLConstants.strNavigatorNextImageText,
 						this.imageWebNext,
-						A3.strNavigatorNextImageText) + 
+						HTMLConstants.strNavigatorNextImageText) + 
 					line +
 					string.Format ("<A {0}TITLE=\"{1}\"><IMG SRC=\"{2}\" ALT=\"{3}\"></A>", 
 						hrefPersLast,
-						A3.strNavigatorLastImageText,
+						HTMLConstants.strNavigatorLastImageText,
 						this.imageWebLast,
-						A3.strNavigatorLastImageText);
+						HTMLConstants.strNavigatorLastImageText);
 			}
 			
 			return navigatorHTML;

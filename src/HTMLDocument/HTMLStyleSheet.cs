@@ -316,7 +316,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					cssFileEncodedName = this.cssFileEncodedName.Replace ('/', Path.DirectorySeparatorChar);
 					//use the .css extension
 					cssFileEncodedName = System.IO.Path.ChangeExtension (cssFileEncodedName, ".css");
-					cssFileCreateName = A3.GetDirectory (cssFileEncodedName, Path.GetFullPath(fileName));
+					cssFileCreateName = HTMLConstants.GetDirectory (cssFileEncodedName, Path.GetFullPath(fileName));
 					cssFileCreateName += System.IO.Path.GetFileName (cssFileEncodedName);
 					cssFileCreateName = this.cssFileCreateName.Replace ('/', Path.DirectorySeparatorChar);		
 					//use forward slashes for the encoded (URL) name

@@ -22,35 +22,35 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			{
 				case 5://exportBMP:
 					imageFormat=ImageFormat.Bmp;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strBMPDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strBMPDialogFilter;
 					break;
 				case 6://exportEMF:
 					imageFormat=ImageFormat.Emf;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strEMFDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strEMFDialogFilter;
 					break;
 				case 7://exportEXIF:
 					imageFormat=ImageFormat.Exif;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strEXIFDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strEXIFDialogFilter;
 					break;
 				case 8://exportGIF:
 					imageFormat=ImageFormat.Gif;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strGIFDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strGIFDialogFilter;
 					break;
 				case 9://exportJPEG:
 					imageFormat=ImageFormat.Jpeg;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strJPEGDialogFilter;
 					break;
 				case 10://exportPNG:
 					imageFormat=ImageFormat.Png;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strPNGDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strPNGDialogFilter;
 					break;
 				case 11://exportTIFF:
 					imageFormat=ImageFormat.Tiff;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strTIFFDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strTIFFDialogFilter;
 					break;
 				case 12://exportWMF:
 					imageFormat=ImageFormat.Wmf;
-					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.A4.strWMFDialogFilter;
+					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strWMFDialogFilter;
 					break;
 			}
 			Save.FileNameFilter="*."+imageFormat.ToString().ToLower();
@@ -96,11 +96,11 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 
 		protected internal override bool ShowSetupModal()
 		{
-			JalnoTra.DigitalDocumentCreation.Images.B4 objExportImageSetup=new JalnoTra.DigitalDocumentCreation.Images.B4();
+			JalnoTra.DigitalDocumentCreation.Images.ImageDlg objExportImageSetup=new JalnoTra.DigitalDocumentCreation.Images.ImageDlg();
 			objExportImageSetup.ExportFilter=this;
 			if(imageFormat==ImageFormat.Jpeg)
 			{				
-				objExportImageSetup.SaveDialogFilter=strDialogFilter+"|*."+JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGShortExt+";*."+JalnoTra.DigitalDocumentCreation.Images.A4.strJPEGShortExt2;
+				objExportImageSetup.SaveDialogFilter=strDialogFilter+"|*."+JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strJPEGShortExt+";*."+JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strJPEGShortExt2;
 			}
 			else
 			{

@@ -6,7 +6,7 @@ using System.IO;
 
 namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 {
-	internal class A3 : CommonConstants
+	internal class HTMLConstants : CommonConstants
 	{
 		#region "Constants and Fields"
 

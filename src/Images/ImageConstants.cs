@@ -3,7 +3,7 @@ using System.Drawing.Imaging;
 
 namespace JalnoTra.DigitalDocumentCreation.Images
 {
-	internal class A4 : CommonConstants
+	internal class ImageConstants : CommonConstants
 	{
 		#region "Fields"
 

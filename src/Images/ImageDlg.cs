@@ -8,7 +8,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 	/// <summary>
 	/// Setup dialog of the image export: the file and the image attributes
 	/// </summary>
-	internal sealed class B4 : MainDlg
+	internal sealed class ImageDlg : MainDlg
 	{
 		private System.Windows.Forms.TabPage tpImage;
 		private System.Windows.Forms.Label lblImageProperties;
@@ -23,7 +23,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		private System.Windows.Forms.ComboBox cbSmoothingMode;
 		private System.Windows.Forms.ComboBox cbPixelOffsetMode;
 
-		internal B4()
+		internal ImageDlg()
 		{
 			this.tpImage = new TabPage();
 			this.lblImageProperties = new Label();
@@ -38,11 +38,11 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			this.lblImageProperties.Font = new Font("Verdana", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 			this.lblImageProperties.ForeColor = Color.White;
 			this.lblImageProperties.Size = new Size(382, 32);
-			this.lblImageProperties.Text = A4.strImageSetupDialogText;
+			this.lblImageProperties.Text = ImageConstants.strImageSetupDialogText;
 			this.lblImageProperties.TextAlign = ContentAlignment.MiddleCenter;
 			this.tpImage.Controls.Add(this.lblImageProperties);
 			this.tpImage.Size = new Size(382, 343);
-			this.tpImage.Text = A4.strImageSetupDialogText;
+			this.tpImage.Text = ImageConstants.strImageSetupDialogText;
 			this.tcExport.Controls.Add(this.tpImage);
 			this.Load += new EventHandler(this.MainDlg_Load);
 		}
@@ -86,7 +86,7 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		protected override void AddCategory()
 		{
 			base.AddCategory();
-			this.lbCategory.Items.Add(A4.strImageSetupDialogText);
+			this.lbCategory.Items.Add(ImageConstants.strImageSetupDialogText);
 		}
 
 		protected override void LoadFromFilter()
