@@ -128,21 +128,21 @@ namespace JalnoTra.DigitalDocumentCreation
 			frmtColl.AddObject(DocumentFormats.DOC.ToString() , doc); 
 			excel = new JalnoTra.DigitalDocumentCreation.ExcelDocument.Excel(); 
 			frmtColl.AddObject(DocumentFormats.EXCEL.ToString() , excel); 
-			bmp = new JalnoTra.DigitalDocumentCreation.Images.Images(5); 
+			bmp = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.BMP); 
 			frmtColl.AddObject(DocumentFormats.BMP.ToString() , bmp); 
-			emf = new JalnoTra.DigitalDocumentCreation.Images.Images(6); 
+			emf = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.EMF); 
 			frmtColl.AddObject(DocumentFormats.EMF.ToString() , emf); 
-			exif = new JalnoTra.DigitalDocumentCreation.Images.Images(7); 
+			exif = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.Exif); 
 			frmtColl.AddObject(DocumentFormats.Exif.ToString() , exif); 
-			gif = new JalnoTra.DigitalDocumentCreation.Images.Images( 8); 
+			gif = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.GIF); 
 			frmtColl.AddObject(DocumentFormats.GIF.ToString() , gif); 
-			jpeg = new JalnoTra.DigitalDocumentCreation.Images.Images(9); 
+			jpeg = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.JPEG); 
 			frmtColl.AddObject(DocumentFormats.JPEG.ToString() , jpeg); 
-			png = new JalnoTra.DigitalDocumentCreation.Images.Images(10); 
+			png = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.PNG); 
 			frmtColl.AddObject(DocumentFormats.PNG.ToString() , png); 
-			tiff = new JalnoTra.DigitalDocumentCreation.Images.Images(11); 
+			tiff = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.TIFF); 
 			frmtColl.AddObject(DocumentFormats.TIFF.ToString() , tiff); 
-			wmf = new JalnoTra.DigitalDocumentCreation.Images.Images( 12 ); 
+			wmf = new JalnoTra.DigitalDocumentCreation.Images.Images((int)DocumentFormats.WMF); 
 			frmtColl.AddObject(DocumentFormats.WMF.ToString() , wmf); 
 
 			//Default Format
@@ -586,28 +586,28 @@ namespace JalnoTra.DigitalDocumentCreation
 		
 		private PointF[] ConvertPointF( Point[] srcPoints)
 		{
-			PointF[] Pnt = new PointF[(int) ((long) srcPoints.Length -1 +  1)];
+			PointF[] points = new PointF[srcPoints.Length];
 			int i = 0 ;
-			for (i = 0; i <= Pnt.Length - 1; i++)
+			for (i = 0; i <= points.Length - 1; i++)
 			{		
-				Pnt[i].X = (float)srcPoints[i].X ;
-				Pnt[i].Y = (float)srcPoints[i].Y ;
+				points[i].X = srcPoints[i].X ;
+				points[i].Y = srcPoints[i].Y ;
 			}
-			return Pnt;
+			return points;
 		}
 		
 		private RectangleF[] ConvertRectangleF(Rectangle[] srcRects)
 		{
-			RectangleF[] Rect = new RectangleF[(int) ((long) srcRects.Length -1 +  1)];
+			RectangleF[] rects = new RectangleF[srcRects.Length];
 			int i = 0 ;
-			for (i = 0; i <= Rect.Length - 1; i++)
+			for (i = 0; i <= rects.Length - 1; i++)
 			{		
-				Rect[i].X = (float)srcRects[i].X ;
-				Rect[i].Y = (float)srcRects[i].Y ;
-				Rect[i].Width = (float)srcRects[i].Width ;
-				Rect[i].Height = (float)srcRects[i].Height ;
+				rects[i].X = srcRects[i].X ;
+				rects[i].Y = srcRects[i].Y ;
+				rects[i].Width = srcRects[i].Width ;
+				rects[i].Height = srcRects[i].Height ;
 			}
-			return Rect;
+			return rects;
 		}	
 	
 		private void checkMarkers( string  Identifier ) 
@@ -1369,7 +1369,7 @@ namespace JalnoTra.DigitalDocumentCreation
 		public void DrawImage(Image image, Point point)
 		{
 			if(ActiveObject.IsExportCanceled) return ;
-			ActiveObject.DrawImage(image, (float) point.X , (float) point.Y ) ;
+			ActiveObject.DrawImage(image, point.X , point.Y ) ;
 		}
 
 		/// <summary>
@@ -1389,7 +1389,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			System.Windows.Forms.Application.DoEvents() ;					
 
 			if(ActiveObject.IsExportCanceled) return ;
-			ActiveObject.DrawImage( image , (float) rect.X , (float) rect.Y , (float) rect.Width , (float) rect.Height) ;
+			ActiveObject.DrawImage( image , rect.X , rect.Y , rect.Width , rect.Height) ;
 		}
  
 		/// <summary>
@@ -1412,7 +1412,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			System.Windows.Forms.Application.DoEvents() ;					
 
 			if(ActiveObject.IsExportCanceled) return ;
-			ActiveObject.DrawImage( image , (float) x , (float) y , (float) width , (float) height) ;
+			ActiveObject.DrawImage( image , x , y , width , height) ;
 		}
 
 		/// <summary>
@@ -1436,7 +1436,7 @@ namespace JalnoTra.DigitalDocumentCreation
 			System.Windows.Forms.Application.DoEvents() ;					
 
 			if(ActiveObject.IsExportCanceled) return ;
-			ActiveObject.DrawImage( image , (float) x , (float) y ) ;
+			ActiveObject.DrawImage( image , x , y ) ;
 		}
 			
 

@@ -20,35 +20,35 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 		{
 			switch(imageType)
 			{
-				case 5://exportBMP:
+				case (int)DocumentFormats.BMP:
 					imageFormat=ImageFormat.Bmp;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strBMPDialogFilter;
 					break;
-				case 6://exportEMF:
+				case (int)DocumentFormats.EMF:
 					imageFormat=ImageFormat.Emf;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strEMFDialogFilter;
 					break;
-				case 7://exportEXIF:
+				case (int)DocumentFormats.Exif:
 					imageFormat=ImageFormat.Exif;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strEXIFDialogFilter;
 					break;
-				case 8://exportGIF:
+				case (int)DocumentFormats.GIF:
 					imageFormat=ImageFormat.Gif;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strGIFDialogFilter;
 					break;
-				case 9://exportJPEG:
+				case (int)DocumentFormats.JPEG:
 					imageFormat=ImageFormat.Jpeg;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strJPEGDialogFilter;
 					break;
-				case 10://exportPNG:
+				case (int)DocumentFormats.PNG:
 					imageFormat=ImageFormat.Png;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strPNGDialogFilter;
 					break;
-				case 11://exportTIFF:
+				case (int)DocumentFormats.TIFF:
 					imageFormat=ImageFormat.Tiff;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strTIFFDialogFilter;
 					break;
-				case 12://exportWMF:
+				case (int)DocumentFormats.WMF:
 					imageFormat=ImageFormat.Wmf;
 					strDialogFilter=JalnoTra.DigitalDocumentCreation.Images.ImageConstants.strWMFDialogFilter;
 					break;
@@ -88,8 +88,8 @@ namespace JalnoTra.DigitalDocumentCreation.Images
 			System.Drawing.Rectangle bounds = new System.Drawing.Rectangle (0,0,PageProperties.PageWidth,PageProperties.PageHeight);
 			if(ImageAttributes.ScaleX>1 | ImageAttributes.ScaleY>1)
 			{
-				bounds.Width=(int)((float)PageProperties.PageWidth*ImageAttributes.ScaleX);		
-				bounds.Height=(int)((float)PageProperties.PageHeight*ImageAttributes.ScaleY);		
+				bounds.Width=(int)(PageProperties.PageWidth*ImageAttributes.ScaleX);		
+				bounds.Height=(int)(PageProperties.PageHeight*ImageAttributes.ScaleY);		
 			}
 			return bounds;
 		}

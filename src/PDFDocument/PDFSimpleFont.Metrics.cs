@@ -23,9 +23,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				SystemFont.GetTextMetrics(hdc, ref textMetric);
 				flags = PDFConstants.FixedPitchFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.TMPF_FIXED_PITCH) == 0)]
 					+ PDFConstants.SerifFlag[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == PDFConstants.FF_ROMAN)]
-					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == 2)]
+					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == (byte)FontCharset.SYMBOL_CHARSET)]
 					+ PDFConstants.ScriptFlag[Convert.ToByte((textMetric.tmPitchAndFamily & 0xF0) == PDFConstants.FF_SCRIPT)]
-					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != 2)]
+					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != (byte)FontCharset.SYMBOL_CHARSET)]
 					+ PDFConstants.ItalicFlag[Convert.ToByte(textMetric.tmItalic != 0)];
 				ascent = (int)CommonConstants.PixelsToPoints(textMetric.tmAscent);
 				descent = -(int)CommonConstants.PixelsToPoints(textMetric.tmDescent);

@@ -94,9 +94,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 				SystemFont.GetTextMetrics(hdc, ref textMetric);
 				f = PDFConstants.FixedPitchFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.TMPF_FIXED_PITCH) == 0)] 
 					+ PDFConstants.SerifFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.FF_ROMAN) != 0)] 
-					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == 2)] 
+					+ PDFConstants.SymbolicFlag[Convert.ToByte(textMetric.tmCharSet == (byte)FontCharset.SYMBOL_CHARSET)] 
 					+ PDFConstants.ScriptFlag[Convert.ToByte((textMetric.tmPitchAndFamily & PDFConstants.FF_SCRIPT) != 0)] 
-					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != 2)] 
+					+ PDFConstants.NonsymbolicFlag[Convert.ToByte(textMetric.tmCharSet != (byte)FontCharset.SYMBOL_CHARSET)] 
 					+ PDFConstants.ItalicFlag[Convert.ToByte(textMetric.tmItalic != 0)];
 			}
 			finally
@@ -147,7 +147,6 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				return "";
 			}
-			new ASCIIEncoding();
 			char[] chrArray = text.ToCharArray();
 			string str = "";
 			int length = chrArray.Length;

@@ -859,8 +859,7 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		protected internal override void DrawString(string s, Font font, Brush brush, float x, float y, StringFormat format)
 		{
-			RectangleF rectangleF = new RectangleF(x, y, 0f, 0f);
-			this.WriteTextString(s, font, brush, rectangleF, format);
+			this.WriteTextString(s, font, brush, new RectangleF(x, y, 0f, 0f), format);
 		}
 
 		protected internal override void DrawString(string s, Font font, Brush brush, RectangleF layoutRectangle, StringFormat format)
@@ -884,17 +883,17 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 			MemoryStream stream = new MemoryStream();
 			Graphics formGraphics = form.CreateGraphics();
 			IntPtr hdc = formGraphics.GetHdc();
-			Metafile image2 = new Metafile(stream, hdc);
+			Metafile metafile = new Metafile(stream, hdc);
 			formGraphics.ReleaseHdc(hdc);
 			formGraphics.Dispose();
-			Graphics graphics = Graphics.FromImage(image2);
+			Graphics graphics = Graphics.FromImage(metafile);
 			graphics.DrawImage(image, x, y, width, height);
 			graphics.Dispose();
 			graphics = null;
 			form.Dispose();
 			form = null;
-			this.DrawImage(image2, x, y);
-			image2.Dispose();
+			this.DrawImage(metafile, x, y);
+			metafile.Dispose();
 		}
 
 		protected internal override void DrawImage(Image image, float x, float y)

@@ -14,8 +14,7 @@ namespace Aspose.Obfuscator
         {
             get
             {
-                var lino = smk;
-                return lino;
+                return smk;
             }
             set
             {
