@@ -210,30 +210,30 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private int GetFormatIndex (int fontIndex, int formatIndex, CellAlignment textAlignment)
 		{
-			string str = "";
+			string alignment = "";
 			switch (textAlignment)
 			{
 				case CellAlignment.Left:
-					str = "AlignLeft";
+					alignment = "AlignLeft";
 
 					break;
 				case CellAlignment.Right:
-					str = "AlignRight";
+					alignment = "AlignRight";
 					break;
 				case CellAlignment.Center:
-					str = "AlignCenter";
+					alignment = "AlignCenter";
 
 					break;
 			}
-			string str1 = fontIndex.ToString() + " " + formatIndex.ToString() + " " + str;
-			int idx = this.formats.IndexOf(str1);
+			string formatKey = fontIndex.ToString() + " " + formatIndex.ToString() + " " + alignment;
+			int idx = this.formats.IndexOf(formatKey);
 			if (idx == -1)
 			{
 				CellFormat formatDetail = new CellFormat ();
 				formatDetail.FontIndex = fontIndex;
 				formatDetail.FormatIndex = formatIndex;
 				formatDetail.Alignment = textAlignment;
-				return this.formats.AddObject(str1, formatDetail);
+				return this.formats.AddObject(formatKey, formatDetail);
 			}
 			return idx;
 		}
@@ -370,8 +370,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				position[0] = UInt16.MaxValue;
 				this.IsExportCanceled = true;
 			}
-			string str1 = data;
-			str1 = str1.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
+			string number = data;
+			number = number.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
 			switch (cellType)
 			{
 				case CellValueType.Double:
@@ -380,7 +380,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				case CellValueType.Percentage:
 					this.WriteRecordHeader(BIFFConstants.NUMBER, BIFFConstants.NUMBER_SIZE, null, 0, this.pageStream);
                     
-					dblData = Convert.ToDouble(str1);
+					dblData = Convert.ToDouble(number);
 					datasize = 8;
 					break;
 				default:
@@ -408,12 +408,12 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private void InsertText (CellText textDetails, ref ArrayList aTextList)
 		{
 			int i;
-			CellText txtDtails = new CellText();
+			CellText item = new CellText();
 			i = aTextList.Count - 1;
 			for(;i >= 0; i--) {
-				txtDtails = (CellText)(aTextList[i]);
+				item = (CellText)(aTextList[i]);
                 
-				if (((textDetails.Top > txtDtails.Top)) || (textDetails.Top == txtDtails.Top && textDetails.Left >= txtDtails.Left)) {
+				if (((textDetails.Top > item.Top)) || (textDetails.Top == item.Top && textDetails.Left >= item.Left)) {
 					break;
 				}
 			}
@@ -446,7 +446,6 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 
 		private void WriteSheetRecord (string sheetName, int sheetStartPos)
 		{
-			string str = sheetName;
 			byte[] sheetsData = new byte[BIFFConstants.BOUNDSHEET_SIZE];
 			sheetsData[0] = Convert.ToByte(sheetStartPos & 0xFF);
 			sheetsData[1] = Convert.ToByte((sheetStartPos >> 8) & 0xFF);
@@ -454,10 +453,10 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			sheetsData[3] = Convert.ToByte((sheetStartPos >> 24) & 0xFF);
 			sheetsData[4] = 0;
 			sheetsData[5] = 0;
-			sheetsData[6] = Convert.ToByte(str.Length);
-			this.WriteRecordHeader(BIFFConstants.BOUNDSHEET, str.Length + BIFFConstants.BOUNDSHEET_SIZE, null, 0, this.outputStream);
+			sheetsData[6] = Convert.ToByte(sheetName.Length);
+			this.WriteRecordHeader(BIFFConstants.BOUNDSHEET, sheetName.Length + BIFFConstants.BOUNDSHEET_SIZE, null, 0, this.outputStream);
 			this.outputStream.Write(sheetsData, 0, sheetsData.Length);
-			this.WriteText(this.outputStream, str);
+			this.WriteText(this.outputStream, sheetName);
 		}
 
 		private void WriteFixedRecord ()
@@ -531,26 +530,26 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			textDetails.CellType = CellValueType.String;
 			if (! this.Cells.AllTextInGeneralFormat)
 			{
-				string str5 = aText; 
-				string str4 = null; 
-				string str1 = null; 
-			    str5 = str5.Trim();
+				string trimmed = aText; 
+				string currency = null; 
+				string percent = null; 
+			    trimmed = trimmed.Trim();
 				if (NumberFormatInfo.CurrentInfo.NumberGroupSeparator != NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)
 				{
-					goodFloat = str5.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
+					goodFloat = trimmed.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
 				}
                 
 				if (goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol, 0, goodFloat.Length) == 0)
 				{
-					str4 = goodFloat.Substring(1, goodFloat.Length - 1);
+					currency = goodFloat.Substring(1, goodFloat.Length - 1);
 				}
 				else if (goodFloat.Length > 0 && goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.CurrencySymbol, 0, goodFloat.Length) == goodFloat.Length - 1)
 				{
-					str4 = goodFloat.Substring(0, goodFloat.Length - 1);
+					currency = goodFloat.Substring(0, goodFloat.Length - 1);
 				}
 				else if (goodFloat.Length > 0 && goodFloat.IndexOf(NumberFormatInfo.CurrentInfo.PercentSymbol, 0, goodFloat.Length) == goodFloat.Length - 1)
 				{
-					str1 = goodFloat.Substring(0, goodFloat.Length - 1);
+					percent = goodFloat.Substring(0, goodFloat.Length - 1);
 				}
 				if (this.IsNumeric(goodFloat))
 				{
@@ -563,17 +562,17 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 						textDetails.CellType = CellValueType.Integer;
 					}
 				}
-				else if (null != str4 & this.IsNumeric(str4))
+				else if (null != currency & this.IsNumeric(currency))
 				{
 					textDetails.CellType = CellValueType.Currency;
-					textDetails.Text = str4;
+					textDetails.Text = currency;
 				}
-				else if (null != str1 & this.IsNumeric(str1))
+				else if (null != percent & this.IsNumeric(percent))
 				{
-					double dPercent = Convert.ToDouble(str1) / 100;
-					str1 = Convert.ToString(dPercent);
+					double dPercent = Convert.ToDouble(percent) / 100;
+					percent = Convert.ToString(dPercent);
 					textDetails.CellType = CellValueType.Percentage;
-					textDetails.Text = str1;
+					textDetails.Text = percent;
 				}
 				else
 				{
@@ -591,41 +590,41 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		private void WriteFormatRecord (bool IsStyleRecord, int aFontIndex,
 		    int aFormatIndex, CellAlignment aTextAlignment)
 		{
-			byte[] byt = new byte[16];
-			byt[0] = Convert.ToByte(aFontIndex & 0xFF);
-			byt[1] = Convert.ToByte((aFontIndex >> 8) & 0xFF);
-			byt[2] = Convert.ToByte(aFormatIndex & 0xFF);
-			byt[3] = Convert.ToByte((aFormatIndex >> 8) & 0xFF);
-			byt[4] = 1;
-			byt[5] = 0;
-			byt[6] = 0x20;
+			byte[] record = new byte[16];
+			record[0] = Convert.ToByte(aFontIndex & 0xFF);
+			record[1] = Convert.ToByte((aFontIndex >> 8) & 0xFF);
+			record[2] = Convert.ToByte(aFormatIndex & 0xFF);
+			record[3] = Convert.ToByte((aFormatIndex >> 8) & 0xFF);
+			record[4] = 1;
+			record[5] = 0;
+			record[6] = 0x20;
 			if (aTextAlignment == CellAlignment.Center)
 			{
-				byt[6] = 0x22;
+				record[6] = 0x22;
 			}
 			else if (aTextAlignment == CellAlignment.Right)
 			{
-				byt[6] = 0x23;
+				record[6] = 0x23;
 			}
-			byt[7] = 0;
-			byt[8] = 0xC0;
-			byt[9] = 0x20;
-			byt[10] = 0;
-			byt[11] = 0;
-			byt[12] = 0;
-			byt[13] = 0;
-			byt[14] = 0;
-			byt[15] = 0;
+			record[7] = 0;
+			record[8] = 0xC0;
+			record[9] = 0x20;
+			record[10] = 0;
+			record[11] = 0;
+			record[12] = 0;
+			record[13] = 0;
+			record[14] = 0;
+			record[15] = 0;
 			if (IsStyleRecord)
 			{
-				byt[2] = 0;
-				byt[3] = 0;
-				byt[4] = 0xF5;
-				byt[5] = 0xFF;
-				byt[7] = 0xF4;
+				record[2] = 0;
+				record[3] = 0;
+				record[4] = 0xF5;
+				record[5] = 0xFF;
+				record[7] = 0xF4;
 			}
 			this.WriteRecordHeader(BIFFConstants.XF, 16, null, 0, this.outputStream);
-			this.outputStream.Write(byt, 0, byt.Length);
+			this.outputStream.Write(record, 0, record.Length);
 		}
 
 		/// <summary>
@@ -693,8 +692,8 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 					this.WriteFormatRecord(false, 0, 0, CellAlignment.Left);
 					for (i = 0; i <= this.formats.Count - 1; i++)
 					{
-						CellFormat esd = (CellFormat)this.formats[i];
-						this.WriteFormatRecord(false, esd.FontIndex, esd.FormatIndex, esd.Alignment);
+						CellFormat format = (CellFormat)this.formats[i];
+						this.WriteFormatRecord(false, format.FontIndex, format.FormatIndex, format.Alignment);
 					}
 					this.WriteFixedRecord();
 					this.WritePalette();
@@ -806,11 +805,11 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 		/// </summary>
 		protected internal override bool ShowSetupModal ()
 		{
-			EXCELDlg p = new EXCELDlg ();
-			p.ExportFilter = this;
-			bool bShow = p.ShowDialog() == DialogResult.OK;
-			p.Dispose();
-			return bShow;
+			EXCELDlg dialog = new EXCELDlg ();
+			dialog.ExportFilter = this;
+			bool result = dialog.ShowDialog() == DialogResult.OK;
+			dialog.Dispose();
+			return result;
 		}
 
 		/// <summary>
@@ -988,9 +987,9 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				this.textItems.Clear();
 				this.pageStream.Position = 0;
 				this.pageStream.Position = 0;
-				string dd = System.IO.Path.GetTempFileName();
-				this.pageFiles.Add(dd);
-				FileStream pageFile = new FileStream(dd, FileMode.Create);
+				string pageFileName = System.IO.Path.GetTempFileName();
+				this.pageFiles.Add(pageFileName);
+				FileStream pageFile = new FileStream(pageFileName, FileMode.Create);
 				pageFile.Write(this.pageStream.ToArray(), 0, this.pageStream.ToArray().Length);
 				pageFile.Close();
                 pageFile = null;
@@ -1307,7 +1306,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 			int j = 1;
 			int lastpos = 0;
 			int lastSpacePos = 0;
-			double c2 = this.GetOffset("s", font);
+			double offset = this.GetOffset("s", font);
 
 			if ((szText.Width > distanceAllowed) || (str.IndexOf('\n') > 0))
 			{
@@ -1315,7 +1314,7 @@ namespace JalnoTra.DigitalDocumentCreation.ExcelDocument
 				{
 					strcache = str.Substring(0, j);
 					lastpos = (int)graphics.MeasureString(strcache, font).Width;
-					if (lastpos > (distanceAllowed - c2))
+					if (lastpos > (distanceAllowed - offset))
 					{
 						lastSpacePos = strcache.LastIndexOf(" ");
 						if (lastSpacePos > 0)

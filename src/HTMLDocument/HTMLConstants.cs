@@ -124,22 +124,22 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		}
 		internal static string ConvertUTFEncoding(string text)
 		{						
-			string str="";
-			char[] str1=text.ToCharArray();			
+			string encoded="";
+			char[] chars=text.ToCharArray();			
 			int num=0;
-			for(int i=0;i<str1.Length;i++)
+			for(int i=0;i<chars.Length;i++)
 			{
-				num=Convert.ToInt32(str1[i]);
+				num=Convert.ToInt32(chars[i]);
 				if(char.IsSurrogatePair(text,i))
 				{
 					num=char.ConvertToUtf32(text,i++);
 				}
 				if(num!=0)
 				{
-					str+="&#"+num.ToString()+";";
+					encoded+="&#"+num.ToString()+";";
 				}				
 			}
-			return str;
+			return encoded;
 		}		
 		internal static string GetDirectory(string dir,string referenceDir)
 		{			

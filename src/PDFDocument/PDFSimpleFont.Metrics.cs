@@ -10,11 +10,11 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		/// </summary>
 		private void ReadMetrics(Font font)
 		{
-			Font font1 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
-			MeasureCharWidths(font1);
+			Font font1000 = new Font(font.Name, 1000f, font.Style, GraphicsUnit.Point, font.GdiCharSet, font.GdiVerticalFont);
+			MeasureCharWidths(font1000);
 			IntPtr hdc = SystemFont.GetDC(IntPtr.Zero);
-			IntPtr hFont1 = font1.ToHfont();
-			IntPtr hFont = SystemFont.SelectObject(hdc, hFont1);
+			IntPtr hFont1000 = font1000.ToHfont();
+			IntPtr hFont = SystemFont.SelectObject(hdc, hFont1000);
 			int mapMode = SystemFont.GetMapMode(hdc);
 			try
 			{
@@ -44,9 +44,9 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 			{
 				SystemFont.SetMapMode(hdc, mapMode);
 				SystemFont.SelectObject(hdc, hFont);
-				SystemFont.DeleteObject(hFont1);
+				SystemFont.DeleteObject(hFont1000);
 				SystemFont.ReleaseDC(IntPtr.Zero, hdc);
-				font1.Dispose();
+				font1000.Dispose();
 			}
 		}
 	}

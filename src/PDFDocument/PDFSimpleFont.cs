@@ -38,55 +38,55 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 		private void MeasureCharWidths(Font font)
 		{
 			IntPtr hdc;
-			Graphics hGraph;
+			Graphics graphics;
 			int c;
 			char ch;
 			hdc = SystemFont.GetDC(IntPtr.Zero);
-			hGraph = Graphics.FromHdc(hdc);
+			graphics = Graphics.FromHdc(hdc);
 			for( c=0; c<224; c++)
 			{
 				ch = Convert.ToChar(c+32); 
-				charWidths[c] = (int)CommonConstants.PixelsToPoints(hGraph.MeasureString(ch.ToString(), font, int.MaxValue, CommonConstants.Typographic()).Width);
+				charWidths[c] = (int)CommonConstants.PixelsToPoints(graphics.MeasureString(ch.ToString(), font, int.MaxValue, CommonConstants.Typographic()).Width);
 			}
-			hGraph.Dispose();
-			hGraph = null;
+			graphics.Dispose();
+			graphics = null;
 			SystemFont.ReleaseDC(IntPtr.Zero, hdc);
 		}
 		
 		internal static PDFSimpleFont Create(Font font, int index, int fontObjectNumber, int fontDescriptorObjectNumber)
 		{
-			PDFSimpleFont c = new PDFSimpleFont(index);
-			c.fontObjectNumber = fontObjectNumber;
-			c.fontDescriptorObjectNumber = fontDescriptorObjectNumber;
-			c.ReadMetrics(font);
-			return c;
+			PDFSimpleFont simpleFont = new PDFSimpleFont(index);
+			simpleFont.fontObjectNumber = fontObjectNumber;
+			simpleFont.fontDescriptorObjectNumber = fontDescriptorObjectNumber;
+			simpleFont.ReadMetrics(font);
+			return simpleFont;
 		}
 
 
 		internal string GetPDFFontObject(string baseFont)
 		{
-			string s;
+			string widths;
 			int c;
-			string s1;
-			s="";
+			string font;
+			widths="";
 			for(c=0; c<224; c++)
 			{
-				s = s + charWidths[c].ToString() + " ";
+				widths = widths + charWidths[c].ToString() + " ";
 			}
-			s = s.Trim();
-			s1 = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontIndex.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + s + "]" + CommonConstants.nl + "/FontDescriptor " + PDFConstants.ObjectReference(fontDescriptorObjectNumber);
-			return s1;
+			widths = widths.Trim();
+			font = "/Type /Font" + CommonConstants.nl + "/Subtype /TrueType" + CommonConstants.nl + "/Name /F" + fontIndex.ToString() + CommonConstants.nl + "/BaseFont /" + baseFont + CommonConstants.nl + "/Encoding /WinAnsiEncoding" + CommonConstants.nl + "/FirstChar 32" + CommonConstants.nl + "/LastChar 255" + CommonConstants.nl + "/Widths [" + widths + "]" + CommonConstants.nl + "/FontDescriptor " + PDFConstants.ObjectReference(fontDescriptorObjectNumber);
+			return font;
 
 		}
 
 		internal string GetPDFFontDescriptor(string baseFont)
 		{
-			string s;
-			s = "/Type /FontDescriptor" + CommonConstants.nl + "/FontName /" + baseFont + CommonConstants.nl + "/Flags " + flags.ToString() + CommonConstants.nl
+			string descriptor;
+			descriptor = "/Type /FontDescriptor" + CommonConstants.nl + "/FontName /" + baseFont + CommonConstants.nl + "/Flags " + flags.ToString() + CommonConstants.nl
 				+ "/FontBBox [" + fontBBox.Left + " " + fontBBox.Height + " " + fontBBox.Width + " " + fontBBox.Top + "]" + CommonConstants.nl
 				+ "/Ascent " + ascent.ToString() + CommonConstants.nl + "/Descent " + descent.ToString() + CommonConstants.nl + "/CapHeight " + capHeight.ToString() + CommonConstants.nl
 				+ "/AvgWidth " + avgWidth.ToString() + CommonConstants.nl + "/MaxWidth " + maxWidth.ToString() + CommonConstants.nl + "/StemV " + stemV.ToString() + CommonConstants.nl + "/ItalicAngle " + italicAngle.ToString();
-			return s;
+			return descriptor;
 		}
 
 

@@ -206,140 +206,141 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		private void WriteBrush(ref XmlNode MediaryNode, Brush brush)
 		{
-			XmlNode xmlNode;
-			XmlNode xmlNode2;
+			XmlNode solidBrushNode;
+			XmlNode colorNode;
 			if (brush is SolidBrush)
 			{
-				xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "SolidBrush", "");
-				MediaryNode.AppendChild(xmlNode);
-				xmlNode2 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
-				xmlNode.AppendChild(xmlNode2);
-				this.WriteColorNode(ref xmlNode2, ((SolidBrush)brush).Color);
+				solidBrushNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "SolidBrush", "");
+				MediaryNode.AppendChild(solidBrushNode);
+				colorNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
+				solidBrushNode.AppendChild(colorNode);
+				this.WriteColorNode(ref colorNode, ((SolidBrush)brush).Color);
 				return;
 			}
-			XmlNode xmlNode3;
-			XmlNode xmlNode4;
-			XmlElement xmlElement;
+			XmlNode hatchBrushNode;
+			XmlNode backgroundColorNode;
+			XmlNode foregroundColorNode;
+			XmlElement hatchStyleElement;
 			if (brush is HatchBrush)
 			{
-				xmlNode2 = this.XmlDoc.CreateNode(XmlNodeType.Element, "HatchBrush", "");
-				MediaryNode.AppendChild(xmlNode2);
-				xmlNode3 = this.XmlDoc.CreateNode(XmlNodeType.Element, "BackgroundColor", "");
-				xmlNode2.AppendChild(xmlNode3);
-				this.WriteColorNode(ref xmlNode3, ((HatchBrush)brush).BackgroundColor);
-				xmlNode4 = this.XmlDoc.CreateNode(XmlNodeType.Element, "ForegroundColor", "");
-				xmlNode2.AppendChild(xmlNode4);
-				this.WriteColorNode(ref xmlNode4, ((HatchBrush)brush).ForegroundColor);
-				xmlElement = this.XmlDoc.CreateElement("HatchStyle");
-                xmlElement.InnerText = ((int)((HatchBrush)brush).HatchStyle).ToString();
-                xmlNode2.AppendChild(xmlElement);
+				hatchBrushNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "HatchBrush", "");
+				MediaryNode.AppendChild(hatchBrushNode);
+				backgroundColorNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "BackgroundColor", "");
+				hatchBrushNode.AppendChild(backgroundColorNode);
+				this.WriteColorNode(ref backgroundColorNode, ((HatchBrush)brush).BackgroundColor);
+				foregroundColorNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "ForegroundColor", "");
+				hatchBrushNode.AppendChild(foregroundColorNode);
+				this.WriteColorNode(ref foregroundColorNode, ((HatchBrush)brush).ForegroundColor);
+				hatchStyleElement = this.XmlDoc.CreateElement("HatchStyle");
+                hatchStyleElement.InnerText = ((int)((HatchBrush)brush).HatchStyle).ToString();
+                hatchBrushNode.AppendChild(hatchStyleElement);
 				return;
 			}
-			XmlNode xmlNode5;
-			XmlNode xmlNode6;
-			XmlElement xmlElement2;
-			XmlNode xmlNode7;
-			int num;
-			XmlNode xmlNode8;
-			XmlNode xmlNode9;
+			XmlNode linearBrushNode;
+			XmlNode rectangleNode;
+			XmlElement linearElement;
+			XmlNode linearColorsNode;
+			int colorIndex;
+			XmlNode colorItemNode;
+			XmlNode linearTransformNode;
 			if (brush is LinearGradientBrush)
 			{
-				xmlNode5 = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearGradientBrush", "");
-				MediaryNode.AppendChild(xmlNode5);
-				xmlNode6 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Rectangle", "");
-				xmlNode5.AppendChild(xmlNode6);
-				xmlElement2 = this.XmlDoc.CreateElement("X");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.X.ToString();
-				xmlNode6.AppendChild(xmlElement2);
-				xmlElement2 = this.XmlDoc.CreateElement("Y");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Y.ToString();
-				xmlNode6.AppendChild(xmlElement2);
-				xmlElement2 = this.XmlDoc.CreateElement("Width");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Width.ToString();
-				xmlNode6.AppendChild(xmlElement2);
-				xmlElement2 = this.XmlDoc.CreateElement("Height");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).Rectangle.Height.ToString();
-				xmlNode6.AppendChild(xmlElement2);
-				xmlElement2 = this.XmlDoc.CreateElement("GammaCorrection");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).GammaCorrection.ToString();
-				xmlNode5.AppendChild(xmlElement2);
-				xmlNode7 = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearColors", "");
-				xmlNode5.AppendChild(xmlNode7);
-				for (num = 0; num <= 1; num++)
+				linearBrushNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearGradientBrush", "");
+				MediaryNode.AppendChild(linearBrushNode);
+				rectangleNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Rectangle", "");
+				linearBrushNode.AppendChild(rectangleNode);
+				linearElement = this.XmlDoc.CreateElement("X");
+				linearElement.InnerText = ((LinearGradientBrush)brush).Rectangle.X.ToString();
+				rectangleNode.AppendChild(linearElement);
+				linearElement = this.XmlDoc.CreateElement("Y");
+				linearElement.InnerText = ((LinearGradientBrush)brush).Rectangle.Y.ToString();
+				rectangleNode.AppendChild(linearElement);
+				linearElement = this.XmlDoc.CreateElement("Width");
+				linearElement.InnerText = ((LinearGradientBrush)brush).Rectangle.Width.ToString();
+				rectangleNode.AppendChild(linearElement);
+				linearElement = this.XmlDoc.CreateElement("Height");
+				linearElement.InnerText = ((LinearGradientBrush)brush).Rectangle.Height.ToString();
+				rectangleNode.AppendChild(linearElement);
+				linearElement = this.XmlDoc.CreateElement("GammaCorrection");
+				linearElement.InnerText = ((LinearGradientBrush)brush).GammaCorrection.ToString();
+				linearBrushNode.AppendChild(linearElement);
+				linearColorsNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "LinearColors", "");
+				linearBrushNode.AppendChild(linearColorsNode);
+				for (colorIndex = 0; colorIndex <= 1; colorIndex++)
 				{
-					xmlNode8 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
-					xmlNode7.AppendChild(xmlNode8);
-					this.WriteColorNode(ref xmlNode8, ((LinearGradientBrush)brush).LinearColors[num]);
+					colorItemNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Color", "");
+					linearColorsNode.AppendChild(colorItemNode);
+					this.WriteColorNode(ref colorItemNode, ((LinearGradientBrush)brush).LinearColors[colorIndex]);
 				}
-				xmlNode9 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
-				xmlNode5.AppendChild(xmlNode9);
-				this.WriteMatrix(ref xmlNode9, ((LinearGradientBrush)brush).Transform);
-				xmlElement2 = this.XmlDoc.CreateElement("WrapMode");
-				xmlElement2.InnerText = ((LinearGradientBrush)brush).WrapMode.ToString();
-				xmlNode5.AppendChild(xmlElement2);
+				linearTransformNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				linearBrushNode.AppendChild(linearTransformNode);
+				this.WriteMatrix(ref linearTransformNode, ((LinearGradientBrush)brush).Transform);
+				linearElement = this.XmlDoc.CreateElement("WrapMode");
+				linearElement.InnerText = ((LinearGradientBrush)brush).WrapMode.ToString();
+				linearBrushNode.AppendChild(linearElement);
 				return;
 			}
-			XmlNode xmlNode10;
-			XmlNode xmlNode11;
-			XmlElement xmlElement3;
-			XmlElement xmlElement4;
-			XmlNode xmlNode12;
-			XmlNode xmlNode13;
-			int num2;
-			XmlNode xmlNode14;
-			XmlNode transformNode;
-			XmlElement xmlElement5;
+			XmlNode pathBrushNode;
+			XmlNode centerColorNode;
+			XmlElement xElement;
+			XmlElement yElement;
+			XmlNode centerPointNode;
+			XmlNode focusScalesNode;
+			int surroundIndex;
+			XmlNode surroundColorsNode;
+			XmlNode pathTransformNode;
+			XmlElement pathWrapModeElement;
 			if (brush is PathGradientBrush)
 			{
-				xmlNode10 = this.XmlDoc.CreateNode(XmlNodeType.Element, "PathGradientBrush", "");
-				MediaryNode.AppendChild(xmlNode10);
-				xmlNode11 = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterColor", "");
-				xmlNode10.AppendChild(xmlNode11);
-				this.WriteColorNode(ref xmlNode11, ((PathGradientBrush)brush).CenterColor);
-				xmlNode12 = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterPoint", "");
-				xmlNode10.AppendChild(xmlNode12);
-				xmlElement3 = this.XmlDoc.CreateElement("X");
-				xmlElement3.InnerText = ((PathGradientBrush)brush).CenterPoint.X.ToString();
-				xmlNode12.AppendChild(xmlElement3);
-				xmlElement4 = this.XmlDoc.CreateElement("Y");
-				xmlElement4.InnerText = ((PathGradientBrush)brush).CenterPoint.Y.ToString();
-				xmlNode12.AppendChild(xmlElement4);
-				xmlNode13 = this.XmlDoc.CreateNode(XmlNodeType.Element, "FocusScales", "");
-				xmlNode10.AppendChild(xmlNode13);
-				xmlElement3 = this.XmlDoc.CreateElement("X");
-				xmlElement3.InnerText = ((PathGradientBrush)brush).FocusScales.X.ToString();
-				xmlNode13.AppendChild(xmlElement3);
-				xmlElement4 = this.XmlDoc.CreateElement("Y");
-				xmlElement4.InnerText = ((PathGradientBrush)brush).FocusScales.Y.ToString();
-				xmlNode13.AppendChild(xmlElement4);
-				xmlNode14 = this.XmlDoc.CreateNode(XmlNodeType.Element, "SurroundColors", "");
-				xmlNode10.AppendChild(xmlNode14);
-				for (num2 = 0; num2 <= ((PathGradientBrush)brush).SurroundColors.Length - 1; num2++)
+				pathBrushNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "PathGradientBrush", "");
+				MediaryNode.AppendChild(pathBrushNode);
+				centerColorNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterColor", "");
+				pathBrushNode.AppendChild(centerColorNode);
+				this.WriteColorNode(ref centerColorNode, ((PathGradientBrush)brush).CenterColor);
+				centerPointNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "CenterPoint", "");
+				pathBrushNode.AppendChild(centerPointNode);
+				xElement = this.XmlDoc.CreateElement("X");
+				xElement.InnerText = ((PathGradientBrush)brush).CenterPoint.X.ToString();
+				centerPointNode.AppendChild(xElement);
+				yElement = this.XmlDoc.CreateElement("Y");
+				yElement.InnerText = ((PathGradientBrush)brush).CenterPoint.Y.ToString();
+				centerPointNode.AppendChild(yElement);
+				focusScalesNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "FocusScales", "");
+				pathBrushNode.AppendChild(focusScalesNode);
+				xElement = this.XmlDoc.CreateElement("X");
+				xElement.InnerText = ((PathGradientBrush)brush).FocusScales.X.ToString();
+				focusScalesNode.AppendChild(xElement);
+				yElement = this.XmlDoc.CreateElement("Y");
+				yElement.InnerText = ((PathGradientBrush)brush).FocusScales.Y.ToString();
+				focusScalesNode.AppendChild(yElement);
+				surroundColorsNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "SurroundColors", "");
+				pathBrushNode.AppendChild(surroundColorsNode);
+				for (surroundIndex = 0; surroundIndex <= ((PathGradientBrush)brush).SurroundColors.Length - 1; surroundIndex++)
 				{
-					this.WriteColorNode(ref xmlNode14, ((PathGradientBrush)brush).SurroundColors[num2]);
+					this.WriteColorNode(ref surroundColorsNode, ((PathGradientBrush)brush).SurroundColors[surroundIndex]);
 				}
-				transformNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
-				xmlNode10.AppendChild(transformNode);
-				this.WriteMatrix(ref transformNode, ((PathGradientBrush)brush).Transform);
-				xmlElement5 = this.XmlDoc.CreateElement("WrapMode");
-				xmlElement5.InnerText = ((PathGradientBrush)brush).WrapMode.ToString();
-				xmlNode10.AppendChild(xmlElement5);
+				pathTransformNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				pathBrushNode.AppendChild(pathTransformNode);
+				this.WriteMatrix(ref pathTransformNode, ((PathGradientBrush)brush).Transform);
+				pathWrapModeElement = this.XmlDoc.CreateElement("WrapMode");
+				pathWrapModeElement.InnerText = ((PathGradientBrush)brush).WrapMode.ToString();
+				pathBrushNode.AppendChild(pathWrapModeElement);
 				return;
 			}
-			XmlNode xmlNode15;
-			XmlElement xmlElement6;
+			XmlNode textureBrushNode;
+			XmlElement textureWrapModeElement;
 			if (brush is TextureBrush)
 			{
-				XmlNode xmlNode16 = null;
-				xmlNode15 = this.XmlDoc.CreateNode(XmlNodeType.Element, "TextureBrush", "");
-				MediaryNode.AppendChild(xmlNode15);
-				this.WriteImage(ref xmlNode15, ((TextureBrush)brush).Image);
-				xmlNode16 = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
-				xmlNode15.AppendChild(xmlNode16);
-				this.WriteMatrix(ref xmlNode16, ((TextureBrush)brush).Transform);
-				xmlElement6 = this.XmlDoc.CreateElement("WrapMode");
-				xmlElement6.InnerText = ((TextureBrush)brush).WrapMode.ToString();
-				xmlNode15.AppendChild(xmlElement6);
+				XmlNode textureTransformNode = null;
+				textureBrushNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "TextureBrush", "");
+				MediaryNode.AppendChild(textureBrushNode);
+				this.WriteImage(ref textureBrushNode, ((TextureBrush)brush).Image);
+				textureTransformNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Transform", "");
+				textureBrushNode.AppendChild(textureTransformNode);
+				this.WriteMatrix(ref textureTransformNode, ((TextureBrush)brush).Transform);
+				textureWrapModeElement = this.XmlDoc.CreateElement("WrapMode");
+				textureWrapModeElement.InnerText = ((TextureBrush)brush).WrapMode.ToString();
+				textureBrushNode.AppendChild(textureWrapModeElement);
 			}
 		}
 
@@ -357,15 +358,15 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		private void WritePoints(ref XmlNode MediaryNode, PointF[] points)
 		{
-			for (int num = 0; num <= points.Length - 1; num++)
+			for (int i = 0; i <= points.Length - 1; i++)
 			{
 				XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Point", "");
 				MediaryNode.AppendChild(xmlNode);
 				XmlElement xmlElement = this.XmlDoc.CreateElement("X");
-				xmlElement.InnerText = points[num].X.ToString();
+				xmlElement.InnerText = points[i].X.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlElement = this.XmlDoc.CreateElement("Y");
-				xmlElement.InnerText = points[num].Y.ToString();
+				xmlElement.InnerText = points[i].Y.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlNode = null;
 			}
@@ -373,21 +374,21 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 
 		private void WriteRectangles(ref XmlNode MediaryNode, RectangleF[] rects)
 		{
-			for (int num = 0; num <= rects.Length - 1; num++)
+			for (int i = 0; i <= rects.Length - 1; i++)
 			{
 				XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Point", "");
 				MediaryNode.AppendChild(xmlNode);
 				XmlElement xmlElement = this.XmlDoc.CreateElement("X");
-				xmlElement.InnerText = rects[num].X.ToString();
+				xmlElement.InnerText = rects[i].X.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlElement = this.XmlDoc.CreateElement("Y");
-				xmlElement.InnerText = rects[num].Y.ToString();
+				xmlElement.InnerText = rects[i].Y.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlElement = this.XmlDoc.CreateElement("Width");
-				xmlElement.InnerText = rects[num].Width.ToString();
+				xmlElement.InnerText = rects[i].Width.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlElement = this.XmlDoc.CreateElement("Height");
-				xmlElement.InnerText = rects[num].Height.ToString();
+				xmlElement.InnerText = rects[i].Height.ToString();
 				xmlNode.AppendChild(xmlElement);
 				xmlNode = null;
 			}
@@ -474,10 +475,10 @@ namespace JalnoTra.DigitalDocumentCreation.XMLDocument
 		{
 			XmlNode xmlNode = this.XmlDoc.CreateNode(XmlNodeType.Element, "Array", "");
 			MediaryNode.AppendChild(xmlNode);
-			for (int num = 0; num <= numbers.Length - 1; num++)
+			for (int i = 0; i <= numbers.Length - 1; i++)
 			{
 				XmlElement xmlElement = this.XmlDoc.CreateElement("value");
-				xmlElement.InnerText = numbers[num].ToString();
+				xmlElement.InnerText = numbers[i].ToString();
 				xmlNode.AppendChild(xmlElement);
 			}
 			xmlNode = null;
