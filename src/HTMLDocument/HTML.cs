@@ -240,7 +240,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			page.Append(pageBody);
 			if (navigator)
 			{
-				page.Append(this.Navigator.CreaetHTMLCodeForNavigator(this.positionAbsolute, pageNumber, this.PageCount, this.ReportFileNames,
+				page.Append(this.Navigator.CreateHTMLCodeForNavigator(this.positionAbsolute, pageNumber, this.PageCount, this.ReportFileNames,
 					this.PageProperties.PageWidth, this.PageProperties.PageHeight));
 			}
 			page.Append("</BODY>" + nl + "</HTML>" + nl);

@@ -63,7 +63,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 		
 		bool useTextLinks;
 
-		int navigatortWidth;
+		int navigatorWidth;
 		int navigatorHeight;
 		string imageWebFirst;
 		string imageWebPrevious;
@@ -613,11 +613,11 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			switch (orientationNavigator) 
 			{
 				case HTMLNavigatorOrientation.Horizontal:
-					navigatortWidth = (int) width * 4;
+					navigatorWidth = (int) width * 4;
 					navigatorHeight = (int) height;
 					break;
 				case HTMLNavigatorOrientation.Vertical:
-					navigatortWidth = (int) width;
+					navigatorWidth = (int) width;
 					navigatorHeight = (int) height * 4;
 					break;
 				default:
@@ -625,7 +625,7 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			}
 		}
 
-		internal string CreaetHTMLCodeForNavigator(string positionAbsolute, int currentPageNumber, int totalPages, StringCollection reportFileNames, double pageWidth, double pageHeight)
+		internal string CreateHTMLCodeForNavigator(string positionAbsolute, int currentPageNumber, int totalPages, StringCollection reportFileNames, double pageWidth, double pageHeight)
 		{
 			string navigator = "";
 			if (showNavigator)
@@ -652,9 +652,9 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 					navigatorLeft = 0;
 					navigatorTop = 0;
 					if (positionNavigator == HTMLNavigatorPosition.TopRight ||	positionNavigator == HTMLNavigatorPosition.CenterRight ||	positionNavigator == HTMLNavigatorPosition.BottomRight)
-					{	navigatorLeft = pageWidth - navigatortWidth; } 
+					{	navigatorLeft = pageWidth - navigatorWidth; } 
 					else if (positionNavigator == HTMLNavigatorPosition.TopCenter ||	positionNavigator == HTMLNavigatorPosition.Center ||	positionNavigator == HTMLNavigatorPosition.BottomCenter)
-					{ navigatorLeft = (pageWidth - navigatortWidth) / 2;}
+					{ navigatorLeft = (pageWidth - navigatorWidth) / 2;}
 					if (positionNavigator == HTMLNavigatorPosition.CenterLeft ||	positionNavigator == HTMLNavigatorPosition.Center ||	positionNavigator == HTMLNavigatorPosition.CenterRight) 
 					{navigatorTop = (pageHeight - navigatorHeight) / 2;	}
 					else if (positionNavigator == HTMLNavigatorPosition.BottomLeft ||	positionNavigator == HTMLNavigatorPosition.BottomCenter ||	positionNavigator == HTMLNavigatorPosition.BottomRight)
@@ -690,9 +690,9 @@ namespace JalnoTra.DigitalDocumentCreation.HTMLDocument
 			indent = "\t";
 			leftAlign = "document.body.scrollLeft";
 			if (positionNavigator == HTMLNavigatorPosition.TopRight ||	positionNavigator == HTMLNavigatorPosition.CenterRight ||	positionNavigator == HTMLNavigatorPosition.BottomRight)
-			{ leftAlign += " + document.body.clientWidth - " + this.navigatortWidth.ToString ();} 
+			{ leftAlign += " + document.body.clientWidth - " + this.navigatorWidth.ToString ();} 
 			else if (positionNavigator == HTMLNavigatorPosition.TopCenter ||	positionNavigator == HTMLNavigatorPosition.Center ||	positionNavigator == HTMLNavigatorPosition.BottomCenter)
-			{ leftAlign += " + (document.body.clientWidth / 2) - " + (navigatortWidth / 2).ToString ();}
+			{ leftAlign += " + (document.body.clientWidth / 2) - " + (navigatorWidth / 2).ToString ();}
 
 			topAlign = "document.body.scrollTop";
 			if (positionNavigator == HTMLNavigatorPosition.CenterLeft ||	positionNavigator == HTMLNavigatorPosition.Center ||	positionNavigator == HTMLNavigatorPosition.CenterRight) 

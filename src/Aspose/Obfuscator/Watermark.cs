@@ -4,21 +4,21 @@ namespace Aspose.Obfuscator
 {
     public class Watermark : Attribute
     {
-        private string smk;
-        public Watermark(string wtr)
+        private string text;
+        public Watermark(string text)
         {
-            smk = wtr;
+            this.text = text;
         }
 
         public virtual string a
         {
             get
             {
-                return smk;
+                return text;
             }
             set
             {
-                smk = value;
+                text = value;
             }
         }
     }
