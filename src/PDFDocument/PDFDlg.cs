@@ -1099,7 +1099,7 @@ namespace JalnoTra.DigitalDocumentCreation.PDFDocument
 
         private void cbTransitionEffects_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            nudEffectsDuration.Enabled = (cbTransitionEffects.SelectedIndex != 16);
+            nudEffectsDuration.Enabled = (cbTransitionEffects.SelectedIndex != (int)PDFSlideShow.PDFTransitionEffects.None);
         }
 
         private void chkEncryptDocument_CheckedChanged(object sender, System.EventArgs e)
